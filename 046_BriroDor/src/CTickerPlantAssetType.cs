@@ -1,7 +1,7 @@
 namespace BriroDor
 {
     /// <summary>
-    /// (CLorvaDexAssetType in the first form of 136.cs; the class is written under its TickerPlant form, as GUIDE names.)
+    /// (CLorvaDexAssetType in the first form of 136.cs; the class is written under its TickerPlant form.)
     /// The first number of the privilege checks (IsUserPrivilegesAllowed(segment, instrument)) and of the workspace rows
     /// (CMDITerminalApp.136.cs): the feed's segment ids (ENUM_TICKERPLANT_SEGMENT_ID). BCX, BSE currency derivatives,
     /// custom indices, ICE F&amp;O, NSE money market and spread symbols have no segment id of their own in any file: 80 and up.

@@ -1,8 +1,8 @@
 namespace BriroDor
 {
     /// <summary>
-    /// E_CommandIds: names the main program reads as E_CommandIds.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_CommandIds: names the main program reads as E_CommandIds.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     // The ticker page's "tag=value" profile string (255.cs): each name is the tag that the other ticker builders (249.cs

@@ -1,8 +1,8 @@
 namespace BriroDor
 {
     /// <summary>
-    /// PacketConstants: names the main program reads as PacketConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// PacketConstants: names the main program reads as PacketConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     // MS_ID_X is the feed's exchange/segment id (CExchSegment.X): 177.cs switches on a key's first field with these

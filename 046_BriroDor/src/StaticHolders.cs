@@ -1,8 +1,8 @@
 namespace BriroDor
 {
     /// <summary>
-    /// CExchSegment: names the main program reads as CExchSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CExchSegment: names the main program reads as CExchSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CExchSegment
@@ -48,8 +48,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// FieldIds: names the main program reads as FieldIds.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// FieldIds: names the main program reads as FieldIds.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class FieldIds
@@ -90,8 +90,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ErrorLogEnumerator: names the main program reads as ErrorLogEnumerator.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ErrorLogEnumerator: names the main program reads as ErrorLogEnumerator.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ErrorLogEnumerator
@@ -100,8 +100,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ErrorLogEnum: names the main program reads as ErrorLogEnum.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ErrorLogEnum: names the main program reads as ErrorLogEnum.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ErrorLogEnum
@@ -110,8 +110,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumTPThreadID: names the main program reads as EnumTPThreadID.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumTPThreadID: names the main program reads as EnumTPThreadID.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumTPThreadID
@@ -120,8 +120,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPCommon: names the main program reads as TPCommon.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPCommon: names the main program reads as TPCommon.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPCommon
@@ -136,8 +136,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Level: names the main program reads as Level.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Level: names the main program reads as Level.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Level
@@ -146,8 +146,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumExchangeType: names the main program reads as EnumExchangeType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumExchangeType: names the main program reads as EnumExchangeType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumExchangeType
@@ -176,8 +176,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPGlobalConstants: names the main program reads as CTPGlobalConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPGlobalConstants: names the main program reads as CTPGlobalConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPGlobalConstants
@@ -198,8 +198,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ExceptionLogLevel: names the main program reads as ExceptionLogLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ExceptionLogLevel: names the main program reads as ExceptionLogLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ExceptionLogLevel
@@ -208,8 +208,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumReturnValue: names the main program reads as EnumReturnValue.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumReturnValue: names the main program reads as EnumReturnValue.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumReturnValue
@@ -219,8 +219,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMessageDestination: names the main program reads as EnumMessageDestination.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMessageDestination: names the main program reads as EnumMessageDestination.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMessageDestination
@@ -229,8 +229,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CIFConstant: names the main program reads as CIFConstant.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CIFConstant: names the main program reads as CIFConstant.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CIFConstant
@@ -242,8 +242,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CControlBCastConstants: names the main program reads as CControlBCastConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CControlBCastConstants: names the main program reads as CControlBCastConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CControlBCastConstants
@@ -259,8 +259,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_ErrorLevel: names the main program reads as E_ErrorLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_ErrorLevel: names the main program reads as E_ErrorLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_ErrorLevel
@@ -269,8 +269,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MsgLogLevel: names the main program reads as MsgLogLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MsgLogLevel: names the main program reads as MsgLogLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MsgLogLevel
@@ -279,8 +279,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// FeedLoggingLevel: names the main program reads as FeedLoggingLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// FeedLoggingLevel: names the main program reads as FeedLoggingLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class FeedLoggingLevel
@@ -289,8 +289,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// En_MessageBox_ConstValue: names the main program reads as En_MessageBox_ConstValue.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// En_MessageBox_ConstValue: names the main program reads as En_MessageBox_ConstValue.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class En_MessageBox_ConstValue
@@ -299,8 +299,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UIConstants: names the main program reads as UIConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UIConstants: names the main program reads as UIConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UIConstants
@@ -320,8 +320,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnErrorIndication: names the main program reads as EnErrorIndication.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnErrorIndication: names the main program reads as EnErrorIndication.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnErrorIndication
@@ -330,8 +330,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCommonErrors: names the main program reads as CTPCommonErrors.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCommonErrors: names the main program reads as CTPCommonErrors.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCommonErrors
@@ -340,8 +340,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSegments: names the main program reads as CSegments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSegments: names the main program reads as CSegments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSegments
@@ -359,8 +359,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ErrorMessageType: names the main program reads as ErrorMessageType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ErrorMessageType: names the main program reads as ErrorMessageType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ErrorMessageType
@@ -369,8 +369,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CHelperFunctions: names the main program reads as CHelperFunctions.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CHelperFunctions: names the main program reads as CHelperFunctions.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CHelperFunctions
@@ -379,8 +379,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumErrorLogFlags: names the main program reads as EnumErrorLogFlags.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumErrorLogFlags: names the main program reads as EnumErrorLogFlags.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumErrorLogFlags
@@ -389,8 +389,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTerminalGlobals: names the main program reads as CTerminalGlobals.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTerminalGlobals: names the main program reads as CTerminalGlobals.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTerminalGlobals
@@ -407,8 +407,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSegmentCodes: names the main program reads as CSegmentCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSegmentCodes: names the main program reads as CSegmentCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSegmentCodes
@@ -424,8 +424,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGlobalErrorCode: names the main program reads as CGlobalErrorCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGlobalErrorCode: names the main program reads as CGlobalErrorCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGlobalErrorCode
@@ -434,8 +434,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGeneralConstants: names the main program reads as CGeneralConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGeneralConstants: names the main program reads as CGeneralConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGeneralConstants
@@ -452,8 +452,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Segment_Ids: names the main program reads as Segment_Ids.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Segment_Ids: names the main program reads as Segment_Ids.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Segment_Ids
@@ -468,8 +468,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enums: names the main program reads as Enums.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enums: names the main program reads as Enums.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enums
@@ -511,8 +511,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CFileLogWriter: names the main program reads as CFileLogWriter.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CFileLogWriter: names the main program reads as CFileLogWriter.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CFileLogWriter
@@ -521,8 +521,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ModuleCodes: names the main program reads as ModuleCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ModuleCodes: names the main program reads as ModuleCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ModuleCodes
@@ -531,8 +531,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LogErrorSeverity: names the main program reads as LogErrorSeverity.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LogErrorSeverity: names the main program reads as LogErrorSeverity.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LogErrorSeverity
@@ -541,8 +541,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMandatoryFields: names the main program reads as EnumMandatoryFields.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMandatoryFields: names the main program reads as EnumMandatoryFields.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMandatoryFields
@@ -560,8 +560,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ELogLevel: names the main program reads as ELogLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ELogLevel: names the main program reads as ELogLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ELogLevel
@@ -570,8 +570,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EErrorLogKind: names the main program reads as EErrorLogKind.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EErrorLogKind: names the main program reads as EErrorLogKind.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EErrorLogKind
@@ -580,8 +580,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumErrLevel: names the main program reads as EnumErrLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumErrLevel: names the main program reads as EnumErrLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumErrLevel
@@ -590,8 +590,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstCommonFeed: names the main program reads as ConstCommonFeed.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstCommonFeed: names the main program reads as ConstCommonFeed.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstCommonFeed
@@ -605,8 +605,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGeneralFeedStructure: names the main program reads as CGeneralFeedStructure.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGeneralFeedStructure: names the main program reads as CGeneralFeedStructure.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGeneralFeedStructure
@@ -623,8 +623,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Exchanges: names the main program reads as Exchanges.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Exchanges: names the main program reads as Exchanges.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Exchanges
@@ -636,8 +636,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSegmentAndInstrumentInfo: names the main program reads as CSegmentAndInstrumentInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSegmentAndInstrumentInfo: names the main program reads as CSegmentAndInstrumentInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSegmentAndInstrumentInfo
@@ -648,8 +648,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TerminalFlags: names the main program reads as TerminalFlags.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TerminalFlags: names the main program reads as TerminalFlags.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TerminalFlags
@@ -664,8 +664,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_WindowCreationFlag: names the main program reads as E_WindowCreationFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_WindowCreationFlag: names the main program reads as E_WindowCreationFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_WindowCreationFlag
@@ -674,8 +674,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstNMCE: names the main program reads as ConstNMCE.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstNMCE: names the main program reads as ConstNMCE.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstNMCE
@@ -688,8 +688,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CFileLogInfo: names the main program reads as CFileLogInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CFileLogInfo: names the main program reads as CFileLogInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CFileLogInfo
@@ -701,8 +701,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// RetMasterFlag: names the main program reads as RetMasterFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// RetMasterFlag: names the main program reads as RetMasterFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class RetMasterFlag
@@ -712,8 +712,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTerminalGlobalInfo: names the main program reads as CTerminalGlobalInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTerminalGlobalInfo: names the main program reads as CTerminalGlobalInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTerminalGlobalInfo
@@ -727,8 +727,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMessages: names the main program reads as CMessages.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMessages: names the main program reads as CMessages.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMessages
@@ -787,8 +787,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedNCDEXFAOMessageCode: names the main program reads as CInfoFeedNCDEXFAOMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedNCDEXFAOMessageCode: names the main program reads as CInfoFeedNCDEXFAOMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedNCDEXFAOMessageCode
@@ -802,8 +802,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CErrorHandler: names the main program reads as CErrorHandler.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CErrorHandler: names the main program reads as CErrorHandler.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CErrorHandler
@@ -813,8 +813,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_ControlBCastType: names the main program reads as Enum_ControlBCastType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_ControlBCastType: names the main program reads as Enum_ControlBCastType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_ControlBCastType
@@ -825,8 +825,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInstruments: names the main program reads as CInstruments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInstruments: names the main program reads as CInstruments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInstruments
@@ -837,8 +837,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Exchange_Segment_Instrument_MarketWatch_Mode: names the main program reads as Exchange_Segment_Instrument_MarketWatch_Mode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Exchange_Segment_Instrument_MarketWatch_Mode: names the main program reads as Exchange_Segment_Instrument_MarketWatch_Mode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Exchange_Segment_Instrument_MarketWatch_Mode
@@ -860,8 +860,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantSegments: names the main program reads as CTickerPlantSegments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantSegments: names the main program reads as CTickerPlantSegments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantSegments
@@ -870,8 +870,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSegmentSubsegment: names the main program reads as CSegmentSubsegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSegmentSubsegment: names the main program reads as CSegmentSubsegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSegmentSubsegment
@@ -889,8 +889,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGlobals: names the main program reads as CGlobals.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGlobals: names the main program reads as CGlobals.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGlobals
@@ -904,8 +904,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGeneralFlags: names the main program reads as CGeneralFlags.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGeneralFlags: names the main program reads as CGeneralFlags.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGeneralFlags
@@ -916,8 +916,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Tullett_UI: names the main program reads as Tullett_UI.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Tullett_UI: names the main program reads as Tullett_UI.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Tullett_UI
@@ -930,8 +930,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TicketPlant_SGX: names the main program reads as TicketPlant_SGX.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TicketPlant_SGX: names the main program reads as TicketPlant_SGX.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TicketPlant_SGX
@@ -947,8 +947,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPToken: names the main program reads as TPToken.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPToken: names the main program reads as TPToken.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPToken
@@ -958,8 +958,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_TickerPlant_Segments: names the main program reads as Enum_TickerPlant_Segments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_TickerPlant_Segments: names the main program reads as Enum_TickerPlant_Segments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_TickerPlant_Segments
@@ -975,8 +975,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ENUMExchange: names the main program reads as ENUMExchange.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ENUMExchange: names the main program reads as ENUMExchange.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ENUMExchange
@@ -989,8 +989,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstCBOT: names the main program reads as ConstCBOT.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstCBOT: names the main program reads as ConstCBOT.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstCBOT
@@ -1002,8 +1002,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InterfaceIds: names the main program reads as InterfaceIds.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InterfaceIds: names the main program reads as InterfaceIds.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InterfaceIds
@@ -1013,8 +1013,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypes: names the main program reads as InstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypes: names the main program reads as InstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypes
@@ -1025,8 +1025,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_TickerPlantSegmentID (E_LorvaDexSegmentID in the first form of the callers; written under its TickerPlant form): names the main program reads as E_TickerPlantSegmentID.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_TickerPlantSegmentID (E_LorvaDexSegmentID in the first form of the callers; written under its TickerPlant form): names the main program reads as E_TickerPlantSegmentID.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_TickerPlantSegmentID
@@ -1036,8 +1036,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCNSEConstants: names the main program reads as CTPCNSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCNSEConstants: names the main program reads as CTPCNSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCNSEConstants
@@ -1056,8 +1056,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TickerPlantSegmentId: names the main program reads as TickerPlantSegmentId.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TickerPlantSegmentId: names the main program reads as TickerPlantSegmentId.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TickerPlantSegmentId
@@ -1066,8 +1066,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSESegmentConstants: names the main program reads as NSESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSESegmentConstants: names the main program reads as NSESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSESegmentConstants
@@ -1079,8 +1079,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentSegment: names the main program reads as InstrumentSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentSegment: names the main program reads as InstrumentSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentSegment
@@ -1090,8 +1090,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumNSECMSegment: names the main program reads as EnumNSECMSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumNSECMSegment: names the main program reads as EnumNSECMSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumNSECMSegment
@@ -1102,8 +1102,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMCXSXSegment: names the main program reads as EnumMCXSXSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMCXSXSegment: names the main program reads as EnumMCXSXSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMCXSXSegment
@@ -1114,8 +1114,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_InstrumentType: names the main program reads as E_InstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_InstrumentType: names the main program reads as E_InstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_InstrumentType
@@ -1125,8 +1125,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTullett: names the main program reads as CTullett.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTullett: names the main program reads as CTullett.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTullett
@@ -1145,8 +1145,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantInstruments: names the main program reads as CTickerPlantInstruments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantInstruments: names the main program reads as CTickerPlantInstruments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantInstruments
@@ -1156,8 +1156,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CLowLatencySocketConst: names the main program reads as CLowLatencySocketConst.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CLowLatencySocketConst: names the main program reads as CLowLatencySocketConst.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CLowLatencySocketConst
@@ -1166,8 +1166,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommonErrorCodes: names the main program reads as CCommonErrorCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommonErrorCodes: names the main program reads as CCommonErrorCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommonErrorCodes
@@ -1176,8 +1176,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommandCodes: names the main program reads as CCommandCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommandCodes: names the main program reads as CCommandCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommandCodes
@@ -1189,8 +1189,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSE_MsgCode_Constants: names the main program reads as BSE_MsgCode_Constants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSE_MsgCode_Constants: names the main program reads as BSE_MsgCode_Constants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSE_MsgCode_Constants
@@ -1206,8 +1206,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumInformationalMessages: names the main program reads as EnumInformationalMessages.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumInformationalMessages: names the main program reads as EnumInformationalMessages.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumInformationalMessages
@@ -1222,8 +1222,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_TickerPlantInstrumentTypes (E_LorvaDexInstrumentTypes in the first form of the callers; written under its TickerPlant form): names the main program reads as E_TickerPlantInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_TickerPlantInstrumentTypes (E_LorvaDexInstrumentTypes in the first form of the callers; written under its TickerPlant form): names the main program reads as E_TickerPlantInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_TickerPlantInstrumentTypes
@@ -1238,8 +1238,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CRowDef: names the main program reads as CRowDef.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CRowDef: names the main program reads as CRowDef.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CRowDef
@@ -1252,8 +1252,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeed_E_SegmentId_BCXFAO: names the main program reads as CInfoFeed_E_SegmentId_BCXFAO.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeed_E_SegmentId_BCXFAO: names the main program reads as CInfoFeed_E_SegmentId_BCXFAO.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeed_E_SegmentId_BCXFAO
@@ -1262,8 +1262,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeed_E_InstrumentType: names the main program reads as CInfoFeed_E_InstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeed_E_InstrumentType: names the main program reads as CInfoFeed_E_InstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeed_E_InstrumentType
@@ -1272,8 +1272,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedUserRequestConstants: names the main program reads as CInfoFeedUserRequestConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedUserRequestConstants: names the main program reads as CInfoFeedUserRequestConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedUserRequestConstants
@@ -1282,8 +1282,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UserPrivilegesAllowed: names the main program reads as UserPrivilegesAllowed.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UserPrivilegesAllowed: names the main program reads as UserPrivilegesAllowed.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UserPrivilegesAllowed
@@ -1293,8 +1293,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ScripDataType: names the main program reads as ScripDataType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ScripDataType: names the main program reads as ScripDataType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ScripDataType
@@ -1308,8 +1308,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSESegmentCode: names the main program reads as NSESegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSESegmentCode: names the main program reads as NSESegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSESegmentCode
@@ -1319,8 +1319,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSEConstants: names the main program reads as NSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSEConstants: names the main program reads as NSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSEConstants
@@ -1336,8 +1336,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LMESegmentConstants: names the main program reads as LMESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LMESegmentConstants: names the main program reads as LMESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LMESegmentConstants
@@ -1348,8 +1348,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentCategories: names the main program reads as InstrumentCategories.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentCategories: names the main program reads as InstrumentCategories.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentCategories
@@ -1359,8 +1359,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ICESegmentConstants: names the main program reads as ICESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ICESegmentConstants: names the main program reads as ICESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ICESegmentConstants
@@ -1371,8 +1371,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMessageLength: names the main program reads as EnumMessageLength.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMessageLength: names the main program reads as EnumMessageLength.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMessageLength
@@ -1385,8 +1385,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumCommServerParams: names the main program reads as EnumCommServerParams.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumCommServerParams: names the main program reads as EnumCommServerParams.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumCommServerParams
@@ -1395,8 +1395,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPContributor: names the main program reads as CTPContributor.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPContributor: names the main program reads as CTPContributor.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPContributor
@@ -1412,8 +1412,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSendLogInInfo: names the main program reads as CSendLogInInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSendLogInInfo: names the main program reads as CSendLogInInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSendLogInInfo
@@ -1425,8 +1425,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSE_Terminal: names the main program reads as CMCXSE_Terminal.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXSE_Terminal: names the main program reads as CMCXSE_Terminal.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXSE_Terminal
@@ -1443,8 +1443,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantMessageHeader (CLorvaDexMessageHeader in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantMessageHeader.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantMessageHeader (CLorvaDexMessageHeader in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantMessageHeader.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantMessageHeader
@@ -1458,8 +1458,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CELEnums: names the main program reads as CELEnums.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CELEnums: names the main program reads as CELEnums.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CELEnums
@@ -1473,8 +1473,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommonStructure: names the main program reads as CCommonStructure.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommonStructure: names the main program reads as CCommonStructure.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommonStructure
@@ -1483,8 +1483,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBroadCastingRights: names the main program reads as CBroadCastingRights.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBroadCastingRights: names the main program reads as CBroadCastingRights.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBroadCastingRights
@@ -1497,8 +1497,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BroadcastTypes: names the main program reads as BroadcastTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BroadcastTypes: names the main program reads as BroadcastTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BroadcastTypes
@@ -1509,8 +1509,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TerminalChartingApplication: names the main program reads as TerminalChartingApplication.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TerminalChartingApplication: names the main program reads as TerminalChartingApplication.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TerminalChartingApplication
@@ -1522,8 +1522,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPReceiverId: names the main program reads as TPReceiverId.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPReceiverId: names the main program reads as TPReceiverId.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPReceiverId
@@ -1532,8 +1532,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSEInstrumentType: names the main program reads as NSEInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSEInstrumentType: names the main program reads as NSEInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSEInstrumentType
@@ -1545,8 +1545,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MessageDispatcher: names the main program reads as MessageDispatcher.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MessageDispatcher: names the main program reads as MessageDispatcher.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MessageDispatcher
@@ -1562,8 +1562,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// GenApp: names the main program reads as GenApp.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// GenApp: names the main program reads as GenApp.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class GenApp
@@ -1573,8 +1573,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_TranCode: names the main program reads as Enum_TranCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_TranCode: names the main program reads as Enum_TranCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_TranCode
@@ -1587,8 +1587,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_ConnectionIds: names the main program reads as Enum_ConnectionIds.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_ConnectionIds: names the main program reads as Enum_ConnectionIds.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_ConnectionIds
@@ -1597,8 +1597,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumOnUserPrivilegesType: names the main program reads as EnumOnUserPrivilegesType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumOnUserPrivilegesType: names the main program reads as EnumOnUserPrivilegesType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumOnUserPrivilegesType
@@ -1609,8 +1609,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumDebugLevel: names the main program reads as EnumDebugLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumDebugLevel: names the main program reads as EnumDebugLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumDebugLevel
@@ -1619,8 +1619,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumBSESegment: names the main program reads as EnumBSESegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumBSESegment: names the main program reads as EnumBSESegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumBSESegment
@@ -1630,8 +1630,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EXCELRealTimeMessageCode: names the main program reads as EXCELRealTimeMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EXCELRealTimeMessageCode: names the main program reads as EXCELRealTimeMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EXCELRealTimeMessageCode
@@ -1641,8 +1641,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ControlBCastType: names the main program reads as ControlBCastType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ControlBCastType: names the main program reads as ControlBCastType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ControlBCastType
@@ -1652,8 +1652,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstTP_Contributors: names the main program reads as ConstTP_Contributors.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstTP_Contributors: names the main program reads as ConstTP_Contributors.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstTP_Contributors
@@ -1664,8 +1664,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSE_CURConstants: names the main program reads as CNSE_CURConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSE_CURConstants: names the main program reads as CNSE_CURConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSE_CURConstants
@@ -1678,8 +1678,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNCDEXMsgCode: names the main program reads as CNCDEXMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNCDEXMsgCode: names the main program reads as CNCDEXMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNCDEXMsgCode
@@ -1690,8 +1690,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMessageCode: names the main program reads as CMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMessageCode: names the main program reads as CMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMessageCode
@@ -1704,8 +1704,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSEConstants: names the main program reads as CMCXSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXSEConstants: names the main program reads as CMCXSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXSEConstants
@@ -1718,8 +1718,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeed_E_MsgCode: names the main program reads as CInfoFeed_E_MsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeed_E_MsgCode: names the main program reads as CInfoFeed_E_MsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeed_E_MsgCode
@@ -1732,8 +1732,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedMessageCodes: names the main program reads as CInfoFeedMessageCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedMessageCodes: names the main program reads as CInfoFeedMessageCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedMessageCodes
@@ -1746,8 +1746,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedCommonFunctions: names the main program reads as CInfoFeedCommonFunctions.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedCommonFunctions: names the main program reads as CInfoFeedCommonFunctions.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedCommonFunctions
@@ -1757,8 +1757,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CControlBCastMessageTypes: names the main program reads as CControlBCastMessageTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CControlBCastMessageTypes: names the main program reads as CControlBCastMessageTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CControlBCastMessageTypes
@@ -1773,8 +1773,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UpdateType: names the main program reads as UpdateType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UpdateType: names the main program reads as UpdateType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UpdateType
@@ -1783,8 +1783,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TP_NewsFeed_TW: names the main program reads as TP_NewsFeed_TW.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TP_NewsFeed_TW: names the main program reads as TP_NewsFeed_TW.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TP_NewsFeed_TW
@@ -1796,8 +1796,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPContributors: names the main program reads as TPContributors.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPContributors: names the main program reads as TPContributors.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPContributors
@@ -1811,8 +1811,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// RecordSize: names the main program reads as RecordSize.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// RecordSize: names the main program reads as RecordSize.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class RecordSize
@@ -1824,8 +1824,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSE_MsgCode_Constants: names the main program reads as NSE_MsgCode_Constants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSE_MsgCode_Constants: names the main program reads as NSE_MsgCode_Constants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSE_MsgCode_Constants
@@ -1841,8 +1841,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSESegmentInformation: names the main program reads as NSESegmentInformation.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSESegmentInformation: names the main program reads as NSESegmentInformation.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSESegmentInformation
@@ -1857,8 +1857,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCDEXSegmentConstants: names the main program reads as NCDEXSegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCDEXSegmentConstants: names the main program reads as NCDEXSegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCDEXSegmentConstants
@@ -1868,8 +1868,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSegmentConstants: names the main program reads as MCXSegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSegmentConstants: names the main program reads as MCXSegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSegmentConstants
@@ -1879,8 +1879,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSXSegmentCode: names the main program reads as MCXSXSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSXSegmentCode: names the main program reads as MCXSXSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSXSegmentCode
@@ -1890,8 +1890,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Lorvadex_Common: names the main program reads as Lorvadex_Common.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Lorvadex_Common: names the main program reads as Lorvadex_Common.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Lorvadex_Common
@@ -1908,8 +1908,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypeIndex: names the main program reads as InstrumentTypeIndex.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypeIndex: names the main program reads as InstrumentTypeIndex.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypeIndex
@@ -1919,8 +1919,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// GeneralConstants: names the main program reads as GeneralConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// GeneralConstants: names the main program reads as GeneralConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class GeneralConstants
@@ -1930,8 +1930,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_MCXInstrumentTypes: names the main program reads as Enum_MCXInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_MCXInstrumentTypes: names the main program reads as Enum_MCXInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_MCXInstrumentTypes
@@ -1941,8 +1941,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_BCastRequestType: names the main program reads as Enum_BCastRequestType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_BCastRequestType: names the main program reads as Enum_BCastRequestType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_BCastRequestType
@@ -1953,8 +1953,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ControlBCastLimit: names the main program reads as ControlBCastLimit.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ControlBCastLimit: names the main program reads as ControlBCastLimit.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ControlBCastLimit
@@ -1963,8 +1963,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstUserPrivileges: names the main program reads as ConstUserPrivileges.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstUserPrivileges: names the main program reads as ConstUserPrivileges.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstUserPrivileges
@@ -1974,8 +1974,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstFeedProcess: names the main program reads as ConstFeedProcess.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstFeedProcess: names the main program reads as ConstFeedProcess.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstFeedProcess
@@ -1984,8 +1984,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstDowjonesNews: names the main program reads as ConstDowjonesNews.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstDowjonesNews: names the main program reads as ConstDowjonesNews.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstDowjonesNews
@@ -1994,8 +1994,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstBroadCastParams: names the main program reads as ConstBroadCastParams.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstBroadCastParams: names the main program reads as ConstBroadCastParams.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstBroadCastParams
@@ -2005,8 +2005,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CXmlConstants: names the main program reads as CXmlConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CXmlConstants: names the main program reads as CXmlConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CXmlConstants
@@ -2017,8 +2017,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CUpdateTypeFlag: names the main program reads as CUpdateTypeFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CUpdateTypeFlag: names the main program reads as CUpdateTypeFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CUpdateTypeFlag
@@ -2028,8 +2028,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPEnum: names the main program reads as CTPEnum.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPEnum: names the main program reads as CTPEnum.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPEnum
@@ -2041,8 +2041,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMoneyMktConstants: names the main program reads as CMoneyMktConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMoneyMktConstants: names the main program reads as CMoneyMktConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMoneyMktConstants
@@ -2054,8 +2054,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMarketSegments: names the main program reads as CMarketSegments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMarketSegments: names the main program reads as CMarketSegments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMarketSegments
@@ -2064,8 +2064,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedMsgCodes: names the main program reads as CInfoFeedMsgCodes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedMsgCodes: names the main program reads as CInfoFeedMsgCodes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedMsgCodes
@@ -2077,8 +2077,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCCILStructFieldIndex: names the main program reads as CCCILStructFieldIndex.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCCILStructFieldIndex: names the main program reads as CCCILStructFieldIndex.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCCILStructFieldIndex
@@ -2090,8 +2090,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBriroDor: names the main program reads as CBriroDor.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBriroDor: names the main program reads as CBriroDor.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBriroDor
@@ -2101,8 +2101,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UserPrivilegesAllowedReturns: names the main program reads as UserPrivilegesAllowedReturns.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UserPrivilegesAllowedReturns: names the main program reads as UserPrivilegesAllowedReturns.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UserPrivilegesAllowedReturns
@@ -2111,8 +2111,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPContributorInstrumentType: names the main program reads as TPContributorInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPContributorInstrumentType: names the main program reads as TPContributorInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPContributorInstrumentType
@@ -2123,8 +2123,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Strategies: names the main program reads as Strategies.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Strategies: names the main program reads as Strategies.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Strategies
@@ -2133,8 +2133,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// SendOrDisplayDataLog: names the main program reads as SendOrDisplayDataLog.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// SendOrDisplayDataLog: names the main program reads as SendOrDisplayDataLog.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class SendOrDisplayDataLog
@@ -2143,8 +2143,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Segment_Instruments: names the main program reads as Segment_Instruments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Segment_Instruments: names the main program reads as Segment_Instruments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Segment_Instruments
@@ -2153,8 +2153,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Rules: names the main program reads as Rules.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Rules: names the main program reads as Rules.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Rules
@@ -2163,8 +2163,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// RBIDSOM_SubSegmentInstrumentTypes: names the main program reads as RBIDSOM_SubSegmentInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// RBIDSOM_SubSegmentInstrumentTypes: names the main program reads as RBIDSOM_SubSegmentInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class RBIDSOM_SubSegmentInstrumentTypes
@@ -2175,8 +2175,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ProductSegments: names the main program reads as ProductSegments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ProductSegments: names the main program reads as ProductSegments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ProductSegments
@@ -2187,8 +2187,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Exchange_Segments: names the main program reads as Exchange_Segments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Exchange_Segments: names the main program reads as Exchange_Segments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Exchange_Segments
@@ -2199,8 +2199,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Excel_Dump_Choice: names the main program reads as Excel_Dump_Choice.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Excel_Dump_Choice: names the main program reads as Excel_Dump_Choice.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Excel_Dump_Choice
@@ -2211,8 +2211,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ErrorSeverity: names the main program reads as ErrorSeverity.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ErrorSeverity: names the main program reads as ErrorSeverity.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ErrorSeverity
@@ -2221,8 +2221,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumFORWARDTransactionCode: names the main program reads as EnumFORWARDTransactionCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumFORWARDTransactionCode: names the main program reads as EnumFORWARDTransactionCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumFORWARDTransactionCode
@@ -2233,8 +2233,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumBroadCastID: names the main program reads as EnumBroadCastID.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumBroadCastID: names the main program reads as EnumBroadCastID.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumBroadCastID
@@ -2243,8 +2243,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_ControlBroadCastType: names the main program reads as E_ControlBroadCastType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_ControlBroadCastType: names the main program reads as E_ControlBroadCastType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_ControlBroadCastType
@@ -2253,8 +2253,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_ClientIdForMsgs: names the main program reads as E_ClientIdForMsgs.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_ClientIdForMsgs: names the main program reads as E_ClientIdForMsgs.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_ClientIdForMsgs
@@ -2263,8 +2263,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EMessageDirection: names the main program reads as EMessageDirection.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EMessageDirection: names the main program reads as EMessageDirection.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EMessageDirection
@@ -2273,8 +2273,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EControlBcastTypeEnum: names the main program reads as EControlBcastTypeEnum.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EControlBcastTypeEnum: names the main program reads as EControlBcastTypeEnum.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EControlBcastTypeEnum
@@ -2283,8 +2283,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstInfoFeedCommMessageType: names the main program reads as ConstInfoFeedCommMessageType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstInfoFeedCommMessageType: names the main program reads as ConstInfoFeedCommMessageType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstInfoFeedCommMessageType
@@ -2294,8 +2294,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstInfoFeedCntrlBCast: names the main program reads as ConstInfoFeedCntrlBCast.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstInfoFeedCntrlBCast: names the main program reads as ConstInfoFeedCntrlBCast.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstInfoFeedCntrlBCast
@@ -2305,8 +2305,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CommInterfaceType: names the main program reads as CommInterfaceType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CommInterfaceType: names the main program reads as CommInterfaceType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CommInterfaceType
@@ -2315,8 +2315,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CUserControlledInfo: names the main program reads as CUserControlledInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CUserControlledInfo: names the main program reads as CUserControlledInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CUserControlledInfo
@@ -2329,8 +2329,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantInstInProfile: names the main program reads as CTickerPlantInstInProfile.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantInstInProfile: names the main program reads as CTickerPlantInstInProfile.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantInstInProfile
@@ -2339,8 +2339,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPFeedSockType: names the main program reads as CTPFeedSockType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPFeedSockType: names the main program reads as CTPFeedSockType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPFeedSockType
@@ -2349,8 +2349,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSEFAOMsgCode: names the main program reads as CNSEFAOMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSEFAOMsgCode: names the main program reads as CNSEFAOMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSEFAOMsgCode
@@ -2361,8 +2361,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMessageMapperNCDEXSpot: names the main program reads as CMessageMapperNCDEXSpot.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMessageMapperNCDEXSpot: names the main program reads as CMessageMapperNCDEXSpot.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMessageMapperNCDEXSpot
@@ -2373,8 +2373,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSXConstants: names the main program reads as CMCXSXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXSXConstants: names the main program reads as CMCXSXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXSXConstants
@@ -2383,8 +2383,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CEconomicIndicatorConstants: names the main program reads as CEconomicIndicatorConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CEconomicIndicatorConstants: names the main program reads as CEconomicIndicatorConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CEconomicIndicatorConstants
@@ -2395,8 +2395,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommCliInterfaceConstants: names the main program reads as CCommCliInterfaceConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommCliInterfaceConstants: names the main program reads as CCommCliInterfaceConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommCliInterfaceConstants
@@ -2405,8 +2405,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSEInstrumentType: names the main program reads as BSEInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSEInstrumentType: names the main program reads as BSEInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSEInstrumentType
@@ -2417,8 +2417,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Validity: names the main program reads as Validity.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Validity: names the main program reads as Validity.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Validity
@@ -2427,8 +2427,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UserPrivileges: names the main program reads as UserPrivileges.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UserPrivileges: names the main program reads as UserPrivileges.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UserPrivileges
@@ -2437,8 +2437,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// USESegmentConstants: names the main program reads as USESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// USESegmentConstants: names the main program reads as USESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class USESegmentConstants
@@ -2447,8 +2447,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TickerToolBarStatus: names the main program reads as TickerToolBarStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TickerToolBarStatus: names the main program reads as TickerToolBarStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TickerToolBarStatus
@@ -2457,8 +2457,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ThreadSleepTime: names the main program reads as ThreadSleepTime.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ThreadSleepTime: names the main program reads as ThreadSleepTime.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ThreadSleepTime
@@ -2467,8 +2467,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// SocketCommand: names the main program reads as SocketCommand.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// SocketCommand: names the main program reads as SocketCommand.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class SocketCommand
@@ -2477,8 +2477,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// SPOT_COMDSegmentCode: names the main program reads as SPOT_COMDSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// SPOT_COMDSegmentCode: names the main program reads as SPOT_COMDSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class SPOT_COMDSegmentCode
@@ -2487,8 +2487,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// QueryOptions: names the main program reads as QueryOptions.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// QueryOptions: names the main program reads as QueryOptions.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class QueryOptions
@@ -2497,8 +2497,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// PreciousMetalSegment: names the main program reads as PreciousMetalSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// PreciousMetalSegment: names the main program reads as PreciousMetalSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class PreciousMetalSegment
@@ -2507,8 +2507,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NYMEXSegmentConstants: names the main program reads as NYMEXSegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NYMEXSegmentConstants: names the main program reads as NYMEXSegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NYMEXSegmentConstants
@@ -2517,8 +2517,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSEFlag: names the main program reads as NSEFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSEFlag: names the main program reads as NSEFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSEFlag
@@ -2527,8 +2527,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSECOMSegmentIndex: names the main program reads as NSECOMSegmentIndex.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSECOMSegmentIndex: names the main program reads as NSECOMSegmentIndex.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSECOMSegmentIndex
@@ -2540,8 +2540,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCXSegmentCode: names the main program reads as NCXSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCXSegmentCode: names the main program reads as NCXSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCXSegmentCode
@@ -2550,8 +2550,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Money_Market: names the main program reads as Money_Market.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Money_Market: names the main program reads as Money_Market.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Money_Market
@@ -2560,8 +2560,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Modules: names the main program reads as Modules.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Modules: names the main program reads as Modules.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Modules
@@ -2570,8 +2570,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MastersDownloadType: names the main program reads as MastersDownloadType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MastersDownloadType: names the main program reads as MastersDownloadType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MastersDownloadType
@@ -2580,8 +2580,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MarketType: names the main program reads as MarketType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MarketType: names the main program reads as MarketType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MarketType
@@ -2591,8 +2591,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSegmentCode: names the main program reads as MCXSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSegmentCode: names the main program reads as MCXSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSegmentCode
@@ -2601,8 +2601,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSXInstrumentType: names the main program reads as MCXSXInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSXInstrumentType: names the main program reads as MCXSXInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSXInstrumentType
@@ -2612,8 +2612,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LorvaDexRequestCode: names the main program reads as LorvaDexRequestCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LorvaDexRequestCode: names the main program reads as LorvaDexRequestCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LorvaDexRequestCode
@@ -2623,8 +2623,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LMESteels: names the main program reads as LMESteels.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LMESteels: names the main program reads as LMESteels.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LMESteels
@@ -2633,8 +2633,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LMEPlastics: names the main program reads as LMEPlastics.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LMEPlastics: names the main program reads as LMEPlastics.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LMEPlastics
@@ -2643,8 +2643,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LMEMetal: names the main program reads as LMEMetal.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LMEMetal: names the main program reads as LMEMetal.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LMEMetal
@@ -2653,8 +2653,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypeMCXCD: names the main program reads as InstrumentTypeMCXCD.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypeMCXCD: names the main program reads as InstrumentTypeMCXCD.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypeMCXCD
@@ -2664,8 +2664,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ICEXSegmentConstants: names the main program reads as ICEXSegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ICEXSegmentConstants: names the main program reads as ICEXSegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ICEXSegmentConstants
@@ -2674,8 +2674,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ICEXConstants: names the main program reads as ICEXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ICEXConstants: names the main program reads as ICEXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ICEXConstants
@@ -2691,8 +2691,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ErrorMessage: names the main program reads as ErrorMessage.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ErrorMessage: names the main program reads as ErrorMessage.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ErrorMessage
@@ -2702,8 +2702,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_NCDEXInstrumentTypes: names the main program reads as Enum_NCDEXInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_NCDEXInstrumentTypes: names the main program reads as Enum_NCDEXInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_NCDEXInstrumentTypes
@@ -2713,8 +2713,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_MCXSEInstrumentTypes: names the main program reads as Enum_MCXSEInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_MCXSEInstrumentTypes: names the main program reads as Enum_MCXSEInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_MCXSEInstrumentTypes
@@ -2724,8 +2724,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_BSEInstrumentTypes: names the main program reads as Enum_BSEInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_BSEInstrumentTypes: names the main program reads as Enum_BSEInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_BSEInstrumentTypes
@@ -2734,8 +2734,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumStatusType: names the main program reads as EnumStatusType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumStatusType: names the main program reads as EnumStatusType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumStatusType
@@ -2744,8 +2744,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumNewsProviderType: names the main program reads as EnumNewsProviderType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumNewsProviderType: names the main program reads as EnumNewsProviderType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumNewsProviderType
@@ -2755,8 +2755,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumNICEXSegment: names the main program reads as EnumNICEXSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumNICEXSegment: names the main program reads as EnumNICEXSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumNICEXSegment
@@ -2767,8 +2767,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMFSegment: names the main program reads as EnumMFSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMFSegment: names the main program reads as EnumMFSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMFSegment
@@ -2779,8 +2779,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumEQSeriesCode: names the main program reads as EnumEQSeriesCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumEQSeriesCode: names the main program reads as EnumEQSeriesCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumEQSeriesCode
@@ -2790,8 +2790,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_TullettFXOptionMessageCode: names the main program reads as E_TullettFXOptionMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_TullettFXOptionMessageCode: names the main program reads as E_TullettFXOptionMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_TullettFXOptionMessageCode
@@ -2801,8 +2801,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ETickerPlantMessagesToVendor (ELorvaDexMessagesToVendor in the first form of the callers; written under its TickerPlant form): names the main program reads as ETickerPlantMessagesToVendor.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ETickerPlantMessagesToVendor (ELorvaDexMessagesToVendor in the first form of the callers; written under its TickerPlant form): names the main program reads as ETickerPlantMessagesToVendor.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ETickerPlantMessagesToVendor
@@ -2812,8 +2812,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EDownloadType: names the main program reads as EDownloadType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EDownloadType: names the main program reads as EDownloadType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EDownloadType
@@ -2822,8 +2822,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ECntrlBCastMsgSource: names the main program reads as ECntrlBCastMsgSource.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ECntrlBCastMsgSource: names the main program reads as ECntrlBCastMsgSource.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ECntrlBCastMsgSource
@@ -2832,8 +2832,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ECErrorLogType: names the main program reads as ECErrorLogType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ECErrorLogType: names the main program reads as ECErrorLogType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ECErrorLogType
@@ -2842,8 +2842,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// DownloadTypeStatus: names the main program reads as DownloadTypeStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// DownloadTypeStatus: names the main program reads as DownloadTypeStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class DownloadTypeStatus
@@ -2852,8 +2852,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// DownloadFlag: names the main program reads as DownloadFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// DownloadFlag: names the main program reads as DownloadFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class DownloadFlag
@@ -2862,8 +2862,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// DCESegmentConstants: names the main program reads as DCESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// DCESegmentConstants: names the main program reads as DCESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class DCESegmentConstants
@@ -2872,8 +2872,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstMCXSE: names the main program reads as ConstMCXSE.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstMCXSE: names the main program reads as ConstMCXSE.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstMCXSE
@@ -2882,8 +2882,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstIntlSocketPortNo: names the main program reads as ConstIntlSocketPortNo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstIntlSocketPortNo: names the main program reads as ConstIntlSocketPortNo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstIntlSocketPortNo
@@ -2892,8 +2892,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ChartTypes: names the main program reads as ChartTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ChartTypes: names the main program reads as ChartTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ChartTypes
@@ -2902,8 +2902,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCNSECOMConstants: names the main program reads as CTPCNSECOMConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCNSECOMConstants: names the main program reads as CTPCNSECOMConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCNSECOMConstants
@@ -2914,8 +2914,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCNCDEXConstants: names the main program reads as CTPCNCDEXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCNCDEXConstants: names the main program reads as CTPCNCDEXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCNCDEXConstants
@@ -2926,8 +2926,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCMCXConstants: names the main program reads as CTPCMCXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCMCXConstants: names the main program reads as CTPCMCXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCMCXConstants
@@ -2938,8 +2938,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCICEXConstants: names the main program reads as CTPCICEXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCICEXConstants: names the main program reads as CTPCICEXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCICEXConstants
@@ -2950,8 +2950,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPBSEINXConstants: names the main program reads as CTPBSEINXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPBSEINXConstants: names the main program reads as CTPBSEINXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPBSEINXConstants
@@ -2961,8 +2961,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTCPConnectionStatusCheckInfo: names the main program reads as CTCPConnectionStatusCheckInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTCPConnectionStatusCheckInfo: names the main program reads as CTCPConnectionStatusCheckInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTCPConnectionStatusCheckInfo
@@ -2974,8 +2974,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSeriesInfo: names the main program reads as CSeriesInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSeriesInfo: names the main program reads as CSeriesInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSeriesInfo
@@ -2987,8 +2987,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSESegmentConstants: names the main program reads as CSESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSESegmentConstants: names the main program reads as CSESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSESegmentConstants
@@ -2997,8 +2997,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CROMS_SubSegmentInstrumentTypes: names the main program reads as CROMS_SubSegmentInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CROMS_SubSegmentInstrumentTypes: names the main program reads as CROMS_SubSegmentInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CROMS_SubSegmentInstrumentTypes
@@ -3007,8 +3007,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// COMEXSegmentConstants: names the main program reads as COMEXSegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// COMEXSegmentConstants: names the main program reads as COMEXSegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class COMEXSegmentConstants
@@ -3017,8 +3017,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSEEQIndicesMsgCode: names the main program reads as CNSEEQIndicesMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSEEQIndicesMsgCode: names the main program reads as CNSEEQIndicesMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSEEQIndicesMsgCode
@@ -3028,8 +3028,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSECOMMainBoard: names the main program reads as CNSECOMMainBoard.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSECOMMainBoard: names the main program reads as CNSECOMMainBoard.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSECOMMainBoard
@@ -3048,8 +3048,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMessageMapperPRECIOUSMETALSpot: names the main program reads as CMessageMapperPRECIOUSMETALSpot.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMessageMapperPRECIOUSMETALSpot: names the main program reads as CMessageMapperPRECIOUSMETALSpot.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMessageMapperPRECIOUSMETALSpot
@@ -3059,8 +3059,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMessageConstants: names the main program reads as CMessageConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMessageConstants: names the main program reads as CMessageConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMessageConstants
@@ -3070,8 +3070,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMarketInstruments: names the main program reads as CMarketInstruments.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMarketInstruments: names the main program reads as CMarketInstruments.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMarketInstruments
@@ -3080,8 +3080,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSE_SubSegmentInstrumentTypes: names the main program reads as CMCXSE_SubSegmentInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXSE_SubSegmentInstrumentTypes: names the main program reads as CMCXSE_SubSegmentInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXSE_SubSegmentInstrumentTypes
@@ -3091,8 +3091,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXIndexConstants: names the main program reads as CMCXIndexConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXIndexConstants: names the main program reads as CMCXIndexConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXIndexConstants
@@ -3101,8 +3101,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantSpreadSymbol (CLorvaDexSpreadSymbol in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantSpreadSymbol.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantSpreadSymbol (CLorvaDexSpreadSymbol in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantSpreadSymbol.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantSpreadSymbol
@@ -3113,8 +3113,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTickerPlantCustomIndex (CLorvaDexCustomIndex in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantCustomIndex.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTickerPlantCustomIndex (CLorvaDexCustomIndex in the first form of the callers; written under its TickerPlant form): names the main program reads as CTickerPlantCustomIndex.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTickerPlantCustomIndex
@@ -3125,8 +3125,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedSegmentCode: names the main program reads as CInfoFeedSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedSegmentCode: names the main program reads as CInfoFeedSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedSegmentCode
@@ -3135,8 +3135,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedInstrumentTypes: names the main program reads as CInfoFeedInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedInstrumentTypes: names the main program reads as CInfoFeedInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedInstrumentTypes
@@ -3145,8 +3145,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedACEFAOTouchlineDetail: names the main program reads as CInfoFeedACEFAOTouchlineDetail.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedACEFAOTouchlineDetail: names the main program reads as CInfoFeedACEFAOTouchlineDetail.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedACEFAOTouchlineDetail
@@ -3155,8 +3155,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CICEXMsgCode: names the main program reads as CICEXMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CICEXMsgCode: names the main program reads as CICEXMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CICEXMsgCode
@@ -3165,8 +3165,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CExcelKeyWords: names the main program reads as CExcelKeyWords.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CExcelKeyWords: names the main program reads as CExcelKeyWords.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CExcelKeyWords
@@ -3175,8 +3175,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CEMarketTerminalCategory: names the main program reads as CEMarketTerminalCategory.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CEMarketTerminalCategory: names the main program reads as CEMarketTerminalCategory.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CEMarketTerminalCategory
@@ -3185,8 +3185,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CConnectionStatus: names the main program reads as CConnectionStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CConnectionStatus: names the main program reads as CConnectionStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CConnectionStatus
@@ -3195,8 +3195,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommonConstant: names the main program reads as CCommonConstant.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommonConstant: names the main program reads as CCommonConstant.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommonConstant
@@ -3209,8 +3209,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCommonConfigurationMsgValidation: names the main program reads as CCommonConfigurationMsgValidation.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCommonConfigurationMsgValidation: names the main program reads as CCommonConfigurationMsgValidation.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCommonConfigurationMsgValidation
@@ -3222,8 +3222,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCSEConstants: names the main program reads as CCSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCSEConstants: names the main program reads as CCSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCSEConstants
@@ -3233,8 +3233,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBoardCastMessages: names the main program reads as CBoardCastMessages.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBoardCastMessages: names the main program reads as CBoardCastMessages.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBoardCastMessages
@@ -3246,8 +3246,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSEEQIndicesMsgCode: names the main program reads as CBSEEQIndicesMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSEEQIndicesMsgCode: names the main program reads as CBSEEQIndicesMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSEEQIndicesMsgCode
@@ -3257,8 +3257,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSECOM_Terminal: names the main program reads as CBSECOM_Terminal.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSECOM_Terminal: names the main program reads as CBSECOM_Terminal.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSECOM_Terminal
@@ -3271,8 +3271,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSECOMConstants: names the main program reads as CBSECOMConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSECOMConstants: names the main program reads as CBSECOMConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSECOMConstants
@@ -3281,8 +3281,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSECOMCommonMessageCode: names the main program reads as CBSECOMCommonMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSECOMCommonMessageCode: names the main program reads as CBSECOMCommonMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSECOMCommonMessageCode
@@ -3292,8 +3292,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSESegmentConstants: names the main program reads as BSESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSESegmentConstants: names the main program reads as BSESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSESegmentConstants
@@ -3302,8 +3302,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSESegmentCode: names the main program reads as BSESegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSESegmentCode: names the main program reads as BSESegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSESegmentCode
@@ -3312,8 +3312,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ACESegmentConstants: names the main program reads as ACESegmentConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ACESegmentConstants: names the main program reads as ACESegmentConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ACESegmentConstants
@@ -3322,8 +3322,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// UseLargeIconStatus: names the main program reads as UseLargeIconStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// UseLargeIconStatus: names the main program reads as UseLargeIconStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class UseLargeIconStatus
@@ -3332,8 +3332,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ToolTipsStatus: names the main program reads as ToolTipsStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ToolTipsStatus: names the main program reads as ToolTipsStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ToolTipsStatus
@@ -3342,8 +3342,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ToolBarMessageBarMenuItemStatus: names the main program reads as ToolBarMessageBarMenuItemStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ToolBarMessageBarMenuItemStatus: names the main program reads as ToolBarMessageBarMenuItemStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ToolBarMessageBarMenuItemStatus
@@ -3352,8 +3352,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ToolBarLockedStatus: names the main program reads as ToolBarLockedStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ToolBarLockedStatus: names the main program reads as ToolBarLockedStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ToolBarLockedStatus
@@ -3362,8 +3362,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TimeWatchToolBarStatus: names the main program reads as TimeWatchToolBarStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TimeWatchToolBarStatus: names the main program reads as TimeWatchToolBarStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TimeWatchToolBarStatus
@@ -3372,8 +3372,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// TPPrecision: names the main program reads as TPPrecision.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// TPPrecision: names the main program reads as TPPrecision.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class TPPrecision
@@ -3382,8 +3382,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// StatusBarMenuItemStatus: names the main program reads as StatusBarMenuItemStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// StatusBarMenuItemStatus: names the main program reads as StatusBarMenuItemStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class StatusBarMenuItemStatus
@@ -3392,8 +3392,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// SettingsHelper: names the main program reads as SettingsHelper.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// SettingsHelper: names the main program reads as SettingsHelper.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class SettingsHelper
@@ -3424,8 +3424,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// SPOT_COMDInstrumentType: names the main program reads as SPOT_COMDInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// SPOT_COMDInstrumentType: names the main program reads as SPOT_COMDInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class SPOT_COMDInstrumentType
@@ -3434,8 +3434,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Right_Equity: names the main program reads as Right_Equity.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Right_Equity: names the main program reads as Right_Equity.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Right_Equity
@@ -3444,8 +3444,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// RightId: names the main program reads as RightId.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// RightId: names the main program reads as RightId.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class RightId
@@ -3454,8 +3454,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// QuickWatchStatus: names the main program reads as QuickWatchStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// QuickWatchStatus: names the main program reads as QuickWatchStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class QuickWatchStatus
@@ -3464,8 +3464,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NotificationStatus: names the main program reads as NotificationStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NotificationStatus: names the main program reads as NotificationStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NotificationStatus
@@ -3474,8 +3474,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NYMEX_SubSegmentInstrumentTypes: names the main program reads as NYMEX_SubSegmentInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NYMEX_SubSegmentInstrumentTypes: names the main program reads as NYMEX_SubSegmentInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NYMEX_SubSegmentInstrumentTypes
@@ -3484,8 +3484,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NSESegmentType: names the main program reads as NSESegmentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NSESegmentType: names the main program reads as NSESegmentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NSESegmentType
@@ -3494,8 +3494,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCXInstrumentType: names the main program reads as NCXInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCXInstrumentType: names the main program reads as NCXInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCXInstrumentType
@@ -3504,8 +3504,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCXFlag: names the main program reads as NCXFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCXFlag: names the main program reads as NCXFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCXFlag
@@ -3514,8 +3514,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCDEXSegmentCode: names the main program reads as NCDEXSegmentCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCDEXSegmentCode: names the main program reads as NCDEXSegmentCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCDEXSegmentCode
@@ -3524,8 +3524,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCDEXInstrumentType: names the main program reads as NCDEXInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCDEXInstrumentType: names the main program reads as NCDEXInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCDEXInstrumentType
@@ -3534,8 +3534,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// NCDEXFlag: names the main program reads as NCDEXFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// NCDEXFlag: names the main program reads as NCDEXFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class NCDEXFlag
@@ -3544,8 +3544,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ModuleListToolBarStatus: names the main program reads as ModuleListToolBarStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ModuleListToolBarStatus: names the main program reads as ModuleListToolBarStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ModuleListToolBarStatus
@@ -3554,8 +3554,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MarketWatchTickColorForBackGround: names the main program reads as MarketWatchTickColorForBackGround.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MarketWatchTickColorForBackGround: names the main program reads as MarketWatchTickColorForBackGround.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MarketWatchTickColorForBackGround
@@ -3564,8 +3564,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MarketWatchCallType: names the main program reads as MarketWatchCallType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MarketWatchCallType: names the main program reads as MarketWatchCallType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MarketWatchCallType
@@ -3574,8 +3574,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MarketSegment: names the main program reads as MarketSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MarketSegment: names the main program reads as MarketSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MarketSegment
@@ -3584,8 +3584,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSESegmentTypeForDetailsInfoFeed: names the main program reads as MCXSESegmentTypeForDetailsInfoFeed.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSESegmentTypeForDetailsInfoFeed: names the main program reads as MCXSESegmentTypeForDetailsInfoFeed.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSESegmentTypeForDetailsInfoFeed
@@ -3594,8 +3594,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXSEInstrumentType: names the main program reads as MCXSEInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXSEInstrumentType: names the main program reads as MCXSEInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXSEInstrumentType
@@ -3604,8 +3604,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXInstrumentType: names the main program reads as MCXInstrumentType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXInstrumentType: names the main program reads as MCXInstrumentType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXInstrumentType
@@ -3614,8 +3614,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// MCXFlag: names the main program reads as MCXFlag.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// MCXFlag: names the main program reads as MCXFlag.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class MCXFlag
@@ -3624,8 +3624,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// LorvaDexResponseCode: names the main program reads as LorvaDexResponseCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// LorvaDexResponseCode: names the main program reads as LorvaDexResponseCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class LorvaDexResponseCode
@@ -3634,8 +3634,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypeNSECM: names the main program reads as InstrumentTypeNSECM.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypeNSECM: names the main program reads as InstrumentTypeNSECM.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypeNSECM
@@ -3644,8 +3644,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypeNSECD: names the main program reads as InstrumentTypeNSECD.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypeNSECD: names the main program reads as InstrumentTypeNSECD.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypeNSECD
@@ -3654,8 +3654,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// InstrumentTypeNCXCD: names the main program reads as InstrumentTypeNCXCD.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// InstrumentTypeNCXCD: names the main program reads as InstrumentTypeNCXCD.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class InstrumentTypeNCXCD
@@ -3664,8 +3664,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// IndexWatchToolBarStatus: names the main program reads as IndexWatchToolBarStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// IndexWatchToolBarStatus: names the main program reads as IndexWatchToolBarStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class IndexWatchToolBarStatus
@@ -3674,8 +3674,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// FIMMDASegmentInformation: names the main program reads as FIMMDASegmentInformation.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// FIMMDASegmentInformation: names the main program reads as FIMMDASegmentInformation.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class FIMMDASegmentInformation
@@ -3687,8 +3687,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ExcelReqType: names the main program reads as ExcelReqType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ExcelReqType: names the main program reads as ExcelReqType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ExcelReqType
@@ -3697,8 +3697,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_NSEInstrumentTypes: names the main program reads as Enum_NSEInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_NSEInstrumentTypes: names the main program reads as Enum_NSEInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_NSEInstrumentTypes
@@ -3707,8 +3707,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_FIMMDAInstrType: names the main program reads as Enum_FIMMDAInstrType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_FIMMDAInstrType: names the main program reads as Enum_FIMMDAInstrType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_FIMMDAInstrType
@@ -3717,8 +3717,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// Enum_CSEInstrumentTypes: names the main program reads as Enum_CSEInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// Enum_CSEInstrumentTypes: names the main program reads as Enum_CSEInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class Enum_CSEInstrumentTypes
@@ -3727,8 +3727,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumWebPageType: names the main program reads as EnumWebPageType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumWebPageType: names the main program reads as EnumWebPageType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumWebPageType
@@ -3737,8 +3737,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumReporting: names the main program reads as EnumReporting.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumReporting: names the main program reads as EnumReporting.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumReporting
@@ -3747,8 +3747,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumNCXSegment: names the main program reads as EnumNCXSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumNCXSegment: names the main program reads as EnumNCXSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumNCXSegment
@@ -3757,8 +3757,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMsgLogLevel: names the main program reads as EnumMsgLogLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMsgLogLevel: names the main program reads as EnumMsgLogLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMsgLogLevel
@@ -3767,8 +3767,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMFInstrument: names the main program reads as EnumMFInstrument.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMFInstrument: names the main program reads as EnumMFInstrument.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMFInstrument
@@ -3778,8 +3778,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumMCXSegment: names the main program reads as EnumMCXSegment.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumMCXSegment: names the main program reads as EnumMCXSegment.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumMCXSegment
@@ -3788,8 +3788,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumInsuranceInstrument: names the main program reads as EnumInsuranceInstrument.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumInsuranceInstrument: names the main program reads as EnumInsuranceInstrument.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumInsuranceInstrument
@@ -3799,8 +3799,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumInfoFeedResponseMessages: names the main program reads as EnumInfoFeedResponseMessages.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumInfoFeedResponseMessages: names the main program reads as EnumInfoFeedResponseMessages.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumInfoFeedResponseMessages
@@ -3809,8 +3809,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EnumContributors: names the main program reads as EnumContributors.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EnumContributors: names the main program reads as EnumContributors.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EnumContributors
@@ -3819,8 +3819,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_TullettMMMessageCode: names the main program reads as E_TullettMMMessageCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_TullettMMMessageCode: names the main program reads as E_TullettMMMessageCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_TullettMMMessageCode
@@ -3829,8 +3829,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// E_Exchanges: names the main program reads as E_Exchanges.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// E_Exchanges: names the main program reads as E_Exchanges.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class E_Exchanges
@@ -3839,8 +3839,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ETickerFormType: names the main program reads as ETickerFormType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ETickerFormType: names the main program reads as ETickerFormType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ETickerFormType
@@ -3849,8 +3849,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EScripGroup: names the main program reads as EScripGroup.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EScripGroup: names the main program reads as EScripGroup.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EScripGroup
@@ -3859,8 +3859,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ENumTPNewsTypesFromClientToServer: names the main program reads as ENumTPNewsTypesFromClientToServer.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ENumTPNewsTypesFromClientToServer: names the main program reads as ENumTPNewsTypesFromClientToServer.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ENumTPNewsTypesFromClientToServer
@@ -3869,8 +3869,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// EMessageBroadCastCode: names the main program reads as EMessageBroadCastCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// EMessageBroadCastCode: names the main program reads as EMessageBroadCastCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class EMessageBroadCastCode
@@ -3879,8 +3879,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ETickerPlantMessagesFromVendor (ELorvaDexMessagesFromVendor in the first form of the callers; written under its TickerPlant form): names the main program reads as ETickerPlantMessagesFromVendor.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ETickerPlantMessagesFromVendor (ELorvaDexMessagesFromVendor in the first form of the callers; written under its TickerPlant form): names the main program reads as ETickerPlantMessagesFromVendor.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ETickerPlantMessagesFromVendor
@@ -3889,8 +3889,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ConstTickerPlantCommMessageType: names the main program reads as ConstTickerPlantCommMessageType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ConstTickerPlantCommMessageType: names the main program reads as ConstTickerPlantCommMessageType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ConstTickerPlantCommMessageType
@@ -3899,8 +3899,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CommonDataTypes: names the main program reads as CommonDataTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CommonDataTypes: names the main program reads as CommonDataTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CommonDataTypes
@@ -3912,8 +3912,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// ChartToolBarStatus: names the main program reads as ChartToolBarStatus.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// ChartToolBarStatus: names the main program reads as ChartToolBarStatus.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class ChartToolBarStatus
@@ -3922,8 +3922,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CUIMutualFund: names the main program reads as CUIMutualFund.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CUIMutualFund: names the main program reads as CUIMutualFund.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CUIMutualFund
@@ -3935,8 +3935,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTulletConstants: names the main program reads as CTulletConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTulletConstants: names the main program reads as CTulletConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTulletConstants
@@ -3945,8 +3945,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPContributorsConstants: names the main program reads as CTPContributorsConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPContributorsConstants: names the main program reads as CTPContributorsConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPContributorsConstants
@@ -3955,8 +3955,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CTPCBSECOMConstants: names the main program reads as CTPCBSECOMConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CTPCBSECOMConstants: names the main program reads as CTPCBSECOMConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CTPCBSECOMConstants
@@ -3965,8 +3965,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSpreadSymbol: names the main program reads as CSpreadSymbol.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSpreadSymbol: names the main program reads as CSpreadSymbol.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSpreadSymbol
@@ -3975,8 +3975,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSGXMsgCode: names the main program reads as CSGXMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSGXMsgCode: names the main program reads as CSGXMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSGXMsgCode
@@ -3985,8 +3985,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CSEMarketPrint: names the main program reads as CSEMarketPrint.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CSEMarketPrint: names the main program reads as CSEMarketPrint.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CSEMarketPrint
@@ -3995,8 +3995,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// COMEX_SubSegmentInstrumentTypes: names the main program reads as COMEX_SubSegmentInstrumentTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// COMEX_SubSegmentInstrumentTypes: names the main program reads as COMEX_SubSegmentInstrumentTypes.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class COMEX_SubSegmentInstrumentTypes
@@ -4005,8 +4005,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSEWDMMsgCode: names the main program reads as CNSEWDMMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSEWDMMsgCode: names the main program reads as CNSEWDMMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSEWDMMsgCode
@@ -4015,8 +4015,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSEDebtMsgCode: names the main program reads as CNSEDebtMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSEDebtMsgCode: names the main program reads as CNSEDebtMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSEDebtMsgCode
@@ -4025,8 +4025,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSECorporateBondMsgCode: names the main program reads as CNSECorporateBondMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CNSECorporateBondMsgCode: names the main program reads as CNSECorporateBondMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CNSECorporateBondMsgCode
@@ -4035,8 +4035,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMsgCode: names the main program reads as CMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMsgCode: names the main program reads as CMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMsgCode
@@ -4045,8 +4045,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMoneyMarket: names the main program reads as CMoneyMarket.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMoneyMarket: names the main program reads as CMoneyMarket.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMoneyMarket
@@ -4058,8 +4058,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCX_SXConstants: names the main program reads as CMCX_SXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCX_SXConstants: names the main program reads as CMCX_SXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCX_SXConstants
@@ -4068,8 +4068,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSXDataInfo: names the main program reads as CMCXSXDataInfo.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CMCXSXDataInfo: names the main program reads as CMCXSXDataInfo.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CMCXSXDataInfo
@@ -4082,8 +4082,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CInfoFeedNotations: names the main program reads as CInfoFeedNotations.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CInfoFeedNotations: names the main program reads as CInfoFeedNotations.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CInfoFeedNotations
@@ -4092,8 +4092,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CICEXConstants: names the main program reads as CICEXConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CICEXConstants: names the main program reads as CICEXConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CICEXConstants
@@ -4102,8 +4102,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGlobalVariable: names the main program reads as CGlobalVariable.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGlobalVariable: names the main program reads as CGlobalVariable.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGlobalVariable
@@ -4115,8 +4115,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGlobalIndicesConstants: names the main program reads as CGlobalIndicesConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGlobalIndicesConstants: names the main program reads as CGlobalIndicesConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGlobalIndicesConstants
@@ -4125,8 +4125,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGlobalIndices: names the main program reads as CGlobalIndices.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGlobalIndices: names the main program reads as CGlobalIndices.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGlobalIndices
@@ -4139,8 +4139,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CGeneralFeed: names the main program reads as CGeneralFeed.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CGeneralFeed: names the main program reads as CGeneralFeed.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CGeneralFeed
@@ -4149,8 +4149,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CErrorLogType: names the main program reads as CErrorLogType.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CErrorLogType: names the main program reads as CErrorLogType.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CErrorLogType
@@ -4162,8 +4162,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CErrorLevel: names the main program reads as CErrorLevel.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CErrorLevel: names the main program reads as CErrorLevel.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CErrorLevel
@@ -4172,8 +4172,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCustomIndex: names the main program reads as CCustomIndex.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCustomIndex: names the main program reads as CCustomIndex.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCustomIndex
@@ -4182,8 +4182,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CCompressBlockIds: names the main program reads as CCompressBlockIds.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CCompressBlockIds: names the main program reads as CCompressBlockIds.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CCompressBlockIds
@@ -4192,8 +4192,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBaseGlobals: names the main program reads as CBaseGlobals.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBaseGlobals: names the main program reads as CBaseGlobals.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBaseGlobals
@@ -4205,8 +4205,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSEConstants: names the main program reads as CBSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSEConstants: names the main program reads as CBSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSEConstants
@@ -4215,8 +4215,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CBSECOMEquityMsg: names the main program reads as CBSECOMEquityMsg.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CBSECOMEquityMsg: names the main program reads as CBSECOMEquityMsg.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CBSECOMEquityMsg
@@ -4225,8 +4225,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CACEMsgCode: names the main program reads as CACEMsgCode.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// CACEMsgCode: names the main program reads as CACEMsgCode.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class CACEMsgCode
@@ -4235,8 +4235,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSESegmentTypeForDetailsInfoFeed: names the main program reads as BSESegmentTypeForDetailsInfoFeed.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSESegmentTypeForDetailsInfoFeed: names the main program reads as BSESegmentTypeForDetailsInfoFeed.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSESegmentTypeForDetailsInfoFeed
@@ -4245,8 +4245,8 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// BSEConstants: names the main program reads as BSEConstants.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// BSEConstants: names the main program reads as BSEConstants.X, written from their callers.
+    /// Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     public static class BSEConstants

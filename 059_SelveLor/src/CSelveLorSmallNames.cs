@@ -4,7 +4,7 @@ using TickerPlant_UI;
 namespace SelveLor
 {
     // Small names that 059's windows use and no part declares, written once here with the members they use
-    // (GUIDE "Small names that differ from file to file"). No file gives their numbers; each says what it follows.
+    // No file gives their numbers; each says what it follows.
 
     /// <summary>
     /// Log flags of the MF investments and credit rating windows: their failures to the UI log (3), ERROR_LOG to the

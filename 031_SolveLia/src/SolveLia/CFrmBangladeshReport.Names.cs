@@ -1,7 +1,7 @@
 namespace TickerPlant_UI
 {
     // Names of the data web service's Bangladesh report request (message TERMINAL_BANGLADESH_REPORT_INFO) that the
-    // window's pieces use and no file declares (GUIDE.md, "Small names"). Both pieces build the same filter,
+    // window's pieces use. Both pieces build the same filter,
     // "|<operation tag>=<operation code>|<tag>=<value>|...", the one under seperator/sign/IS_OPERATION (the info
     // request with code -1 that brings the selectors' lists), the other under the CTPStream* names (each report's
     // request): one set of values serves both. No file gives the numbers: the tenures are the days their labels

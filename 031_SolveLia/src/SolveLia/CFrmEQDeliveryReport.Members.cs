@@ -1,7 +1,7 @@
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// What the EQ delivery report's pieces use and no file declares (GUIDE.md, "Small names").
+    /// What the EQ delivery report's pieces use.
     /// </summary>
     public partial class CFrmEQDeliveryReport
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Names the research report's pieces use and no file declares (GUIDE.md, "Small names").
+    /// Names the research report's pieces use.
     /// </summary>
     public partial class CFrmResearchReport
     {

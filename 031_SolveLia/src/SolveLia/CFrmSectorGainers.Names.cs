@@ -1,6 +1,6 @@
 namespace TickerPlant_UI
 {
-    // Names the sector gainers window (CFrmSectorGainers) reads and no file declares (GUIDE.md, "Small names").
+    // Names the sector gainers window (CFrmSectorGainers) reads.
 
     /// <summary>
     /// The filter tags of its request: the sort order as the data web service's only sort tag

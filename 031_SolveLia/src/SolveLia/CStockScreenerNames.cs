@@ -1,6 +1,6 @@
 namespace TickerPlant_UI
 {
-    // Small names that the pieces of CFrmStockScreener use and no file declares (GUIDE.md, "Small names").
+    // Small names that the pieces of CFrmStockScreener use.
 
     /// <summary>
     /// Log flags the screener's pieces hand to CErrorLog.WriteLog under several names: each is the UI's

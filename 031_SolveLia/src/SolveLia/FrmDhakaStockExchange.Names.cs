@@ -1,8 +1,8 @@
 namespace TickerPlant_UI
 {
     // Names of the data web service that the Dhaka Stock Exchange latest price report (FrmDhakaStockExchange)
-    // puts in its request, its keys and its privilege check, and that no file declares (GUIDE.md, "Small
-    // names"). No file gives their numbers: each is the plainest value, listed in the family's note.
+    // puts in its request, its keys and its privilege check.
+    // Each number is the plainest value.
 
     /// <summary>
     /// The market (table) the request and the row keys name: the Bangladesh stock exchange.
