@@ -1,5 +1,5 @@
 // Part of the stand-in for the feed server and its log-on balancer (see CFeedServer.cs): the two files it answers from.
-// Their formats are written at the top of CFeedServer.cs and of the example files (046_BriroDor/FeedData/).
+// Their formats are written at the top of CFeedServer.cs and of the example files (BriroDor/FeedData/).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -87,7 +87,7 @@ namespace FeedServer
 
         internal static readonly CFeedExchange[] All = new CFeedExchange[]
         {
-            // CMDITerminalApp.153.cs ProcessNSEEQCntrlBCast / ProcessNSEEQDelBCastRequest: segment
+            // CMDITerminalApp.MCXSEDEBTDelNSEEQBCast.cs ProcessNSEEQCntrlBCast / ProcessNSEEQDelBCastRequest: segment
             // CNSEConstants.SEGMENT_ID_NSECM, instrument CInstrumentTypeConstants.INSTRUMENT_ID_NSE_EQ (1), codes
             // CNSEControlBroadcastMsgCodes (046's own, Holders.ExchangeParts.cs): add 1 and 3, delete 2 and 4. The
             // touchline: the feed's INFOFEED_NSE_EQ_TOUCHLINE_MSG_CODE, tagInfoFeedNSEEQTouchline (057).
@@ -115,10 +115,10 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_TOUCHLINE_MD5_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.143.cs ProcessMCXFAOCntrlBCast / 144.cs ProcessMCXFAODelBCastRequest: segment 2 (the
+            // CMDITerminalApp.ICEXMCXFAOTouchlineBCast.cs ProcessMCXFAOCntrlBCast / CMDITerminalApp.MCXICEXFAODelBCastRequests.cs ProcessMCXFAODelBCastRequest: segment 2 (the
             // feed's MCX, ENUM_TICKERPLANT_SEGMENT_ID), instrument 1, add code 1, delete codes 2 and 4 (046's own,
             // CMDITerminalApp.Constants.cs). The touchline: INFOFEED_MCX_TOUCHLINE_MSG_CODE, tagInfoFeedMCXTouchline
-            // (040); CNetworkToHostConversion.3.cs leaves the depth's OrderCount in the order it comes.
+            // (040); CNetworkToHostConversion.LogOnResponseAndBSEEQIndices.cs leaves the depth's OrderCount in the order it comes.
             new CFeedExchange
             {
                 m_strName = "MCX", m_strKeyName = "MCX",
@@ -145,7 +145,7 @@ namespace FeedServer
                 m_strKeyFields = new string[] { "FTCode", "IdentifierOfTheUnderlying", "OptionType", "ExpiryDate", "StrikePrice" },
                 m_bDetails = true
             },
-            // CMDITerminalApp.154.cs ProcessNSEFAOCntrlBCast / 155.cs ProcessNSEFAODelBCastRequest: NSE F&O, segment 4,
+            // CMDITerminalApp.NSEFAOTouchlineCntrlBCast.cs ProcessNSEFAOCntrlBCast / CMDITerminalApp.NSEFAODelSpreadTouchline.cs ProcessNSEFAODelBCastRequest: NSE F&O, segment 4,
             // instrument 2, add codes 10012 and 10306 (the option windows' subscriptions), delete codes 10013 and 10307. The
             // touchline: INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE, tagInfoFeedNSEFAOTouchline (057).
             new CFeedExchange
@@ -176,7 +176,7 @@ namespace FeedServer
             // The same NSE F&O contracts' details, whose symbol and previous open interest the terminal's NSE store puts on the
             // contract's touchlines (057 CNSEFAOTouchlineInfo.ConvertStructToClassInfo; the option windows' OI columns stay blank
             // without it): the feed's INFOFEED_USER_NSE_FAO_ADDITIONAL_INFO_MSG_CODE (90004), tagInfoFeedNSEFAOAdditionalInfo
-            // (057); CNetworkToHostConversion.13.cs leaves the fields below in the order they come.
+            // (057); CNetworkToHostConversion.NSEFAOMD20AndAdditionalInfo.cs leaves the fields below in the order they come.
             new CFeedExchange
             {
                 m_strName = "NSEFAODETAILS", m_strKeyName = "NSEFAO",
@@ -189,7 +189,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[] { "PrevWAP", "PrevSettlementPrice", "PrevNoOfTrades", "WeekTotalTradedQty", "WeekTotalTradeValue", "WeekClosePrice" },
                 m_bDetails = true
             },
-            // CMDITerminalApp.142.cs ProcessBSECntrlBCast / ProcessBSEEQDelBCastRequest: BSE equity, segment and instrument
+            // CMDITerminalApp.BSEEQMarketPictureBCast.cs ProcessBSECntrlBCast / ProcessBSEEQDelBCastRequest: BSE equity, segment and instrument
             // type CRefDataMsgValidation's CASH_MARKET (3) and INSTRUMENT_TYPE_ORDINARY_SHARE (1), add codes 3 and 4, delete
             // codes 11 and 12 (046's own). The touchline: the feed's market picture (043's TERMINAL_MSG_CODE_BSE),
             // tagInfoFeedBSEEQMarketPictureInfo (053), the scrip's FTCode in its MarketPictureDetail.
@@ -219,8 +219,8 @@ namespace FeedServer
                 m_strKeyFields = new string[] { "FTCode" },
                 m_bDetails = true
             },
-            // CMDITerminalApp.239.cs ProcessBSEIndicesBCastRequest (the index watch tool bar's SENSEX): BSE indices, segment 3,
-            // instrument 1, add code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST), delete code 7 (240.cs,
+            // CMDITerminalApp.IndicesBCastRequestsBSEMCX.cs ProcessBSEIndicesBCastRequest (the index watch tool bar's SENSEX): BSE indices, segment 3,
+            // instrument 1, add code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST), delete code 7 (CMDITerminalApp.IndicesBCastDeleteRequests.cs,
             // CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES), an index by its FTCode (the BSE
             // index master's, SENSEX 658). The answer: code 3 (ConvertBroadcastMessage's BSE index case, Joins.cs),
             // tagInfoFeedBSEEQIndicesInfo (053), values in paise.
@@ -235,7 +235,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "IndicesInfoReply.FTCode" }
             },
-            // CMDITerminalApp.241.cs ProcessNSEEQIndicesBCastRequest (the tool bar's NIFTY 50 and NIFTY BANK): NSE indices,
+            // CMDITerminalApp.NCDEXAndNSEEQIndicesBCast.cs ProcessNSEEQIndicesBCastRequest (the tool bar's NIFTY 50 and NIFTY BANK): NSE indices,
             // segment 4, instrument 1, add code 40002, delete code 40003 (ProcessNSEEQIndicesDeleteBCastRequest), an index by
             // its FTCode (the NSE index master's: NIFTY 50 3556, NIFTY BANK 458). The answer: the feed's
             // INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE, tagInfoFeedNSEEQMultipleIndicesBcast (057), values in paise.
@@ -250,9 +250,9 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.239.cs ProcessMCXFAOIndexBCastRequest (the tool bar's MCXCOMDEX): MCX indices, segment 2,
+            // CMDITerminalApp.IndicesBCastRequestsBSEMCX.cs ProcessMCXFAOIndexBCastRequest (the tool bar's MCXCOMDEX): MCX indices, segment 2,
             // instrument 1 (Enum_MCXInstrumentTypes.IT_IDXFUT), add code 3 (046's Enum_TranCode.REQUEST_INDICES_MCXFAO_BCAST),
-            // delete code 6 (240.cs, CControlBCastMessageTypes.CTRLBCAST_MCX_FAO_INDICES), an
+            // delete code 6 (CMDITerminalApp.IndicesBCastDeleteRequests.cs, CControlBCastMessageTypes.CTRLBCAST_MCX_FAO_INDICES), an
             // index by its FTCode (the MCX index master's, MCXCOMDEX 4944). The answer: the feed's INFOFEED_MCX_INDEX_MSG_CODE
             // (040), tagInfoFeedMCXIndex, values in paise.
             new CFeedExchange
@@ -265,7 +265,7 @@ namespace FeedServer
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_INDEX_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.239.cs ProcessMCXSEIndicesBCastRequest (the tool bar's SX40): MCX-SX indices, segment 34,
+            // CMDITerminalApp.IndicesBCastRequestsBSEMCX.cs ProcessMCXSEIndicesBCastRequest (the tool bar's SX40): MCX-SX indices, segment 34,
             // instrument 3 (015's index instrument), code 1 (046's Enum_TranCode.REQUEST_INDICES_MCXSE_BCAST), an index by its
             // FTCode (the MCX-SX index master's, SX40 12674). The answer: code 2, tagInfoFeedMCXSEIndex (015), its value the
             // current close (InfoFeedMCXSEEQOHLC.ClosePrice) in paise.
@@ -279,7 +279,7 @@ namespace FeedServer
                 m_nSegmentId = 34, m_nInstrumentType = 3, m_nMsgCode = 2,
                 m_strKeepOrder = new string[0]
             },
-            // Its delete (242.cs ProcessMCXSEEQIndicesDeleteBCastRequest): segment 34, instrument 2 (046's
+            // Its delete (CMDITerminalApp.BSEEQAndCCILIndexRecords.cs ProcessMCXSEEQIndicesDeleteBCastRequest): segment 34, instrument 2 (046's
             // INFOFEEDCLIENT_TPBCASTINSTRUMENT_INDICES), code 7 (TPBCST_IF_MCXSX_INDICES_BCAST_CONTROL_MSG), the same records.
             new CFeedExchange
             {
@@ -291,7 +291,7 @@ namespace FeedServer
                 m_nSegmentId = 34, m_nInstrumentType = 3, m_nMsgCode = 2,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
+            // CMDITerminalApp.TPContributorFOREXSpotBCast.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
             // (USDINRCOMP: the index watch tool bar, Forex Quote), segment 17, instrument 1 (030's TP_FOREX_SPOT), add code 2
             // and delete code 1 (046's EnumFORWARDTransactionCode), its count NumberOfRecords. The touchline: code 1 (030's
             // FOREX_MC), tagInfoFeedTPContributorsFOREXTouchline (030).
@@ -307,7 +307,7 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.164.cs ProcessIntlFOREXSpotCntrlBCast and 165.cs ProcessIntlFOREXSpotDelBCastRequest: the
+            // CMDITerminalApp.IntlFOREXTouchlineAndCntrlBCast.cs ProcessIntlFOREXSpotCntrlBCast and CMDITerminalApp.IntlFOREXDelBCastLMEMetalTouchline.cs ProcessIntlFOREXSpotDelBCastRequest: the
             // international forex spot (FX > FX Matrix, a pair by its FTCode and ExchangeSymbol, the spot master's "S" + pair),
             // segment 12, instrument 2, add code 3 (046's TICKERPLANT_INTL_FOREX_SPOT_CNTRL_BCAST_REQ), delete code 10035. The
             // touchline: code 1 (ConvertBroadcastMessage's segment 12 case, Joins.cs), tagInfoFeedIntlFOREXTouchline (001),
@@ -323,7 +323,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { null, "FTCode", "ExchangeSymbol" }   // the record's const MAX_INFOFEED_INTL_FOREX_EXCHANGE_SYMBOL first
             },
-            // CMDITerminalApp.148.cs ProcessPRECIOUSMETALCntrlBCast / ProcessPRECIOUSMETALDelBCastRequest: the precious metals'
+            // CMDITerminalApp.NCDEXSpotPreciousMetalBCast.cs ProcessPRECIOUSMETALCntrlBCast / ProcessPRECIOUSMETALDelBCastRequest: the precious metals'
             // spot (the parity calculator's international gold, by FTCode and ExchangeSymbol), segment 13, instrument 1, add
             // code 2, delete code 1 (046's CMessageMapperPRECIOUSMETALSpot). The touchline: code 1 (ConvertBroadcastMessage's
             // segment 13 case, Joins.cs), tagInfoFeedPreciousMetalTouchline (013), rates times its PriceMultiplier.
@@ -337,7 +337,7 @@ namespace FeedServer
                 m_nSegmentId = 13, m_nInstrumentType = 1, m_nMsgCode = 1,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.168.cs ProcessTPContributorFwdCntrlBCast (add code 10066) and 169.cs
+            // CMDITerminalApp.LMESteelBCastTPContributorFwd.cs ProcessTPContributorFwdCntrlBCast (add code 10066) and CMDITerminalApp.TPContributorFOREXSpotBCast.cs
             // ProcessTPContributorFOREXFwdDelBCastRequest (delete code 3, 046's EnumFORWARDTransactionCode): the contributors'
             // forex forwards (the FWD rate calculator's USDINRCOMP tenors), segment 17, instrument 2 (030's TP_FOREX_FWD), its
             // count NumberOfRecords. The touchline: as the spot's, tagInfoFeedTPContributorsFOREXTouchline (030), code 1.
@@ -353,7 +353,7 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.149.cs ProcessCOMEXFAOCntrlBCast (add codes 10242 and 10021) and 150.cs
+            // CMDITerminalApp.PreciousMetalCOMEXFAOTouchline.cs ProcessCOMEXFAOCntrlBCast (add codes 10242 and 10021) and CMDITerminalApp.COMEXDelNYMEXFAOBCast.cs
             // ProcessCOMEXFAODelBCastRequest (delete codes 0 and 1, 046's LORVADEX_MESSAGE_CODES): COMEX futures (the tool
             // bar's GOLD), segment 5, instrument 1. The touchline: INFOFEED_COMEX_TOUCHLINE_MSG_CODE, tagInfoFeedCOMEXTouchline (066).
             new CFeedExchange
@@ -366,7 +366,7 @@ namespace FeedServer
                 m_nSegmentId = 5, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_COMEX.CCOMEXConstants.INFOFEED_COMEX_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.150.cs ProcessNYMEXFAOCntrlBCast (add codes 3 and 4, 046's LORVADEX_MESSAGE_CODES) and
+            // CMDITerminalApp.COMEXDelNYMEXFAOBCast.cs ProcessNYMEXFAOCntrlBCast (add codes 3 and 4, 046's LORVADEX_MESSAGE_CODES) and
             // BroadCastApp.cs ProcessNYMEXFAODelBCastRequest (add 1, delete 2): NYMEX futures (the tool bar's CRUDEOIL), segment
             // 8, instrument 1. The touchline: the feed's code (043's TERMINAL_MSG_CODE_NYMEX_FAO), tagInfoFeedNYMEXTouchline (012).
             new CFeedExchange
@@ -379,7 +379,7 @@ namespace FeedServer
                 m_nSegmentId = 8, m_nInstrumentType = 1, m_nMsgCode = CCommonTagConstants.TERMINAL_MSG_CODE_NYMEX_FAO,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.166.cs ProcessLMEMetalCntrlBCast / ProcessLMEMetalDelBCastRequest (COMDTY > LME Report's windows):
+            // CMDITerminalApp.LMEMetalBCastLMEPlasticTouchline.cs ProcessLMEMetalCntrlBCast / ProcessLMEMetalDelBCastRequest (COMDTY > LME Report's windows):
             // segment 7, instrument 1, add code 2, delete code 1 (046's MBPMSG_TYPE; a delete of fixed instances goes as 2,
             // and is answered as an add). The touchline: INFOFEED_LME_TOUCHLINE_MSG_CODE, tagInfoFeedLMETouchline (027).
             new CFeedExchange
@@ -393,7 +393,7 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.185.cs ProcessCCILRBINDSOMCntrlBCast / ProcessCCILRBINDSOMDelBcast: CCIL's RBI NDS-OM (the tool
+            // CMDITerminalApp.CCILRBINDSOMCntrlAndDelBCast.cs ProcessCCILRBINDSOMCntrlBCast / ProcessCCILRBINDSOMDelBcast: CCIL's RBI NDS-OM (the tool
             // bar's 10Y G-sec yield), segment 24, instrument 1, add codes 10088 and 10050 (046's COMMSERVINF_CMD), delete codes
             // those + 1. The touchline: INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE, tagInfoFeedCCILRBINDSOMTouchline (016).
             new CFeedExchange
@@ -407,7 +407,7 @@ namespace FeedServer
                 m_nMsgCode = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
-            // CMDITerminalApp.181.cs ProcessBSEIntraDayBDealCntrlBCast and 182.cs ProcessNSEIntraDayBDealCntrlBCast /
+            // CMDITerminalApp.IntraDayBDealAndEventTracker.cs ProcessBSEIntraDayBDealCntrlBCast and CMDITerminalApp.CrossCurrencyMatrixIntraDayBDeal.cs ProcessNSEIntraDayBDealCntrlBCast /
             // ...DelCntrlBCast (Markets > Online Bulk Deals > Equity): the event request (042's tagInfoFeedEventCntrlBCastReqMsg,
             // add 10072, delete 10073, as the event tracker's), instrument 1, a record each (segment, instrument, VAS type 80000,
             // event id: BSE 1, NSE 2). The answer: an intraday bulk deal, 042's tagInfoFeedBlockDealInfo, whose code is the
@@ -434,7 +434,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
-            // 182.cs ProcessFAOIntraDayBDealCntrlBCast / ...DelCntrlBCast (Markets > Online Bulk Deals > F&O): the same request for
+            // CMDITerminalApp.CrossCurrencyMatrixIntraDayBDeal.cs ProcessFAOIntraDayBDealCntrlBCast / ...DelCntrlBCast (Markets > Online Bulk Deals > F&O): the same request for
             // NSE F&O (segment 4, instrument 2) and MCX (segment 2, instrument 1), VAS type 80007, event id 1; the answer 042's
             // tagInfoFeedFAOBlockDealInfo under code 80007.
             new CFeedExchange
@@ -459,7 +459,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
-            // CMDITerminalApp.181.cs ProcessEventTrackerCntrlBCast / ...DelCntrlBCast (Markets > Market EYE > Equity, F&O, Indices):
+            // CMDITerminalApp.IntraDayBDealAndEventTracker.cs ProcessEventTrackerCntrlBCast / ...DelCntrlBCast (Markets > Market EYE > Equity, F&O, Indices):
             // the same event request (its kinds share the bulk deals' family, as ByRequest takes the first; an index day's
             // gap, high or low goes under add 10094, delete 10095), a record each event type (VAS type 80001 and up, event
             // id 1). The answer: 042's tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo or tagInfoFeedFAOEventInfo
@@ -530,7 +530,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
-            // CMDITerminalApp.183.cs ProcessEQAdvanceDeclinesCntrlBCast / ...DelCntrlBCast (EQ > Advance Declines > Online): the
+            // CMDITerminalApp.EQAnalysisAndReportCntrlBCast.cs ProcessEQAdvanceDeclinesCntrlBCast / ...DelCntrlBCast (EQ > Advance Declines > Online): the
             // same event request (add 10072, delete 10073; so the bulk deals' entries take it and name its key), VAS type 80035,
             // event id 1. The answer: an advance/declines event, 042's tagInfoFeedEquityEventInfo under code 80035, its counts in
             // Message as the window's InitilizeTableNSE / InitilizeTableBSE read them.
@@ -556,7 +556,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
-            // CMDITerminalApp.182.cs ProcessEQPriceAnalysisCntrlBCast / 183.cs ProcessEQPriceAnalysisDelCntrlBCast (the online
+            // CMDITerminalApp.CrossCurrencyMatrixIntraDayBDeal.cs ProcessEQPriceAnalysisCntrlBCast / CMDITerminalApp.EQAnalysisAndReportCntrlBCast.cs ProcessEQPriceAnalysisDelCntrlBCast (the online
             // report windows: EQ > Top Gainers, Top Losers, Volume Toppers > Online): NSE's cash market, segment 4, instrument 1,
             // add code 10084, delete code 10085, a list by its IndexFTCode, SectorCode and Group (its VAS type is not in the
             // answer). The answer: 046's enumNSE.INFOFEED_MULTI_PA (56; ConvertBroadcastMessage's NSE price analysis case,
@@ -584,7 +584,7 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { null, null, null, null, "IndexFTCode", "SectorCode", "Group" }   // the record's const MAX_SH_GROUP first
             },
-            // CMDITerminalApp.199.cs ProcessTPContentsNewsCntrlBCast / ProcessCMOTSNewsCntrlBCast and their Del (the news windows,
+            // CMDITerminalApp.NorviNorAndNewsCntrlBCast.cs ProcessTPContentsNewsCntrlBCast / ProcessCMOTSNewsCntrlBCast and their Del (the news windows,
             // News > All and the sources): segment 44 (TPContents) or 62 (CMOTS), instrument 1, add 1000, delete 1001, a record
             // each (segment, instrument). The answer: a story, TickerPlant_TPContentsNews' tagInfoFeedTPContentsNewsMsg or
             // TickerPlant_CMOTSNews' tagInfoFeedCMOTSNewsMsg, code 1, as the news windows' ProcessMessage reads it.
@@ -623,10 +623,10 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
             },
-            // CMDITerminalApp.230.cs ProcessBSEAnnouncementsCntrlBCast / ProcessBSEAnnouncementsDelCntrlBCast (Corp. Info > BSE
+            // CMDITerminalApp.BFXFAOAndBSEAnnouncements.cs ProcessBSEAnnouncementsCntrlBCast / ProcessBSEAnnouncementsDelCntrlBCast (Corp. Info > BSE
             // Announcements > Online): segment 3, instrument 4, add 10246, delete 10247, a record each (segment, instrument). The
             // answer: an announcement, 053's tagInfoFeedBSEAnnouncementMsg, code 1 (046's enumBSE.INFOFEED_BC_ANNOUNCEMENTS);
-            // CNetworkToHostConversion.36.cs leaves the attachments' types in the order they come.
+            // CNetworkToHostConversion.BFXIndexAndBSEAnnouncements.cs leaves the attachments' types in the order they come.
             new CFeedExchange
             {
                 m_strName = "BSEANNOUNCEMENT", m_strKeyName = "BSEANNOUNCEMENT",

@@ -3,7 +3,7 @@
  * CCommCliDll.cs) reaches its feed server; the DLL is not here. Built as libWebInfoFeedCommCli.so (BriroDor.csproj)
  * with plain export names; BriroDor.exe.config maps each of the DLL's names (_CommCli@16 ...) to them.
  *
- * What it does, as the callers in 046 use it (CMDITerminalApp.101.cs, 102.cs, 77.cs):
+ * What it does, as the callers in 046 use it (CMDITerminalApp.CommCliInterfaceConnection.cs, CMDITerminalApp.CommCliMessagesAndVisualSettings.cs, CMDITerminalApp.ReconnectionAndEventTracker.cs):
  * - InitialiseCommCliExtParameters takes the window handle and the parameter string that GetRegistryValues builds
  *   ("|IPC_DATA_CLI_REMOTE=host:port:0|IPC_PROXY_REMOTE=...|"); the link connects to IPC_DATA_CLI_REMOTE's host and
  *   port (the proxy keys are not used: the link connects directly).
@@ -71,7 +71,7 @@ extern MonoObject *mono_runtime_invoke(MonoMethod *method, void *obj, void **par
 #define CLOSE_CONNECTION 6
 #define CELERITAS_EVENT_ANY 7
 
-/* the window message that WndProc (102.cs) answers with GetMessageFromCommCliInterface */
+/* the window message that WndProc (CMDITerminalApp.CommCliMessagesAndVisualSettings.cs) answers with GetMessageFromCommCliInterface */
 #define WM_COMMCLI_EVENT 1125
 /* the callers' text buffers (error and output texts) are 512 bytes */
 #define TEXT_BUFFER_LEN 512

@@ -1,5 +1,5 @@
 /*
- * Stands in for jZlib.dll, the Windows zlib wrapper that the terminal (046 BriroDor, CJZLib.cs) calls as `compress`
+ * Stands in for jZlib.dll, the Windows zlib wrapper that the terminal (046 BriroDor, CjZlib.cs) calls as `compress`
  * and `uncompress`: the same calls over Debian's zlib, with the wrapper's 32-bit lengths (zlib's own take an unsigned
  * long, 64 bits here, so the DLL's names cannot be mapped straight to libz) and its error text. Built as libjZlib.so
  * (BriroDor.csproj); BriroDor.exe.config maps `compress` and `uncompress` of jZlib.dll to jZlibCompress and
