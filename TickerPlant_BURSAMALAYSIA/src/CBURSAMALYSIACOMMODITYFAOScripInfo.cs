@@ -62,7 +62,7 @@ namespace TickerPlant_BURSAMALAYSIA
 
         private short AddOrUpdateBURSAMALYSIACommodityFAOScrip(CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo)
         {
-            string f_strBURSAMALYSIAFAOScripKey = "";
+            string l_strScripKey = "";
             // The maximum and minimum last update times are widened from every record added,
             // before the key is built, so they include records that later fail.
             if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime > this.m_nMaxLastUpdatetime)
@@ -73,101 +73,101 @@ namespace TickerPlant_BURSAMALAYSIA
             {
                 this.m_nMinTime = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
             }
-            if (-1 == CreateKey(50, 1, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, ref f_strBURSAMALYSIAFAOScripKey))
+            if (-1 == CreateKey(50, 1, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, ref l_strScripKey))
             {
                 CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " AddOrUpdateBURSAMALYSIAFAOScrip()", "CreateKey() Failed.", 0x23);
                 return -1;
             }
-            CBURSAMALAYSIACOMMODITYFAOScripDetail detail = null;
+            CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = null;
             // An existing key is updated in place; a new key gets a fresh detail store that
             // receives this record first.
-            if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+            if (1 == this.IsKeyExist(l_strScripKey))
             {
-                detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                if (detail != null)
+                l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                if (l_objScripDetail != null)
                 {
-                    detail.UpdateBURSAMALAYSIACommodityFAOScripDetail(f_objTickerPlantBURSAMALYSIAFAOScripInfo, ref this.m_nRecordNo);
+                    l_objScripDetail.UpdateBURSAMALAYSIACommodityFAOScripDetail(f_objTickerPlantBURSAMALYSIAFAOScripInfo, ref this.m_nRecordNo);
                 }
                 return 0;
             }
-            detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-            if (detail != null)
+            l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+            if (l_objScripDetail != null)
             {
-                detail.UpdateBURSAMALAYSIACommodityFAOScripDetail(f_objTickerPlantBURSAMALYSIAFAOScripInfo, ref this.m_nRecordNo);
-                this.m_objBURSAMALYSIAFAOScripInfoHashtable.Add(f_strBURSAMALYSIAFAOScripKey, detail);
+                l_objScripDetail.UpdateBURSAMALAYSIACommodityFAOScripDetail(f_objTickerPlantBURSAMALYSIAFAOScripInfo, ref this.m_nRecordNo);
+                this.m_objBURSAMALYSIAFAOScripInfoHashtable.Add(l_strScripKey, l_objScripDetail);
             }
             return 0;
         }
 
         private short AddOrUpdateBURSAMALYSIACommodityFAOFilteredScrip(CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo)
         {
-            string f_strPortfolioKey = "";
-            Hashtable hashtable;
-            string str2 = "";
-            string f_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+            string l_strPortfolioKey = "";
+            Hashtable l_objExchangeSymbolHashtable;
+            string l_strInstrument = "";
+            string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
             // The instrument group comes only from the first letter of the exchange symbol. Any
             // other first letter leaves it empty, and the record is then filed under an empty
             // instrument part of the portfolio key.
-            if (f_strExchangeSymbol.StartsWith("S"))
+            if (l_strExchangeSymbol.StartsWith("S"))
             {
-                str2 = "SPREAD";
+                l_strInstrument = "SPREAD";
             }
-            else if (f_strExchangeSymbol.StartsWith("F"))
+            else if (l_strExchangeSymbol.StartsWith("F"))
             {
-                str2 = "FUTURE";
+                l_strInstrument = "FUTURE";
             }
-            else if (f_strExchangeSymbol.StartsWith("O"))
+            else if (l_strExchangeSymbol.StartsWith("O"))
             {
-                str2 = "OPTION";
+                l_strInstrument = "OPTION";
             }
-            if (-1 == CreatePortfolioKey(50, 1, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, str2, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator, CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType), ref f_strPortfolioKey))
+            if (-1 == CreatePortfolioKey(50, 1, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, l_strInstrument, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator, CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType), ref l_strPortfolioKey))
             {
                 CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " AddOrUpdateBURSAMALYSIAFAOFilteredScrip()", " CreatePortfolioKey() Failed.", 0x23);
                 return -1;
             }
-            if (1 == this.IsSymbolAndFTCodeKeyExist(f_strPortfolioKey))
+            if (1 == this.IsSymbolAndFTCodeKeyExist(l_strPortfolioKey))
             {
                 // Each portfolio key maps to an inner table of exchange symbol to raw symbol
                 // bytes. A symbol already present is not added twice, so repeated loads do not
                 // grow the inner table.
-                hashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
-                if ((hashtable != null) && !hashtable.Contains(f_strExchangeSymbol))
+                l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
+                if ((l_objExchangeSymbolHashtable != null) && !l_objExchangeSymbolHashtable.Contains(l_strExchangeSymbol))
                 {
-                    hashtable.Add(f_strExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                    this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey] = hashtable;
+                    l_objExchangeSymbolHashtable.Add(l_strExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                    this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey] = l_objExchangeSymbolHashtable;
                 }
                 return 0;
             }
-            hashtable = new Hashtable();
-            hashtable.Add(f_strExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-            this.m_objBURSAMALYSIAFAOFilteredHashTable.Add(f_strPortfolioKey, hashtable);
+            l_objExchangeSymbolHashtable = new Hashtable();
+            l_objExchangeSymbolHashtable.Add(l_strExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+            this.m_objBURSAMALYSIAFAOFilteredHashTable.Add(l_strPortfolioKey, l_objExchangeSymbolHashtable);
             return 0;
         }
 
         private short AddOrUpdateBURSAMALYSIACommodityFAOSymbolAndFTCode(CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo)
         {
-            string f_strKey = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-            string str2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
+            string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+            string l_strDisplayName = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
             // Keeps only the text after the last ':' and cuts it at the first backslash. For
             // "X:AB\C1" this gives "AB". The cut position is taken before the replace, which keeps
             // the string length the same, so the position still holds.
-            str2 = str2.Substring(str2.LastIndexOf(':') + 1);
-            int index = str2.IndexOf(@"\");
-            if (index != -1)
+            l_strDisplayName = l_strDisplayName.Substring(l_strDisplayName.LastIndexOf(':') + 1);
+            int l_nBackslashIndex = l_strDisplayName.IndexOf(@"\");
+            if (l_nBackslashIndex != -1)
             {
-                str2 = str2.Replace(@"\", " ").Substring(0, index);
+                l_strDisplayName = l_strDisplayName.Replace(@"\", " ").Substring(0, l_nBackslashIndex);
             }
             // Only the first code seen for a symbol is kept. Later records with the same symbol
             // but a different code do not replace it.
-            if (this.IsSymbolKeyExist(f_strKey) == 0)
+            if (this.IsSymbolKeyExist(l_strSymbol) == 0)
             {
-                this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.Add(f_strKey, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode);
+                this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.Add(l_strSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode);
             }
             // Display names are compared in upper case. Callers must upper-case their input,
             // because the lookups elsewhere use Contains on this table, which is case-sensitive.
-            if (0 == this.IsKeyExistsInExchangeSymbolHash(str2.ToUpper()))
+            if (0 == this.IsKeyExistsInExchangeSymbolHash(l_strDisplayName.ToUpper()))
             {
-                this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Add(str2.ToUpper(), f_strKey);
+                this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Add(l_strDisplayName.ToUpper(), l_strSymbol);
             }
             // This table maps the full trimmed exchange symbol to its code and feeds the
             // "symbol~code" list.
@@ -180,131 +180,131 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityCommodityFAOScripMasterFileInfo(string f_strFileName, CLINKLIST f_objBURSAMALYSIAScripMasterList)
         {
-            string str = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters";
-            if ((str != null) && !Directory.Exists(str))
+            string l_strMastersFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters";
+            if ((l_strMastersFolder != null) && !Directory.Exists(l_strMastersFolder))
             {
-                Directory.CreateDirectory(str);
+                Directory.CreateDirectory(l_strMastersFolder);
             }
-            if (!str.EndsWith(@"\"))
+            if (!l_strMastersFolder.EndsWith(@"\"))
             {
-                str = str + @"\";
+                l_strMastersFolder = l_strMastersFolder + @"\";
             }
-            string path = str + f_strFileName;
+            string l_strFilePath = l_strMastersFolder + f_strFileName;
             if (f_strFileName == "BURSAMALAYSIACommodityFAOScripMaster.dat")
             {
-                if (!File.Exists(path))
+                if (!File.Exists(l_strFilePath))
                 {
                     return 0;
                 }
                 // The master file is read through a stream opened and owned elsewhere. It is
                 // rewound here and left open, because writes later go through the same stream.
-                FileStream fileStream = CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO;
-                fileStream.Seek((long) 0L, SeekOrigin.Begin);
-                byte[] buffer = new byte[Marshal.SizeOf(new tagInfoFeedBURSAMALAYSIAScripInfo())];
+                FileStream l_objFileStream = CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO;
+                l_objFileStream.Seek((long) 0L, SeekOrigin.Begin);
+                byte[] l_btRecord = new byte[Marshal.SizeOf(new tagInfoFeedBURSAMALAYSIAScripInfo())];
                 // Read returns the byte count of the last chunk. A short final chunk still passes
                 // the test, and the unread tail of the buffer keeps bytes from the previous
                 // record. The size check above is what makes every read a full record.
-                while (fileStream.Read(buffer, 0, buffer.Length) > 0)
+                while (l_objFileStream.Read(l_btRecord, 0, l_btRecord.Length) > 0)
                 {
-                    tagInfoFeedBURSAMALAYSIAScripInfo structure = new tagInfoFeedBURSAMALAYSIAScripInfo();
-                    CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALAYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    tagInfoFeedBURSAMALAYSIAScripInfo l_stScripInfo = new tagInfoFeedBURSAMALAYSIAScripInfo();
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
                     // The bytes are copied into unmanaged memory because PtrToStructure needs a
                     // pointer. The memory is freed only after the converted record has been added,
                     // on every pass.
-                    IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(structure));
-                    Marshal.Copy(buffer, 0, ptr, Marshal.SizeOf(structure));
-                    object obj2 = Marshal.PtrToStructure(ptr, structure.GetType());
-                    structure = (tagInfoFeedBURSAMALAYSIAScripInfo) obj2;
-                    Marshal.DestroyStructure(ptr, structure.GetType());
-                    this.ConvertStructToClassInfo(structure, f_objTickerPlantBURSAMALAYSIAFAOScripInfo);
-                    f_objBURSAMALYSIAScripMasterList.AddNode(f_objTickerPlantBURSAMALAYSIAFAOScripInfo);
-                    Marshal.FreeCoTaskMem(ptr);
+                    IntPtr l_ptrRecord = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_stScripInfo));
+                    Marshal.Copy(l_btRecord, 0, l_ptrRecord, Marshal.SizeOf(l_stScripInfo));
+                    object l_objStructure = Marshal.PtrToStructure(l_ptrRecord, l_stScripInfo.GetType());
+                    l_stScripInfo = (tagInfoFeedBURSAMALAYSIAScripInfo) l_objStructure;
+                    Marshal.DestroyStructure(l_ptrRecord, l_stScripInfo.GetType());
+                    this.ConvertStructToClassInfo(l_stScripInfo, l_objScripInfo);
+                    f_objBURSAMALYSIAScripMasterList.AddNode(l_objScripInfo);
+                    Marshal.FreeCoTaskMem(l_ptrRecord);
                 }
                 return 0;
             }
             // Any other master file name is created empty if it is missing, so the read loop below
             // simply finds no records.
-            if (!File.Exists(path))
+            if (!File.Exists(l_strFilePath))
             {
-                FileStream stream2 = new FileStream(path, FileMode.CreateNew);
-                stream2.Close();
+                FileStream l_objNewFileStream = new FileStream(l_strFilePath, FileMode.CreateNew);
+                l_objNewFileStream.Close();
             }
-            FileStream stream3 = new FileStream(path, FileMode.Open, FileAccess.Read);
-            byte[] array = new byte[Marshal.SizeOf(new tagInfoFeedBURSAMALAYSIAScripInfo())];
-            while (stream3.Read(array, 0, array.Length) > 0)
+            FileStream l_objReadStream = new FileStream(l_strFilePath, FileMode.Open, FileAccess.Read);
+            byte[] l_btOtherRecord = new byte[Marshal.SizeOf(new tagInfoFeedBURSAMALAYSIAScripInfo())];
+            while (l_objReadStream.Read(l_btOtherRecord, 0, l_btOtherRecord.Length) > 0)
             {
-                tagInfoFeedBURSAMALAYSIAScripInfo sts = new tagInfoFeedBURSAMALAYSIAScripInfo();
-                CTickerPlantBURSAMALAYSIAScripInfo info2 = new CTickerPlantBURSAMALAYSIAScripInfo();
-                IntPtr ptr2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(sts));
-                Marshal.Copy(array, 0, ptr2, Marshal.SizeOf(sts));
-                object obj3 = Marshal.PtrToStructure(ptr2, sts.GetType());
-                sts = (tagInfoFeedBURSAMALAYSIAScripInfo) obj3;
-                Marshal.DestroyStructure(ptr2, sts.GetType());
-                this.ConvertStructToClassInfo(sts, info2);
-                f_objBURSAMALYSIAScripMasterList.AddNode(info2);
-                Marshal.FreeCoTaskMem(ptr2);
+                tagInfoFeedBURSAMALAYSIAScripInfo l_stOtherScripInfo = new tagInfoFeedBURSAMALAYSIAScripInfo();
+                CTickerPlantBURSAMALAYSIAScripInfo l_objOtherScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                IntPtr l_ptrOtherRecord = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_stOtherScripInfo));
+                Marshal.Copy(l_btOtherRecord, 0, l_ptrOtherRecord, Marshal.SizeOf(l_stOtherScripInfo));
+                object l_objOtherStructure = Marshal.PtrToStructure(l_ptrOtherRecord, l_stOtherScripInfo.GetType());
+                l_stOtherScripInfo = (tagInfoFeedBURSAMALAYSIAScripInfo) l_objOtherStructure;
+                Marshal.DestroyStructure(l_ptrOtherRecord, l_stOtherScripInfo.GetType());
+                this.ConvertStructToClassInfo(l_stOtherScripInfo, l_objOtherScripInfo);
+                f_objBURSAMALYSIAScripMasterList.AddNode(l_objOtherScripInfo);
+                Marshal.FreeCoTaskMem(l_ptrOtherRecord);
             }
-            stream3.Close();
+            l_objReadStream.Close();
             return 0;
         }
 
         public short LoadBURSAMALYSIACommodityFAOScripMasterFileInfo(CLINKLIST f_objBURSAMALYSIAScripMasterList, TransferType f_enumTransferType)
         {
-            CTickerPlantBURSAMALAYSIAScripInfo info = null;
-            int noOfNodes = f_objBURSAMALYSIAScripMasterList.GetNoOfNodes();
+            CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = null;
+            int l_nNoOfNodes = f_objBURSAMALYSIAScripMasterList.GetNoOfNodes();
             if (f_enumTransferType == TransferType.LOAD_FROM_FILE)
             {
                 // Record numbers restart at zero only when loading from the file. Other transfer
                 // types continue counting from the current value.
                 this.m_nRecordNo = 0;
             }
-            for (int i = 0; i < noOfNodes; i++)
+            for (int i = 0; i < l_nNoOfNodes; i++)
             {
                 if (i == 0)
                 {
-                    info = ((CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALYSIAScripMasterList.GetFirstNode());
+                    l_objScripInfo = ((CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALYSIAScripMasterList.GetFirstNode());
                 }
                 else
                 {
-                    info = ((CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALYSIAScripMasterList.GetNextNode());
+                    l_objScripInfo = ((CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALYSIAScripMasterList.GetNextNode());
                 }
                 // Records with a zero real-time flag are skipped entirely and go into none of the
                 // lookup tables.
-                if ((info != null) && (info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRealTimeProcessFlag != 0))
+                if ((l_objScripInfo != null) && (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRealTimeProcessFlag != 0))
                 {
                     if (i == 0)
                     {
                         // The minimum time is seeded only when the first node is accepted. If the
                         // first node is skipped, the minimum keeps its earlier value, which may be
                         // zero.
-                        this.m_nMinTime = info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
+                        this.m_nMinTime = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
                     }
                     if (f_enumTransferType == TransferType.LOAD_FROM_FILE)
                     {
                         // A record's number is its 1-based position in the list, counting skipped
                         // records too, so it matches its slot in the file that the write-back
                         // seeks to.
-                        info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = i + 1;
+                        l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = i + 1;
                         this.m_nRecordNo++;
                     }
                     else if (f_enumTransferType == TransferType.TRANSFER_TO_SD)
                     {
                         // Records sent elsewhere get record number 0, and the counter is set to
                         // -1.
-                        info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = 0;
+                        l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = 0;
                         this.m_nRecordNo = -1;
                     }
-                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOScrip(info))
+                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOScrip(l_objScripInfo))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " LoadBURSAMALYSIAFAOScripMasterFileInfo()", "AddOrUpdateBURSAMALYSIAFAOScrip() Failed.", 0x23);
                         return -1;
                     }
-                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOFilteredScrip(info))
+                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOFilteredScrip(l_objScripInfo))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " LoadBURSAMALYSIAFAOScripMasterFileInfo()", "AddOrUpdateBURSAMALYSIAFAOFilteredScrip() Failed.", 0x23);
                         return -1;
                     }
-                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOSymbolAndFTCode(info))
+                    if (-1 == this.AddOrUpdateBURSAMALYSIACommodityFAOSymbolAndFTCode(l_objScripInfo))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " LoadBURSAMALYSIAFAOScripMasterFileInfo()", "AddOrUpdateBURSAMALYSIAFAOSymbolAndFTCode() Failed.", 0x23);
                         return -1;
@@ -370,17 +370,17 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOScripInfo(int f_nFTCode, byte[] f_btExchangeSymbol, CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo)
         {
-            string f_strBURSAMALYSIAFAOScripKey = "";
-            CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-            if (-1 == CreateKey(50, 1, f_nFTCode, ref f_strBURSAMALYSIAFAOScripKey))
+            string l_strScripKey = "";
+            CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+            if (-1 == CreateKey(50, 1, f_nFTCode, ref l_strScripKey))
             {
                 CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOScripInfo()", "CreateKey() Failed.", 0x23);
                 return -1;
             }
-            if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+            if (1 == this.IsKeyExist(l_strScripKey))
             {
-                detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                if ((detail != null) && (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(f_nFTCode, f_btExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo)))
+                l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                if ((l_objScripDetail != null) && (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(f_nFTCode, f_btExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo)))
                 {
                     return -1;
                 }
@@ -391,157 +391,157 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOScripInfo(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref CLINKLIST f_objLinkListBURSAMALYSIAFAOScripMaster)
         {
-            Hashtable hashtable = new Hashtable();
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            IDictionaryEnumerator enumerator2 = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
-            int num = 0;
-            string str = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string str2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            IDictionaryEnumerator l_objDisplayNameEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            int l_nMatchedFTCode = 0;
+            string l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
             // An empty option type is replaced by "XX" so that it matches how portfolio keys are
             // built for lookups.
-            if (str2 == "")
+            if (l_strOptionType == "")
             {
-                str2 = "XX";
+                l_strOptionType = "XX";
             }
-            string text = "";
-            double num2 = 0.0;
-            double num3 = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
-            string str4 = num3.ToString("0.0000");
-            int num5 = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
-            string text2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
-            int num6 = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
-            string str6 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string text3 = "";
-            string text6 = "";
-            IDictionaryEnumerator enumerator3 = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            string l_strStrikePrice = "";
+            double l_dStrikePrice = 0.0;
+            double l_dRequestStrikePrice = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
+            string l_strRequestStrikePrice = l_dRequestStrikePrice.ToString("0.0000");
+            int l_nRequestExpiryDate = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
+            string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
+            int l_nSessionIndicator = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
+            string l_strSearchSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strSymbolSuffix = "";
+            string l_strMatchedSymbol = "";
+            IDictionaryEnumerator l_objDisplayNameScanEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
             // Every display-name key that starts with the code symbol is tested, and the last
             // match in hash order wins. With several matches the chosen symbol is not predictable.
-            while (enumerator3.MoveNext())
+            while (l_objDisplayNameScanEnumerator.MoveNext())
             {
-                string text4 = (string) enumerator3.Key;
-                if (text4.StartsWith(str6, StringComparison.OrdinalIgnoreCase))
+                string l_strDisplayName = (string) l_objDisplayNameScanEnumerator.Key;
+                if (l_strDisplayName.StartsWith(l_strSearchSymbol, StringComparison.OrdinalIgnoreCase))
                 {
-                    enumerator3.Key.ToString();
-                    text6 = enumerator3.Value.ToString();
+                    l_objDisplayNameScanEnumerator.Key.ToString();
+                    l_strMatchedSymbol = l_objDisplayNameScanEnumerator.Value.ToString();
                 }
             }
-            while (enumerator.MoveNext())
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                string text5 = (string) enumerator.Key;
+                string l_strSymbol = (string) l_objSymbolEnumerator.Key;
                 // This text is never filled in, so the StartsWith branch below is the one that
                 // runs.
-                if (text3 != "")
+                if (l_strSymbolSuffix != "")
                 {
-                    if (text5.Contains(text6))
+                    if (l_strSymbol.Contains(l_strMatchedSymbol))
                     {
-                        num = (int) enumerator.Value;
-                        if (!hashtable.Contains(num.ToString()))
+                        l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                        if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                         {
-                            hashtable.Add(num.ToString(), num);
+                            l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                         }
                     }
                     continue;
                 }
-                if (text5.StartsWith(text6))
+                if (l_strSymbol.StartsWith(l_strMatchedSymbol))
                 {
-                    num = (int) enumerator.Value;
-                    if (!hashtable.Contains(num.ToString()))
+                    l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                    if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                     {
-                        hashtable.Add(num.ToString(), num);
+                        l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                     }
                 }
             }
             // No matching code means an empty result with success, not an error.
-            if (hashtable.Count == 0)
+            if (l_objFTCodeHashtable.Count == 0)
             {
                 return 0;
             }
-            IDictionaryEnumerator enumerator4 = hashtable.GetEnumerator();
-            while (enumerator4.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num7 = (int) enumerator4.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num7, text2, num6, str2, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOScripInfo()", "CreatePortfolioKey() Failed.", 0x23);
                     continue;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 != CreateKey(50, 1, num7, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 != CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
-                    CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                    if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                    CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                    if (1 == this.IsKeyExist(l_strScripKey))
                     {
-                        detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                        l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                     }
-                    Hashtable hashtable2 = new Hashtable();
-                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                    Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                     {
-                        hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                        l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                     }
-                    if (hashtable2.Count == 0)
+                    if (l_objExchangeSymbolHashtable.Count == 0)
                     {
                         continue;
                     }
-                    IDictionaryEnumerator enumerator5 = hashtable2.GetEnumerator();
-                    while (enumerator5.MoveNext())
+                    IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                    while (l_objExchangeSymbolEnumerator.MoveNext())
                     {
-                        byte[] buffer = (byte[]) enumerator5.Value;
-                        CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                        if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num7, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                        byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                        CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                        if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                         {
                             continue;
                         }
-                        string str7 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
-                        int nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                        string str8 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string str9 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
+                        int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                        string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                         // A zero strike selects futures or options by expiry and session alone; a
                         // non-zero strike goes on to the strike comparison below.
                         if ((f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0) || (f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0))
                         {
-                            if (text3 != "")
+                            if (l_strSymbolSuffix != "")
                             {
                                 // An expiry of 0 in the request matches every expiry.
-                                if ((str7.StartsWith(str6) && ((num5 == 0) || (num5 == nExpiryDate))) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
+                                if ((l_strDisplaySymbol.StartsWith(l_strSearchSymbol) && ((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate))) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
                                 {
-                                    if (text2 == "FUTURE")
+                                    if (l_strInstrument == "FUTURE")
                                     {
-                                        if (str9.StartsWith("F"))
+                                        if (l_strExchangeSymbol.StartsWith("F"))
                                         {
-                                            f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                            f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                                         }
                                         continue;
                                     }
-                                    if ((text2 != "OPTION") || !str9.StartsWith("O"))
+                                    if ((l_strInstrument != "OPTION") || !l_strExchangeSymbol.StartsWith("O"))
                                     {
                                         continue;
                                     }
                                     // "ALL" accepts any option type; otherwise the stored option
                                     // type must be equal.
-                                    if ((str2 == "ALL") || (str2 == str8))
+                                    if ((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType))
                                     {
-                                        f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                        f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                                     }
                                 }
                             }
-                            else if ((str7.StartsWith(str6) && ((num5 == 0) || (num5 == nExpiryDate))) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
+                            else if ((l_strDisplaySymbol.StartsWith(l_strSearchSymbol) && ((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate))) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
                             {
-                                if (text2 == "FUTURE")
+                                if (l_strInstrument == "FUTURE")
                                 {
-                                    if (str9.StartsWith("F"))
+                                    if (l_strExchangeSymbol.StartsWith("F"))
                                     {
-                                        f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                        f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                                     }
                                     continue;
                                 }
-                                if ((text2 != "OPTION") || !str9.StartsWith("O"))
+                                if ((l_strInstrument != "OPTION") || !l_strExchangeSymbol.StartsWith("O"))
                                 {
                                     continue;
                                 }
-                                if ((str2 == "ALL") || (str2 == str8))
+                                if ((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType))
                                 {
-                                    f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                    f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                                 }
                             }
                             continue;
@@ -549,36 +549,36 @@ namespace TickerPlant_BURSAMALAYSIA
                         // The request strike is always formatted with "0.0000", so this test for a
                         // missing point applies only under cultures that use another decimal
                         // separator.
-                        if (!str4.Contains("."))
+                        if (!l_strRequestStrikePrice.Contains("."))
                         {
-                            text = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
+                            l_strStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
                         }
-                        else if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+                        else if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                         {
                             // With no multiplier the stored integer strike is divided by 100, so
                             // 12345 becomes "123.4500".
-                            num2 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
-                            if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+                            l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
+                            if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                             {
                                 // With a multiplier set, the strike is divided by 10 to its power
                                 // instead, as in the strike list. For example, 25000 with a
                                 // multiplier of 2 gives 250.
-                                num2 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+                                l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                             }
-                            text = num2.ToString("0.0000");
+                            l_strStrikePrice = l_dStrikePrice.ToString("0.0000");
                         }
-                        if (text3 != "")
+                        if (l_strSymbolSuffix != "")
                         {
-                            if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "OPTION") && str9.StartsWith("O"))) && ((str4 == text) && ((num5 == nExpiryDate) || (num5 == 0))))
+                            if (((l_strDisplaySymbol.StartsWith(l_strSearchSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((l_strInstrument == "OPTION") && l_strExchangeSymbol.StartsWith("O"))) && ((l_strRequestStrikePrice == l_strStrikePrice) && ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0))))
                             {
-                                f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                             }
                         }
-                        else if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "OPTION") && str9.StartsWith("O"))) && (str4 == text))
+                        else if (((l_strDisplaySymbol.StartsWith(l_strSearchSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((l_strInstrument == "OPTION") && l_strExchangeSymbol.StartsWith("O"))) && (l_strRequestStrikePrice == l_strStrikePrice))
                         {
-                            if ((num5 == nExpiryDate) || (num5 == 0))
+                            if ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0))
                             {
-                                f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
+                                f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(l_objScripInfo);
                             }
                         }
                         else
@@ -593,14 +593,14 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOSymbolFTCode(ref ArrayList f_strArrayListSymbol)
         {
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable1.GetEnumerator();
-            string text = "";
-            while (enumerator.MoveNext())
+            IDictionaryEnumerator l_objExchangeSymbolEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable1.GetEnumerator();
+            string l_strExchangeSymbol = "";
+            while (l_objExchangeSymbolEnumerator.MoveNext())
             {
-                text = (string) enumerator.Key;
-                if (!f_strArrayListSymbol.Contains(text))
+                l_strExchangeSymbol = (string) l_objExchangeSymbolEnumerator.Key;
+                if (!f_strArrayListSymbol.Contains(l_strExchangeSymbol))
                 {
-                    f_strArrayListSymbol.Add(text + "~" + enumerator.Value);
+                    f_strArrayListSymbol.Add(l_strExchangeSymbol + "~" + l_objExchangeSymbolEnumerator.Value);
                 }
             }
             if (f_strArrayListSymbol.Count == 0)
@@ -613,14 +613,14 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOSymbol(ref ArrayList f_strArrayListSymbol)
         {
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            string text = "";
-            while (enumerator.MoveNext())
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            string l_strSymbol = "";
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                text = (string) enumerator.Key;
-                if (!f_strArrayListSymbol.Contains(text))
+                l_strSymbol = (string) l_objSymbolEnumerator.Key;
+                if (!f_strArrayListSymbol.Contains(l_strSymbol))
                 {
-                    f_strArrayListSymbol.Add(text);
+                    f_strArrayListSymbol.Add(l_strSymbol);
                 }
             }
             if (f_strArrayListSymbol.Count == 0)
@@ -633,142 +633,142 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOSymbol(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref ArrayList f_strArrayListSymbol)
         {
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            IDictionaryEnumerator enumerator2 = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
-            string str = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string str2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            if (str2 == "")
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            IDictionaryEnumerator l_objDisplayNameEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            string l_strBaseSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
+            if (l_strOptionType == "")
             {
-                str2 = "XX";
+                l_strOptionType = "XX";
             }
-            string str3 = "";
-            double num = 0.0;
-            double num2 = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
-            string str4 = num2.ToString("0.0000");
-            int num4 = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
-            string text2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
-            int num5 = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
-            string str6 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string text3 = "";
+            string l_strStrikePrice = "";
+            double l_dStrikePrice = 0.0;
+            double l_dRequestStrikePrice = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
+            string l_strRequestStrikePrice = l_dRequestStrikePrice.ToString("0.0000");
+            int l_nRequestExpiryDate = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
+            string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
+            int l_nSessionIndicator = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
+            string l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strSymbolSuffix = "";
             // A code symbol with an inner space is split into a base symbol and a suffix. "AB C1"
             // gives "AB" and "C1". A single trailing space is only trimmed.
-            if (!str6.Contains(" ") || (str6.IndexOf(" ") == (str6.Length - 1)))
+            if (!l_strCodeSymbol.Contains(" ") || (l_strCodeSymbol.IndexOf(" ") == (l_strCodeSymbol.Length - 1)))
             {
-                str = str6.Trim();
+                l_strBaseSymbol = l_strCodeSymbol.Trim();
             }
             else
             {
-                str = str6.Substring(0, str6.IndexOf(" "));
-                text3 = str6.Substring(str6.IndexOf(" ")).Trim();
+                l_strBaseSymbol = l_strCodeSymbol.Substring(0, l_strCodeSymbol.IndexOf(" "));
+                l_strSymbolSuffix = l_strCodeSymbol.Substring(l_strCodeSymbol.IndexOf(" ")).Trim();
             }
-            IDictionaryEnumerator enumerator3 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            while (enumerator3.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num6 = (int) enumerator3.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num6, text2, num5, str2, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOSymbol()", "CreatePortfolioKey() Failed.", 0x23);
                     continue;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 == CreateKey(50, 1, num6, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
                     continue;
                 }
-                CBURSAMALAYSIACOMMODITYFAOScripDetail detail2 = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                if (1 == this.IsKeyExist(l_strScripKey))
                 {
-                    detail2 = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                    l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                 }
-                Hashtable hashtable3 = new Hashtable();
-                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                 {
-                    hashtable3 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                    l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                 }
-                if (hashtable3.Count == 0)
+                if (l_objExchangeSymbolHashtable.Count == 0)
                 {
                     continue;
                 }
-                IDictionaryEnumerator enumerator4 = hashtable3.GetEnumerator();
-                while (enumerator4.MoveNext())
+                IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                while (l_objExchangeSymbolEnumerator.MoveNext())
                 {
-                    byte[] buffer = (byte[]) enumerator4.Value;
-                    CTickerPlantBURSAMALAYSIAScripInfo info2 = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    if (-1 == detail2.GetBURSAMALAYSIACommodityFAOScripDetail(num6, buffer, info2))
+                    byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                     {
                         continue;
                     }
-                    string str7 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                    int nExpiryDate = info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                    string str8 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                    string str10 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
-                    string item = str10;
+                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                    int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                    string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                    string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
+                    string l_strDisplayName = l_strDisplaySymbol;
                     if ((f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0) || (f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0))
                     {
-                        if (text3 != "")
+                        if (l_strSymbolSuffix != "")
                         {
-                            if (((num4 == 0) || (num4 == nExpiryDate)) && (num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
+                            if (((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate)) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
                             {
-                                if (text2 == "FUTURE")
+                                if (l_strInstrument == "FUTURE")
                                 {
-                                    if (!f_strArrayListSymbol.Contains(item.ToUpper()))
+                                    if (!f_strArrayListSymbol.Contains(l_strDisplayName.ToUpper()))
                                     {
                                         // Display names are added and looked for in upper
                                         // case, so each appears once.
-                                        f_strArrayListSymbol.Add(item.ToUpper());
+                                        f_strArrayListSymbol.Add(l_strDisplayName.ToUpper());
                                     }
                                     continue;
                                 }
-                                if (((text2 == "OPTION") && ((str2 == "ALL") || (str2 == str8))) && !f_strArrayListSymbol.Contains(item))
+                                if (((l_strInstrument == "OPTION") && ((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType))) && !f_strArrayListSymbol.Contains(l_strDisplayName))
                                 {
-                                    f_strArrayListSymbol.Add(item);
+                                    f_strArrayListSymbol.Add(l_strDisplayName);
                                 }
                             }
                         }
-                        else if (((num4 == 0) || (num4 == nExpiryDate)) && (num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
+                        else if (((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate)) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
                         {
-                            if (text2 == "FUTURE")
+                            if (l_strInstrument == "FUTURE")
                             {
-                                if (!f_strArrayListSymbol.Contains(item.ToUpper()))
+                                if (!f_strArrayListSymbol.Contains(l_strDisplayName.ToUpper()))
                                 {
-                                    f_strArrayListSymbol.Add(item.ToUpper());
+                                    f_strArrayListSymbol.Add(l_strDisplayName.ToUpper());
                                 }
                                 continue;
                             }
-                            if (((text2 == "OPTION") && ((str2 == "ALL") || (str2 == str8))) && !f_strArrayListSymbol.Contains(item.ToUpper()))
+                            if (((l_strInstrument == "OPTION") && ((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType))) && !f_strArrayListSymbol.Contains(l_strDisplayName.ToUpper()))
                             {
-                                f_strArrayListSymbol.Add(item.ToUpper());
+                                f_strArrayListSymbol.Add(l_strDisplayName.ToUpper());
                             }
                         }
                         continue;
                     }
-                    if (!str4.Contains("."))
+                    if (!l_strRequestStrikePrice.Contains("."))
                     {
-                        str3 = info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
+                        l_strStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
                     }
-                    else if (info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+                    else if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                     {
-                        num = Math.Round((double) (((double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
-                        if (info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+                        l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
+                        if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                         {
                             // Here the multiplier is a power of ten that the strike is divided by.
                             // For example, 250000 with a multiplier of 4 gives 25.0000.
-                            num = Math.Round((double) (((double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+                            l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                         }
-                        str3 = num.ToString("0.0000");
+                        l_strStrikePrice = l_dStrikePrice.ToString("0.0000");
                     }
-                    if (text3 != "")
+                    if (l_strSymbolSuffix != "")
                     {
-                        if ((((str7.Equals(str) && item.StartsWith(text3)) && ((num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (text2 == "OPTION"))) && ((str10.StartsWith("O") && (str4 == str3)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListSymbol.Contains(item))
+                        if ((((l_strSymbol.Equals(l_strBaseSymbol) && l_strDisplayName.StartsWith(l_strSymbolSuffix)) && ((l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION"))) && ((l_strDisplaySymbol.StartsWith("O") && (l_strRequestStrikePrice == l_strStrikePrice)) && ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0)))) && !f_strArrayListSymbol.Contains(l_strDisplayName))
                         {
-                            f_strArrayListSymbol.Add(item.ToUpper());
+                            f_strArrayListSymbol.Add(l_strDisplayName.ToUpper());
                         }
                         continue;
                     }
-                    if ((((str7.StartsWith(str) && item.StartsWith(text3)) && ((num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (text2 == "OPTION"))) && ((str10.StartsWith("O") && (str4 == str3)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListSymbol.Contains(item.ToUpper()))
+                    if ((((l_strSymbol.StartsWith(l_strBaseSymbol) && l_strDisplayName.StartsWith(l_strSymbolSuffix)) && ((l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION"))) && ((l_strDisplaySymbol.StartsWith("O") && (l_strRequestStrikePrice == l_strStrikePrice)) && ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0)))) && !f_strArrayListSymbol.Contains(l_strDisplayName.ToUpper()))
                     {
-                        f_strArrayListSymbol.Add(item.ToUpper());
+                        f_strArrayListSymbol.Add(l_strDisplayName.ToUpper());
                     }
                 }
             }
@@ -777,132 +777,132 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOExchangeSymbol(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref ArrayList f_strArrayListExchangeSymbol)
         {
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
-            IDictionaryEnumerator enumerator2 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            string str2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string str3 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
-            int num = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
-            string str4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            string text = "";
-            string text2 = "";
-            double num2 = 0.0;
-            double num3 = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
-            string str5 = num3.ToString("0.0000");
-            int num4 = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
-            if (str4 == "")
+            IDictionaryEnumerator l_objDisplayNameEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            string l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
+            int l_nSessionIndicator = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
+            string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
+            string l_strSymbolSuffix = "";
+            string l_strStrikePrice = "";
+            double l_dStrikePrice = 0.0;
+            double l_dRequestStrikePrice = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
+            string l_strRequestStrikePrice = l_dRequestStrikePrice.ToString("0.0000");
+            int l_nRequestExpiryDate = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
+            if (l_strOptionType == "")
             {
-                str4 = "XX";
+                l_strOptionType = "XX";
             }
-            while (enumerator.MoveNext())
+            while (l_objDisplayNameEnumerator.MoveNext())
             {
-                string text3 = (string) enumerator.Key;
-                string text4 = (string) enumerator.Value;
+                string l_strDisplayName = (string) l_objDisplayNameEnumerator.Key;
+                string l_strDisplayNameSymbol = (string) l_objDisplayNameEnumerator.Value;
                 // The inner enumerator is taken afresh, so it runs through the code table on every
                 // outer pass.
-                enumerator2 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-                while (enumerator2.MoveNext())
+                l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+                while (l_objSymbolEnumerator.MoveNext())
                 {
-                    int num5 = (int) enumerator2.Value;
-                    string f_strPortfolioKey = "";
-                    if (-1 == CreatePortfolioKey(50, 1, num5, str3, num, str4, ref f_strPortfolioKey))
+                    int l_nFTCode = (int) l_objSymbolEnumerator.Value;
+                    string l_strPortfolioKey = "";
+                    if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOExchangeSymbol()", "CreatePortfolioKey() Failed.", 0x23);
                         continue;
                     }
-                    string f_strBURSAMALYSIAFAOScripKey = "";
-                    if (-1 == CreateKey(50, 1, num5, ref f_strBURSAMALYSIAFAOScripKey))
+                    string l_strScripKey = "";
+                    if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                     {
                         continue;
                     }
-                    CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                    if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                    CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                    if (1 == this.IsKeyExist(l_strScripKey))
                     {
-                        detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                        l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                     }
-                    Hashtable hashtable2 = new Hashtable();
-                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                    Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                     {
-                        hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                        l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                     }
-                    if (hashtable2.Count == 0)
+                    if (l_objExchangeSymbolHashtable.Count == 0)
                     {
                         continue;
                     }
-                    IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
-                    while (enumerator3.MoveNext())
+                    IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                    while (l_objExchangeSymbolEnumerator.MoveNext())
                     {
-                        byte[] buffer = (byte[]) enumerator3.Value;
-                        CTickerPlantBURSAMALAYSIAScripInfo info2 = new CTickerPlantBURSAMALAYSIAScripInfo();
-                        if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num5, buffer, info2))
+                        byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                        CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                        if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                         {
                             continue;
                         }
-                        string str6 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                        int nExpiryDate = info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                        string str7 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string text6 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                        int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                        string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                         // The returned name is the text after the last ':' with each backslash
                         // shown as a space.
-                        string text7 = text6.Substring(text6.LastIndexOf(':') + 1);
-                        if (text7.Contains(@"\"))
+                        string l_strExchangeName = l_strExchangeSymbol.Substring(l_strExchangeSymbol.LastIndexOf(':') + 1);
+                        if (l_strExchangeName.Contains(@"\"))
                         {
-                            text7 = text7.Replace(@"\", " ");
+                            l_strExchangeName = l_strExchangeName.Replace(@"\", " ");
                         }
                         if ((f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0) || (f_objTickerPlantPortFolioInfo.m_nStrikePrice == 0.0))
                         {
-                            if (text != "")
+                            if (l_strSymbolSuffix != "")
                             {
-                                if (((str6.Equals(str2) && ((num4 == 0) || (num4 == nExpiryDate))) && (num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((str3 == "COMMODITYFAO") && text6.StartsWith("F")))
+                                if (((l_strSymbol.Equals(l_strCodeSymbol) && ((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate))) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((l_strInstrument == "COMMODITYFAO") && l_strExchangeSymbol.StartsWith("F")))
                                 {
-                                    if (!f_strArrayListExchangeSymbol.Contains(text7))
+                                    if (!f_strArrayListExchangeSymbol.Contains(l_strExchangeName))
                                     {
-                                        f_strArrayListExchangeSymbol.Add(text7);
+                                        f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                                     }
                                     continue;
                                 }
-                                if (((((str6.Equals(str2) && ((num4 == 0) || (num4 == nExpiryDate))) && (num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((str3 == "COMMODITYFAO") && text6.StartsWith("O"))) && ((str4 == "ALL") || (str4 == str7))) && !f_strArrayListExchangeSymbol.Contains(text7))
+                                if (((((l_strSymbol.Equals(l_strCodeSymbol) && ((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate))) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((l_strInstrument == "COMMODITYFAO") && l_strExchangeSymbol.StartsWith("O"))) && ((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType))) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName))
                                 {
-                                    f_strArrayListExchangeSymbol.Add(text7);
+                                    f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                                 }
                             }
-                            else if (str6.Equals(str2) && ((num4 == 0) || (num4 == nExpiryDate)) && (num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
+                            else if (l_strSymbol.Equals(l_strCodeSymbol) && ((l_nRequestExpiryDate == 0) || (l_nRequestExpiryDate == l_nScripExpiryDate)) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator))
                             {
-                                if (((str3 == "FUTURE") && text6.StartsWith("F")) && !f_strArrayListExchangeSymbol.Contains(text7))
+                                if (((l_strInstrument == "FUTURE") && l_strExchangeSymbol.StartsWith("F")) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName))
                                 {
-                                    f_strArrayListExchangeSymbol.Add(text7);
+                                    f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                                     continue;
                                 }
-                                if (((str3 == "COMMODITYFAO") && text6.StartsWith("O")) && ((((str4 == "ALL") || (str4 == str7)) && !f_strArrayListExchangeSymbol.Contains(text7)) && !f_strArrayListExchangeSymbol.Contains(text7)))
+                                if (((l_strInstrument == "COMMODITYFAO") && l_strExchangeSymbol.StartsWith("O")) && ((((l_strOptionType == "ALL") || (l_strOptionType == l_strScripOptionType)) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName)) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName)))
                                 {
-                                    f_strArrayListExchangeSymbol.Add(text7);
+                                    f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                                 }
                             }
                             continue;
                         }
-                        if (!str5.Contains("."))
+                        if (!l_strRequestStrikePrice.Contains("."))
                         {
-                            text2 = info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
+                            l_strStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
                         }
-                        else if (info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+                        else if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                         {
-                            num2 = Math.Round((double) (((double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
-                            if (info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+                            l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
+                            if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                             {
-                                num2 = Math.Round((double) (((double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+                                l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                             }
-                            text2 = num2.ToString("0.0000");
+                            l_strStrikePrice = l_dStrikePrice.ToString("0.0000");
                         }
-                        if (text != "")
+                        if (l_strSymbolSuffix != "")
                         {
-                            if (((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "OPTION"))) && ((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListExchangeSymbol.Contains(text7))
+                            if (((l_strDisplayNameSymbol.Equals(l_strCodeSymbol) && ((l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION"))) && ((l_strExchangeSymbol.StartsWith("O") && (l_strRequestStrikePrice == l_strStrikePrice)) && ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0)))) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName))
                             {
-                                f_strArrayListExchangeSymbol.Add(text7);
+                                f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                             }
                             continue;
                         }
-                        if ((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "OPTION"))) && (((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0))) && !f_strArrayListExchangeSymbol.Contains(text7)))
+                        if ((l_strDisplayNameSymbol.Equals(l_strCodeSymbol) && ((l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION"))) && (((l_strExchangeSymbol.StartsWith("O") && (l_strRequestStrikePrice == l_strStrikePrice)) && ((l_nRequestExpiryDate == l_nScripExpiryDate) || (l_nRequestExpiryDate == 0))) && !f_strArrayListExchangeSymbol.Contains(l_strExchangeName)))
                         {
-                            f_strArrayListExchangeSymbol.Add(text7);
+                            f_strArrayListExchangeSymbol.Add(l_strExchangeName);
                         }
                     }
                 }
@@ -947,48 +947,48 @@ namespace TickerPlant_BURSAMALAYSIA
         {
             // The symbol must contain ':'. Without one, LastIndexOf returns -1 and the Substring
             // call throws.
-            string str = f_strExchangeSymbol.Substring(0, f_strExchangeSymbol.LastIndexOf(':'));
-            string str2 = f_strExchangeSymbol.Substring(f_strExchangeSymbol.LastIndexOf(':') + 1);
-            int index = str2.LastIndexOf(@"\");
-            if (index != -1)
+            string l_strRequestPrefix = f_strExchangeSymbol.Substring(0, f_strExchangeSymbol.LastIndexOf(':'));
+            string l_strRequestName = f_strExchangeSymbol.Substring(f_strExchangeSymbol.LastIndexOf(':') + 1);
+            int l_nBackslashIndex = l_strRequestName.LastIndexOf(@"\");
+            if (l_nBackslashIndex != -1)
             {
-                str2 = str2.Substring(0, index);
+                l_strRequestName = l_strRequestName.Substring(0, l_nBackslashIndex);
             }
-            string f_strBURSAMALYSIAFAOScripKey = "";
-            if (-1 == CreateKey(50, 1, f_nFTCode, ref f_strBURSAMALYSIAFAOScripKey))
+            string l_strScripKey = "";
+            if (-1 == CreateKey(50, 1, f_nFTCode, ref l_strScripKey))
             {
                 CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", "  GetBURSAMALYSIAFAOExpiryDates()", "CreateKey() Failed.", 0x23);
             }
-            CLINKLIST links = new CLINKLIST();
-            if (this.m_objBURSAMALYSIAFAOScripInfoHashtable.ContainsKey(f_strBURSAMALYSIAFAOScripKey))
+            CLINKLIST l_objDetailRecords = new CLINKLIST();
+            if (this.m_objBURSAMALYSIAFAOScripInfoHashtable.ContainsKey(l_strScripKey))
             {
-                CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                detail.GetBURSAMALAYSIACommodityFAODetailRecords(links);
+                CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                l_objScripDetail.GetBURSAMALAYSIACommodityFAODetailRecords(l_objDetailRecords);
             }
-            for (int i = 0; i < links.GetNoOfNodes(); i++)
+            for (int i = 0; i < l_objDetailRecords.GetNoOfNodes(); i++)
             {
-                CTickerPlantBURSAMALAYSIAScripInfo info = new CTickerPlantBURSAMALAYSIAScripInfo();
-                info = (CTickerPlantBURSAMALAYSIAScripInfo) links.GetNode(i);
-                if (info == null)
+                CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) l_objDetailRecords.GetNode(i);
+                if (l_objScripInfo == null)
                 {
                     continue;
                 }
-                string str3 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                string str4 = str3.Substring(0, str3.LastIndexOf(':'));
-                string str5 = str3.Substring(str3.LastIndexOf(':') + 1);
-                index = str5.LastIndexOf(@"\");
-                if (index != -1)
+                string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                string l_strPrefix = l_strExchangeSymbol.Substring(0, l_strExchangeSymbol.LastIndexOf(':'));
+                string l_strName = l_strExchangeSymbol.Substring(l_strExchangeSymbol.LastIndexOf(':') + 1);
+                l_nBackslashIndex = l_strName.LastIndexOf(@"\");
+                if (l_nBackslashIndex != -1)
                 {
-                    str5 = str5.Substring(0, index);
+                    l_strName = l_strName.Substring(0, l_nBackslashIndex);
                 }
                 // The list is keyed by expiry, so each expiry appears once and the values come
                 // back sorted by date. Each value holds the exchange symbol and the first delivery
                 // date.
-                if (((str5 == str2) && (str == str4)) && !f_nSortedlistExpiryDates.Contains(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                if (((l_strName == l_strRequestName) && (l_strRequestPrefix == l_strPrefix)) && !f_nSortedlistExpiryDates.Contains(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                 {
-                    object[] value = new object[] { str3, info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFirstDeliveryDate };
-                    f_nSortedlistExpiryDates.Add(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, value);
+                    object[] l_arrExpiryValue = new object[] { l_strExchangeSymbol, l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFirstDeliveryDate };
+                    f_nSortedlistExpiryDates.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_arrExpiryValue);
                 }
             }
             return 0;
@@ -996,124 +996,124 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIAFAOExpiryDates(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, string f_strSymbol, ref ArrayList f_nArrayExpiryDates)
         {
-            Hashtable hashtable = new Hashtable();
-            string text = "";
-            string text2 = "";
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            int num = 0;
-            text = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string str4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            if (str4 == "")
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            string l_strCodeSymbol = "";
+            string l_strSymbolSuffix = "";
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            int l_nMatchedFTCode = 0;
+            l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
+            if (l_strOptionType == "")
             {
-                str4 = "XX";
+                l_strOptionType = "XX";
             }
-            double num2 = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
-            num2.ToString("0.0000");
-            string str5 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
-            int num3 = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
-            IDictionaryEnumerator enumerator2 = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
-            string str7 = "";
-            string text6 = "";
-            while (enumerator2.MoveNext())
+            double l_dRequestStrikePrice = f_objTickerPlantPortFolioInfo.m_nStrikePrice;
+            l_dRequestStrikePrice.ToString("0.0000");
+            string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
+            int l_nSessionIndicator = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
+            IDictionaryEnumerator l_objDisplayNameEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            string l_strMatchedSymbol = "";
+            string l_strDisplayName = "";
+            while (l_objDisplayNameEnumerator.MoveNext())
             {
-                text6 = (string) enumerator2.Key;
-                if (text6.StartsWith(text, StringComparison.OrdinalIgnoreCase))
+                l_strDisplayName = (string) l_objDisplayNameEnumerator.Key;
+                if (l_strDisplayName.StartsWith(l_strCodeSymbol, StringComparison.OrdinalIgnoreCase))
                 {
-                    enumerator2.Key.ToString();
-                    str7 = enumerator2.Value.ToString();
+                    l_objDisplayNameEnumerator.Key.ToString();
+                    l_strMatchedSymbol = l_objDisplayNameEnumerator.Value.ToString();
                 }
             }
-            while (enumerator.MoveNext())
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                string text3 = (string) enumerator.Key;
-                if (text2 != "")
+                string l_strSymbol = (string) l_objSymbolEnumerator.Key;
+                if (l_strSymbolSuffix != "")
                 {
-                    if (text3.Contains(str7))
+                    if (l_strSymbol.Contains(l_strMatchedSymbol))
                     {
-                        num = (int) enumerator.Value;
-                        if (!hashtable.Contains(num.ToString()))
+                        l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                        if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                         {
-                            hashtable.Add(num.ToString(), num);
+                            l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                         }
                     }
                     continue;
                 }
-                if (text3.StartsWith(str7))
+                if (l_strSymbol.StartsWith(l_strMatchedSymbol))
                 {
-                    num = (int) enumerator.Value;
-                    if (!hashtable.Contains(num.ToString()))
+                    l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                    if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                     {
-                        hashtable.Add(num.ToString(), num);
+                        l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                     }
                 }
             }
-            if (hashtable.Count == 0)
+            if (l_objFTCodeHashtable.Count == 0)
             {
                 return 0;
             }
-            IDictionaryEnumerator enumerator3 = hashtable.GetEnumerator();
-            while (enumerator3.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num5 = (int) enumerator3.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num5, str5, num3, str4, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOExpiryDates()", "CreatePortfolioKey() Failed.", 0x23);
                     continue;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 != CreateKey(50, 1, num5, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 != CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
-                    CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                    if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                    CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                    if (1 == this.IsKeyExist(l_strScripKey))
                     {
-                        detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                        l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                     }
-                    Hashtable hashtable2 = new Hashtable();
-                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                    Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                     {
-                        hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                        l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                     }
-                    if (hashtable2.Count == 0)
+                    if (l_objExchangeSymbolHashtable.Count == 0)
                     {
                         continue;
                     }
-                    IDictionaryEnumerator enumerator4 = hashtable2.GetEnumerator();
-                    while (enumerator4.MoveNext())
+                    IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                    while (l_objExchangeSymbolEnumerator.MoveNext())
                     {
-                        byte[] buffer = (byte[]) enumerator4.Value;
-                        CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                        if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num5, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                        byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                        CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                        if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                         {
                             continue;
                         }
-                        int nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                        if (f_nArrayExpiryDates.Contains(nExpiryDate))
+                        int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                        if (f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                         {
                             continue;
                         }
-                        string str8 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
-                        string str9 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string text8 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                        if ((str8.StartsWith(text) && (num3 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((str5 == "FUTURE") || (str5 == "SPREAD")) && (str4 == str9)))
+                        string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
+                        string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        if ((l_strDisplaySymbol.StartsWith(l_strCodeSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((l_strInstrument == "FUTURE") || (l_strInstrument == "SPREAD")) && (l_strOptionType == l_strScripOptionType)))
                         {
                             // When the requested name differs from the code symbol, only records
                             // whose upper-cased display name equals it are counted.
-                            if (text != f_strSymbol)
+                            if (l_strCodeSymbol != f_strSymbol)
                             {
-                                if (str8.StartsWith(text) && (f_strSymbol == CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper()))
+                                if (l_strDisplaySymbol.StartsWith(l_strCodeSymbol) && (f_strSymbol == CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper()))
                                 {
-                                    if (!f_nArrayExpiryDates.Contains(nExpiryDate))
+                                    if (!f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                                     {
-                                        f_nArrayExpiryDates.Add(nExpiryDate);
+                                        f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                                     }
                                     continue;
                                 }
                                 continue;
                             }
-                            if (str8.StartsWith(text) && !f_nArrayExpiryDates.Contains(nExpiryDate))
+                            if (l_strDisplaySymbol.StartsWith(l_strCodeSymbol) && !f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                             {
-                                f_nArrayExpiryDates.Add(nExpiryDate);
+                                f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                             }
                         }
                     }
@@ -1124,183 +1124,183 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOContractScripInfo(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref CLINKLIST f_objLinkListBURSAMALAYSIAFAOScripMaster)
         {
-            SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo> list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-            Hashtable hashtable2 = new Hashtable();
-            Hashtable hashtable = new Hashtable();
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
-            IDictionaryEnumerator enumerator2 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            CLINKLIST clinklist = new CLINKLIST();
-            int num = 0;
-            int num2 = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
-            string str4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            string str5 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            string str6 = Convert.ToString(f_objTickerPlantPortFolioInfo.m_nStrikePrice);
-            string text = "";
-            if (str5 == "")
+            SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo> l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+            Hashtable l_objResultHashtable = new Hashtable();
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            IDictionaryEnumerator l_objDisplayNameEnumerator = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.GetEnumerator();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            CLINKLIST l_objLinkList = new CLINKLIST();
+            int l_nMatchedFTCode = 0;
+            int l_nSessionIndicator = f_objTickerPlantPortFolioInfo.m_nSessionIndicator;
+            string l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btOptionType);
+            string l_strRequestStrikePrice = Convert.ToString(f_objTickerPlantPortFolioInfo.m_nStrikePrice);
+            string l_strMappedSymbol = "";
+            if (l_strOptionType == "")
             {
-                str5 = "XX";
+                l_strOptionType = "XX";
             }
-            string text2 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
-            string str = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
-            Hashtable hashtable3 = new Hashtable();
-            string text4 = "";
-            while (enumerator.MoveNext())
+            string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btInstrument);
+            string l_strSearchSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            Hashtable l_objMatchedNameHashtable = new Hashtable();
+            string l_strDisplayName = "";
+            while (l_objDisplayNameEnumerator.MoveNext())
             {
-                text4 = (string) enumerator.Key;
+                l_strDisplayName = (string) l_objDisplayNameEnumerator.Key;
                 // A prefix match ignoring case is used unless an exact match is requested; the
                 // exact test is case-sensitive.
-                if ((text4.StartsWith(str, StringComparison.OrdinalIgnoreCase) && !f_objTickerPlantPortFolioInfo.m_bExactStatus) || (text4.Equals(str) && f_objTickerPlantPortFolioInfo.m_bExactStatus))
+                if ((l_strDisplayName.StartsWith(l_strSearchSymbol, StringComparison.OrdinalIgnoreCase) && !f_objTickerPlantPortFolioInfo.m_bExactStatus) || (l_strDisplayName.Equals(l_strSearchSymbol) && f_objTickerPlantPortFolioInfo.m_bExactStatus))
                 {
-                    hashtable3.Add((string) enumerator.Key, (string) enumerator.Value);
+                    l_objMatchedNameHashtable.Add((string) l_objDisplayNameEnumerator.Key, (string) l_objDisplayNameEnumerator.Value);
                 }
             }
-            if (hashtable3.Count == 0)
+            if (l_objMatchedNameHashtable.Count == 0)
             {
                 return 0;
             }
-            enumerator = hashtable3.GetEnumerator();
-            while (enumerator.MoveNext())
+            l_objDisplayNameEnumerator = l_objMatchedNameHashtable.GetEnumerator();
+            while (l_objDisplayNameEnumerator.MoveNext())
             {
-                string key = enumerator.Key.ToString();
-                enumerator2 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-                hashtable.Clear();
-                while (enumerator2.MoveNext())
+                string l_strMatchedName = l_objDisplayNameEnumerator.Key.ToString();
+                l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+                l_objFTCodeHashtable.Clear();
+                while (l_objSymbolEnumerator.MoveNext())
                 {
-                    string text3 = (string) enumerator2.Key;
-                    if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(key))
+                    string l_strSymbol = (string) l_objSymbolEnumerator.Key;
+                    if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(l_strMatchedName))
                     {
-                        text = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[key].ToString();
+                        l_strMappedSymbol = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[l_strMatchedName].ToString();
                     }
                     else
                     {
-                        text = key;
+                        l_strMappedSymbol = l_strMatchedName;
                     }
-                    if (text3.StartsWith(text))
+                    if (l_strSymbol.StartsWith(l_strMappedSymbol))
                     {
-                        num = (int) enumerator2.Value;
-                        if (!hashtable.Contains(num.ToString()))
+                        l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                        if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                         {
-                            hashtable.Add(num.ToString(), num);
+                            l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                         }
                     }
                 }
-                if (hashtable.Count == 0)
+                if (l_objFTCodeHashtable.Count == 0)
                 {
                     // A display name that maps to no code ends the whole search with -1, dropping
                     // results gathered for earlier names.
                     return -1;
                 }
-                IDictionaryEnumerator enumerator3 = hashtable.GetEnumerator();
-                while (enumerator3.MoveNext())
+                IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+                while (l_objFTCodeEnumerator.MoveNext())
                 {
-                    int num3 = (int) enumerator3.Value;
-                    string f_strPortfolioKey = "";
-                    if (-1 == CreatePortfolioKey(50, 1, num3, text2, num2, str5, ref f_strPortfolioKey))
+                    int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                    string l_strPortfolioKey = "";
+                    if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOContractScripInfo()", " CreatePortfolioKey() Failed.", 0x23);
                         return -1;
                     }
-                    string f_strBURSAMALYSIAFAOScripKey = "";
-                    if (-1 == CreateKey(50, 1, num3, ref f_strBURSAMALYSIAFAOScripKey))
+                    string l_strScripKey = "";
+                    if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                     {
                         continue;
                     }
-                    CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                    if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                    CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                    if (1 == this.IsKeyExist(l_strScripKey))
                     {
-                        detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                        l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                     }
-                    Hashtable hashtable4 = new Hashtable();
-                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                    Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                     {
-                        hashtable4 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                        l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                     }
-                    if (hashtable4.Count == 0)
+                    if (l_objExchangeSymbolHashtable.Count == 0)
                     {
                         continue;
                     }
-                    IDictionaryEnumerator enumerator5 = hashtable4.GetEnumerator();
-                    while (enumerator5.MoveNext())
+                    IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                    while (l_objExchangeSymbolEnumerator.MoveNext())
                     {
-                        byte[] buffer = (byte[]) enumerator5.Value;
-                        CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                        if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num3, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                        byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                        CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                        if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                         {
                             continue;
                         }
-                        string str8 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                        int nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                        string str9 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string text6 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                        string text7 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper();
-                        string str11 = Convert.ToString(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
+                        string l_strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                        int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                        string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper();
+                        string l_strStrikePrice = Convert.ToString(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
                         // The instrument must agree with the first letter of the exchange symbol:
                         // options with 'O', futures with 'F'.
-                        if (((str8.Equals(text) && (num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "OPTION") && text6.StartsWith("O") || (text2 == "FUTURE") && text6.StartsWith("F"))) && (str5 == str9))
+                        if (((l_strScripSymbol.Equals(l_strMappedSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((l_strInstrument == "OPTION") && l_strExchangeSymbol.StartsWith("O") || (l_strInstrument == "FUTURE") && l_strExchangeSymbol.StartsWith("F"))) && (l_strOptionType == l_strScripOptionType))
                         {
-                            if (text != key)
+                            if (l_strMappedSymbol != l_strMatchedName)
                             {
-                                if (text7 == key)
+                                if (l_strDisplaySymbol == l_strMatchedName)
                                 {
-                                    if (hashtable2.Contains(key))
+                                    if (l_objResultHashtable.Contains(l_strMatchedName))
                                     {
-                                        if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate > 0)
+                                        if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate > 0)
                                         {
                                             // Results are grouped per display name into lists
                                             // sorted by expiry. An expiry of 0 or less is left out
                                             // of the grouped branches.
-                                            list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-                                            list = (SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>) hashtable2[key];
-                                            if (!list.ContainsKey(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                                            l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+                                            l_objExpiryList = (SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>) l_objResultHashtable[l_strMatchedName];
+                                            if (!l_objExpiryList.ContainsKey(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                                             {
-                                                list.Add(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, f_objTickerPlantBURSAMALYSIAFAOScripInfo);
-                                                hashtable2[key] = list;
+                                                l_objExpiryList.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_objScripInfo);
+                                                l_objResultHashtable[l_strMatchedName] = l_objExpiryList;
                                             }
                                         }
                                         continue;
                                     }
-                                    if (str6 != "")
+                                    if (l_strRequestStrikePrice != "")
                                     {
-                                        if ((str6 != str11) || (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate <= 0))
+                                        if ((l_strRequestStrikePrice != l_strStrikePrice) || (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate <= 0))
                                         {
                                             continue;
                                         }
-                                        list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-                                        if (!list.ContainsKey(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                                        l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+                                        if (!l_objExpiryList.ContainsKey(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                                         {
-                                            list.Add(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, f_objTickerPlantBURSAMALYSIAFAOScripInfo);
-                                            hashtable2[key] = list;
+                                            l_objExpiryList.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_objScripInfo);
+                                            l_objResultHashtable[l_strMatchedName] = l_objExpiryList;
                                         }
                                     }
-                                    else if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate > 0)
+                                    else if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate > 0)
                                     {
-                                        list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-                                        if (!list.ContainsKey(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                                        l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+                                        if (!l_objExpiryList.ContainsKey(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                                         {
-                                            list.Add(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, f_objTickerPlantBURSAMALYSIAFAOScripInfo);
-                                            hashtable2[key] = list;
+                                            l_objExpiryList.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_objScripInfo);
+                                            l_objResultHashtable[l_strMatchedName] = l_objExpiryList;
                                         }
                                     }
                                 }
                                 continue;
                             }
-                            if (hashtable2.Contains(str8))
+                            if (l_objResultHashtable.Contains(l_strScripSymbol))
                             {
-                                list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-                                list = (SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>) hashtable2[key];
-                                if (!list.ContainsKey(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                                l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+                                l_objExpiryList = (SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>) l_objResultHashtable[l_strMatchedName];
+                                if (!l_objExpiryList.ContainsKey(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                                 {
-                                    list.Add(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, f_objTickerPlantBURSAMALYSIAFAOScripInfo);
-                                    hashtable2[key] = list;
+                                    l_objExpiryList.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_objScripInfo);
+                                    l_objResultHashtable[l_strMatchedName] = l_objExpiryList;
                                 }
                             }
                             else
                             {
-                                list = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
-                                if (!list.ContainsKey(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                                l_objExpiryList = new SortedList<int, CTickerPlantBURSAMALAYSIAScripInfo>();
+                                if (!l_objExpiryList.ContainsKey(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                                 {
-                                    list.Add(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, f_objTickerPlantBURSAMALYSIAFAOScripInfo);
-                                    hashtable2[key] = list;
+                                    l_objExpiryList.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, l_objScripInfo);
+                                    l_objResultHashtable[l_strMatchedName] = l_objExpiryList;
                                 }
                             }
                         }
@@ -1309,44 +1309,44 @@ namespace TickerPlant_BURSAMALAYSIA
             }
             // One node is added per display name, and each node's value is the whole expiry-sorted
             // list.
-            IDictionaryEnumerator enumerator7 = hashtable2.GetEnumerator();
-            while (enumerator7.MoveNext())
+            IDictionaryEnumerator l_objResultEnumerator = l_objResultHashtable.GetEnumerator();
+            while (l_objResultEnumerator.MoveNext())
             {
-                f_objLinkListBURSAMALAYSIAFAOScripMaster.AddNode(enumerator7.Value);
+                f_objLinkListBURSAMALAYSIAFAOScripMaster.AddNode(l_objResultEnumerator.Value);
             }
             return 0;
         }
 
         public short GetBURSAMALYSIACommodityFAOExpiryDates(string f_strSymbol, string f_strOptionType, ref ArrayList f_ArrayListExpiryDate)
         {
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOScripInfoHashtable.GetEnumerator();
-            CLINKLIST clinklist = new CLINKLIST();
-            CTickerPlantBURSAMALAYSIAScripInfo info;
-            CBURSAMALAYSIACOMMODITYFAOScripDetail detail;
-            string str = "";
-            string str2 = "";
-            while (enumerator.MoveNext())
+            IDictionaryEnumerator l_objScripDetailEnumerator = this.m_objBURSAMALYSIAFAOScripInfoHashtable.GetEnumerator();
+            CLINKLIST l_objDetailRecords = new CLINKLIST();
+            CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo;
+            CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail;
+            string l_strSymbol = "";
+            string l_strOptionType = "";
+            while (l_objScripDetailEnumerator.MoveNext())
             {
-                detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) enumerator.Value;
-                clinklist = new CLINKLIST();
-                detail.GetBURSAMALAYSIACommodityFAODetailRecords(clinklist);
-                for (int i = 0; i < clinklist.GetNoOfNodes(); i++)
+                l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) l_objScripDetailEnumerator.Value;
+                l_objDetailRecords = new CLINKLIST();
+                l_objScripDetail.GetBURSAMALAYSIACommodityFAODetailRecords(l_objDetailRecords);
+                for (int i = 0; i < l_objDetailRecords.GetNoOfNodes(); i++)
                 {
-                    info = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) clinklist.GetNode(i);
-                    if (info != null)
+                    l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) l_objDetailRecords.GetNode(i);
+                    if (l_objScripInfo != null)
                     {
-                        str = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                        str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string item = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                        if (((!f_ArrayListExpiryDate.Contains(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate) && str.StartsWith(f_strSymbol)) && str2.StartsWith(f_strOptionType)) && !f_ArrayListExpiryDate.Contains(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
+                        l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                        l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        if (((!f_ArrayListExpiryDate.Contains(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate) && l_strSymbol.StartsWith(f_strSymbol)) && l_strOptionType.StartsWith(f_strOptionType)) && !f_ArrayListExpiryDate.Contains(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))
                         {
-                            f_ArrayListExpiryDate.Add(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
+                            f_ArrayListExpiryDate.Add(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
                         }
                     }
                     // The inner loop stops at the first record whose symbol does not start with the
                     // request, so each store is scanned only while its leading records match.
-                    if (!str.StartsWith(f_strSymbol))
+                    if (!l_strSymbol.StartsWith(f_strSymbol))
                     {
                         break;
                     }
@@ -1357,116 +1357,116 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOExpiryDates(string f_strSymbol, string f_strOptionType, string f_strInstrument, int f_nSessionIndicator, bool f_bExactmatch, ref ArrayList f_nArrayExpiryDates)
         {
-            Hashtable hashtable = new Hashtable();
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            CLINKLIST clinklist = new CLINKLIST();
-            int num = 0;
-            int num2 = f_nSessionIndicator;
-            string str = f_strOptionType;
-            string text = "";
-            if (str == "")
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            CLINKLIST l_objLinkList = new CLINKLIST();
+            int l_nMatchedFTCode = 0;
+            int l_nSessionIndicator = f_nSessionIndicator;
+            string l_strOptionType = f_strOptionType;
+            string l_strMappedSymbol = "";
+            if (l_strOptionType == "")
             {
-                str = "XX";
+                l_strOptionType = "XX";
             }
-            string str2 = f_strInstrument;
-            while (enumerator.MoveNext())
+            string l_strInstrument = f_strInstrument;
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                string text2 = (string) enumerator.Key;
+                string l_strSymbol = (string) l_objSymbolEnumerator.Key;
                 // A known display name is turned into its symbol first; otherwise the input is
                 // used directly as a symbol prefix.
                 if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(f_strSymbol))
                 {
-                    text = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
+                    l_strMappedSymbol = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
                 }
                 else
                 {
-                    text = f_strSymbol;
+                    l_strMappedSymbol = f_strSymbol;
                 }
-                if (text2.StartsWith(text))
+                if (l_strSymbol.StartsWith(l_strMappedSymbol))
                 {
-                    num = (int) enumerator.Value;
-                    if (!hashtable.Contains(num.ToString()))
+                    l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                    if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                     {
-                        hashtable.Add(num.ToString(), num);
+                        l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                     }
                 }
             }
-            if (hashtable.Count == 0)
+            if (l_objFTCodeHashtable.Count == 0)
             {
                 return -1;
             }
-            IDictionaryEnumerator enumerator2 = hashtable.GetEnumerator();
-            while (enumerator2.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num3 = (int) enumerator2.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num3, str2, num2, str, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOExpiryDates()", "CreatePortfolioKey() Failed.", 0x23);
                     continue;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 != CreateKey(50, 1, num3, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 != CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
-                    CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                    if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                    CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                    if (1 == this.IsKeyExist(l_strScripKey))
                     {
-                        detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                        l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                     }
-                    Hashtable hashtable2 = new Hashtable();
-                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                    Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                    if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                     {
-                        hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                        l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                     }
-                    if (hashtable2.Count == 0)
+                    if (l_objExchangeSymbolHashtable.Count == 0)
                     {
                         // A code with an empty portfolio bucket is skipped, and the other codes
                         // are still checked.
                         continue;
                     }
-                    IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
-                    while (enumerator3.MoveNext())
+                    IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                    while (l_objExchangeSymbolEnumerator.MoveNext())
                     {
-                        byte[] buffer = (byte[]) enumerator3.Value;
-                        CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                        if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num3, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                        byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                        CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                        if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                         {
                             continue;
                         }
-                        string str3 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                        int nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                        string str4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                        string text4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                        string l_strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                        int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                        string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                        string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                         // In exact mode the symbol must match in full and only futures or spreads
                         // count. Otherwise a prefix match on options or futures is used.
                         if (f_bExactmatch)
                         {
-                            if (((str3.Equals(text) && (num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((str2 == "FUTURE") || (str2 == "SPREAD")) && (str == str4))) && !f_nArrayExpiryDates.Contains(nExpiryDate))
+                            if (((l_strScripSymbol.Equals(l_strMappedSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((l_strInstrument == "FUTURE") || (l_strInstrument == "SPREAD")) && (l_strOptionType == l_strScripOptionType))) && !f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                             {
-                                if (text != f_strSymbol)
+                                if (l_strMappedSymbol != f_strSymbol)
                                 {
-                                    if ((str3 == text) && (f_strSymbol == CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper()))
+                                    if ((l_strScripSymbol == l_strMappedSymbol) && (f_strSymbol == CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper()))
                                     {
-                                        if (!f_nArrayExpiryDates.Contains(nExpiryDate))
+                                        if (!f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                                         {
-                                            f_nArrayExpiryDates.Add(nExpiryDate);
+                                            f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                                         }
                                         continue;
                                     }
                                     continue;
                                 }
-                                if (!f_nArrayExpiryDates.Contains(nExpiryDate))
+                                if (!f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                                 {
-                                    f_nArrayExpiryDates.Add(nExpiryDate);
+                                    f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                                 }
                             }
                             continue;
                         }
-                        if ((str3.StartsWith(text) && (num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((str2 == "COMMODITYFAO") && text4.StartsWith("O")) || ((str2 == "FUTURE") && text4.StartsWith("F"))))
+                        if ((l_strScripSymbol.StartsWith(l_strMappedSymbol) && (l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && (((l_strInstrument == "COMMODITYFAO") && l_strExchangeSymbol.StartsWith("O")) || ((l_strInstrument == "FUTURE") && l_strExchangeSymbol.StartsWith("F"))))
                         {
-                            if ((str == str4) && !f_nArrayExpiryDates.Contains(nExpiryDate))
+                            if ((l_strOptionType == l_strScripOptionType) && !f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                             {
-                                f_nArrayExpiryDates.Add(nExpiryDate);
+                                f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                             }
                             continue;
                         }
@@ -1478,24 +1478,24 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOExpiryDate(int f_nFTCode, byte[] f_btExchangeSymbol, ref int f_nExpiryDate)
         {
-            CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-            string f_strBURSAMALYSIAFAOScripKey = "";
-            CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-            if (-1 == CreateKey(50, 1, f_nFTCode, ref f_strBURSAMALYSIAFAOScripKey))
+            CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+            string l_strScripKey = "";
+            CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+            if (-1 == CreateKey(50, 1, f_nFTCode, ref l_strScripKey))
             {
                 CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOExpiryDate()", "CreateKey() Failed.", 0x23);
                 return -1;
             }
-            if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+            if (1 == this.IsKeyExist(l_strScripKey))
             {
-                detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                if (detail != null)
+                l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                if (l_objScripDetail != null)
                 {
-                    if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(f_nFTCode, f_btExchangeSymbol, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                    if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(f_nFTCode, f_btExchangeSymbol, l_objScripInfo))
                     {
                         return -1;
                     }
-                    f_nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                    f_nExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
                 }
                 return 0;
             }
@@ -1504,110 +1504,110 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOExpiryDateForStrikePrice(string f_strSymbol, string f_strOptionType, int f_nSessionIndicator, string f_strStrikePrice, ref ArrayList f_nArrayExpiryDates)
         {
-            Hashtable hashtable = new Hashtable();
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            CLINKLIST clinklist = new CLINKLIST();
-            int num = 0;
-            int num2 = f_nSessionIndicator;
-            string text = "";
-            double num3 = 0.0;
-            string str2 = f_strOptionType;
-            string text2 = "";
-            if (str2 == "")
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            CLINKLIST l_objLinkList = new CLINKLIST();
+            int l_nMatchedFTCode = 0;
+            int l_nSessionIndicator = f_nSessionIndicator;
+            string l_strStrikePrice = "";
+            double l_dStrikePrice = 0.0;
+            string l_strOptionType = f_strOptionType;
+            string l_strMappedSymbol = "";
+            if (l_strOptionType == "")
             {
-                str2 = "XX";
+                l_strOptionType = "XX";
             }
-            string str = "OPTION";
-            while (enumerator.MoveNext())
+            string l_strInstrument = "OPTION";
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                string text3 = (string) enumerator.Key;
+                string l_strSymbol = (string) l_objSymbolEnumerator.Key;
                 if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(f_strSymbol))
                 {
-                    text2 = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
+                    l_strMappedSymbol = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
                 }
                 else
                 {
-                    text2 = f_strSymbol;
+                    l_strMappedSymbol = f_strSymbol;
                 }
-                if (text3.StartsWith(text2))
+                if (l_strSymbol.StartsWith(l_strMappedSymbol))
                 {
-                    num = (int) enumerator.Value;
-                    if (!hashtable.Contains(num.ToString()))
+                    l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                    if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                     {
-                        hashtable.Add(num.ToString(), num);
+                        l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                     }
                 }
             }
-            if (hashtable.Count == 0)
+            if (l_objFTCodeHashtable.Count == 0)
             {
                 return -1;
             }
-            IDictionaryEnumerator enumerator2 = hashtable.GetEnumerator();
-            while (enumerator2.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num4 = (int) enumerator2.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num4, str, num2, str2, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, l_strInstrument, l_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOExpiryDateForStrikePrice()", "CreatePortfolioKey() Failed.", 0x23);
                     continue;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 == CreateKey(50, 1, num4, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
                     continue;
                 }
-                CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                if (1 == this.IsKeyExist(l_strScripKey))
                 {
-                    detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                    l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                 }
-                Hashtable hashtable2 = new Hashtable();
-                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                 {
-                    hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                    l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                 }
-                if (hashtable2.Count == 0)
+                if (l_objExchangeSymbolHashtable.Count == 0)
                 {
                     continue;
                 }
-                IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
-                while (enumerator3.MoveNext())
+                IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                while (l_objExchangeSymbolEnumerator.MoveNext())
                 {
-                    byte[] buffer = (byte[]) enumerator3.Value;
-                    CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num4, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                    byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                     {
                         continue;
                     }
-                    string str3 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                    int nExpiryDate = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
-                    string str4 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                    string text6 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                    string l_strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                    int l_nScripExpiryDate = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                    string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                    string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                     if (!f_strStrikePrice.Contains("."))
                     {
-                        text = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
+                        l_strStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice.ToString();
                     }
-                    else if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+                    else if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                     {
-                        num3 = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
-                        if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+                        l_dStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                        if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                         {
                             // With a multiplier set, the stored strike is divided by 10 to the power
                             // of it before being compared as "0.0000" text. A strike of 250000 with a
                             // multiplier of 4 gives "25.0000".
-                            num3 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
+                            l_dStrikePrice = Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                         }
-                        text = num3.ToString("0.0000");
+                        l_strStrikePrice = l_dStrikePrice.ToString("0.0000");
                     }
-                    if ((((str3 == text2) && (f_strStrikePrice == text)) && ((num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && ((str == "OPTION") && text6.StartsWith("O")))) && (str2 == str4))
+                    if ((((l_strScripSymbol == l_strMappedSymbol) && (f_strStrikePrice == l_strStrikePrice)) && ((l_nSessionIndicator == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && ((l_strInstrument == "OPTION") && l_strExchangeSymbol.StartsWith("O")))) && (l_strOptionType == l_strScripOptionType))
                     {
                         // Only the last two characters of the requested name are looked for in the
                         // exchange symbol. Input shorter than two characters throws here.
-                        string str7 = f_strSymbol.Substring(f_strSymbol.Length - 2);
-                        if (text6.Contains(str7) && !f_nArrayExpiryDates.Contains(nExpiryDate))
+                        string l_strSymbolTail = f_strSymbol.Substring(f_strSymbol.Length - 2);
+                        if (l_strExchangeSymbol.Contains(l_strSymbolTail) && !f_nArrayExpiryDates.Contains(l_nScripExpiryDate))
                         {
-                            f_nArrayExpiryDates.Add(nExpiryDate);
+                            f_nArrayExpiryDates.Add(l_nScripExpiryDate);
                         }
                     }
                 }
@@ -1617,115 +1617,115 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOQuickWatch(string f_strInstrument, string f_strSymbol, string f_strOptionType, string f_strStrikePrice, int f_nExpiryDate, int f_nSessionIndicator, ref CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALAYSIAScripInfo)
         {
-            Hashtable hashtable = new Hashtable();
-            IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-            int num = 0;
-            int num2 = 0;
-            double num3 = 0.0;
-            string str = f_strOptionType;
-            string text = "";
+            Hashtable l_objFTCodeHashtable = new Hashtable();
+            IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+            int l_nMatchedFTCode = 0;
+            int l_nScripSessionIndicator = 0;
+            double l_dScripStrikePrice = 0.0;
+            string l_strOptionType = f_strOptionType;
+            string l_strMappedSymbol = "";
             // "N/A" and an empty option type both stand for futures keys using "XX".
-            if ((str == "N/A") || (str == ""))
+            if ((l_strOptionType == "N/A") || (l_strOptionType == ""))
             {
-                str = "XX";
+                l_strOptionType = "XX";
             }
-            while (enumerator.MoveNext())
+            while (l_objSymbolEnumerator.MoveNext())
             {
-                string text2 = (string) enumerator.Key;
+                string l_strSymbol = (string) l_objSymbolEnumerator.Key;
                 if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(f_strSymbol))
                 {
-                    text = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
+                    l_strMappedSymbol = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
                 }
                 else
                 {
-                    text = f_strSymbol;
+                    l_strMappedSymbol = f_strSymbol;
                 }
-                if (text2.StartsWith(text))
+                if (l_strSymbol.StartsWith(l_strMappedSymbol))
                 {
-                    num = (int) enumerator.Value;
-                    if (!hashtable.Contains(num.ToString()))
+                    l_nMatchedFTCode = (int) l_objSymbolEnumerator.Value;
+                    if (!l_objFTCodeHashtable.Contains(l_nMatchedFTCode.ToString()))
                     {
-                        hashtable.Add(num.ToString(), num);
+                        l_objFTCodeHashtable.Add(l_nMatchedFTCode.ToString(), l_nMatchedFTCode);
                     }
                 }
             }
-            if (hashtable.Count == 0)
+            if (l_objFTCodeHashtable.Count == 0)
             {
                 return -1;
             }
-            IDictionaryEnumerator enumerator2 = hashtable.GetEnumerator();
-            while (enumerator2.MoveNext())
+            IDictionaryEnumerator l_objFTCodeEnumerator = l_objFTCodeHashtable.GetEnumerator();
+            while (l_objFTCodeEnumerator.MoveNext())
             {
-                int num4 = (int) enumerator2.Value;
-                string f_strPortfolioKey = "";
-                if (-1 == CreatePortfolioKey(50, 1, num4, f_strInstrument, f_nSessionIndicator, str, ref f_strPortfolioKey))
+                int l_nFTCode = (int) l_objFTCodeEnumerator.Value;
+                string l_strPortfolioKey = "";
+                if (-1 == CreatePortfolioKey(50, 1, l_nFTCode, f_strInstrument, f_nSessionIndicator, l_strOptionType, ref l_strPortfolioKey))
                 {
                     CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " GetBURSAMALYSIAFAOQuickWatch()", "CreatePortfolioKey() Failed.", 0x23);
                     return -1;
                 }
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 == CreateKey(50, 1, num4, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
                     continue;
                 }
-                CBURSAMALAYSIACOMMODITYFAOScripDetail detail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
-                if (1 == this.IsKeyExist(f_strBURSAMALYSIAFAOScripKey))
+                CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = new CBURSAMALAYSIACOMMODITYFAOScripDetail();
+                if (1 == this.IsKeyExist(l_strScripKey))
                 {
-                    detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
+                    l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
                 }
-                Hashtable hashtable2 = new Hashtable();
-                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(f_strPortfolioKey))
+                Hashtable l_objExchangeSymbolHashtable = new Hashtable();
+                if (this.m_objBURSAMALYSIAFAOFilteredHashTable.Contains(l_strPortfolioKey))
                 {
-                    hashtable2 = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[f_strPortfolioKey];
+                    l_objExchangeSymbolHashtable = (Hashtable) this.m_objBURSAMALYSIAFAOFilteredHashTable[l_strPortfolioKey];
                 }
-                if (hashtable2.Count == 0)
+                if (l_objExchangeSymbolHashtable.Count == 0)
                 {
                     continue;
                 }
-                IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
-                while (enumerator3.MoveNext())
+                IDictionaryEnumerator l_objExchangeSymbolEnumerator = l_objExchangeSymbolHashtable.GetEnumerator();
+                while (l_objExchangeSymbolEnumerator.MoveNext())
                 {
-                    byte[] buffer = (byte[]) enumerator3.Value;
-                    CTickerPlantBURSAMALAYSIAScripInfo f_objTickerPlantBURSAMALYSIAFAOScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    if (-1 == detail.GetBURSAMALAYSIACommodityFAOScripDetail(num4, buffer, f_objTickerPlantBURSAMALYSIAFAOScripInfo))
+                    byte[] l_btExchangeSymbol = (byte[]) l_objExchangeSymbolEnumerator.Value;
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    if (-1 == l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_nFTCode, l_btExchangeSymbol, l_objScripInfo))
                     {
                         continue;
                     }
-                    string str5 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
-                    string str6 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                    string str7 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
-                    num2 = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                    string l_strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btSymbol);
+                    string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                    string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol);
+                    l_nScripSessionIndicator = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                     if ((f_strStrikePrice == "") && (f_strInstrument == "FUTURE"))
                     {
-                        if ((((str5.Equals(text) && (f_nSessionIndicator == num2)) && (str == "XX")) && ((f_nExpiryDate == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate) && (str7 == f_strSymbol))))
+                        if ((((l_strScripSymbol.Equals(l_strMappedSymbol) && (f_nSessionIndicator == l_nScripSessionIndicator)) && (l_strOptionType == "XX")) && ((f_nExpiryDate == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate) && (l_strDisplaySymbol == f_strSymbol))))
                         {
-                            f_objTickerPlantBURSAMALAYSIAScripInfo = f_objTickerPlantBURSAMALYSIAFAOScripInfo;
+                            f_objTickerPlantBURSAMALAYSIAScripInfo = l_objScripInfo;
                             // The first matching record is returned through the ref argument. The
                             // result is 0 whether or not anything matched.
                             break;
                         }
                         continue;
                     }
-                    double num6 = 0.0;
+                    double l_dRequestStrikePrice = 0.0;
                     if (f_strStrikePrice != "")
                     {
                         // The entered strike is scaled up to the stored integer form. "25.5" with
                         // a multiplier of 4 becomes 255000. Text that is not a number throws.
-                        num6 = Convert.ToDouble(f_strStrikePrice);
+                        l_dRequestStrikePrice = Convert.ToDouble(f_strStrikePrice);
                         // A zero stored strike is compared as zero.
-                        num3 = 0.0;
-                        if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
+                        l_dScripStrikePrice = 0.0;
+                        if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                         {
-                            num3 = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                            l_dScripStrikePrice = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                         }
-                        if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
+                        if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                         {
-                            num6 = Math.Round((double) (num6 * Math.Pow(10.0, (double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)));
+                            l_dRequestStrikePrice = Math.Round((double) (l_dRequestStrikePrice * Math.Pow(10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)));
                         }
                     }
-                    if ((((str5.Equals(text) && str6.StartsWith(str)) && ((num3 == num6) && (f_nExpiryDate == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))) && ((f_nSessionIndicator == num2) && (str7 == f_strSymbol))))
+                    if ((((l_strScripSymbol.Equals(l_strMappedSymbol) && l_strScripOptionType.StartsWith(l_strOptionType)) && ((l_dScripStrikePrice == l_dRequestStrikePrice) && (f_nExpiryDate == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate))) && ((f_nSessionIndicator == l_nScripSessionIndicator) && (l_strDisplaySymbol == f_strSymbol))))
                     {
-                        f_objTickerPlantBURSAMALAYSIAScripInfo = f_objTickerPlantBURSAMALYSIAFAOScripInfo;
+                        f_objTickerPlantBURSAMALAYSIAScripInfo = l_objScripInfo;
                         break;
                     }
                 }
@@ -1735,59 +1735,59 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short GetBURSAMALYSIACommodityFAOStrikePrice(string f_strSymbol, string f_strInstrument, string f_strOptionType, int f_nSessionIndicator, int f_nExpiryDate, ref ArrayList f_nArrayStrikePrices)
         {
-            int num = 0;
-            string text = "";
+            int l_nFTCode = 0;
+            string l_strMappedSymbol = "";
             if (this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable.Contains(f_strSymbol))
             {
-                text = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
+                l_strMappedSymbol = this.m_objBURSAMALYSIAFAOExchangeSymbolHashTable[f_strSymbol].ToString();
             }
             // Strike prices are listed only for options. Any other instrument returns an empty
             // list with success.
             if (f_strInstrument == "OPTION")
             {
-                IDictionaryEnumerator enumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
-                while (enumerator.MoveNext())
+                IDictionaryEnumerator l_objSymbolEnumerator = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
+                while (l_objSymbolEnumerator.MoveNext())
                 {
-                    string text2 = (string) enumerator.Key;
-                    if (text2.Equals(text))
+                    string l_strSymbol = (string) l_objSymbolEnumerator.Key;
+                    if (l_strSymbol.Equals(l_strMappedSymbol))
                     {
-                        num = (int) enumerator.Value;
+                        l_nFTCode = (int) l_objSymbolEnumerator.Value;
                         break;
                     }
                 }
             }
-            if (num != 0)
+            if (l_nFTCode != 0)
             {
-                string f_strBURSAMALYSIAFAOScripKey = "";
-                if (-1 == CreateKey(50, 1, num, ref f_strBURSAMALYSIAFAOScripKey))
+                string l_strScripKey = "";
+                if (-1 == CreateKey(50, 1, l_nFTCode, ref l_strScripKey))
                 {
                     return -1;
                 }
                 // The code taken from the symbol table is assumed to have a detail store; a
                 // missing one gives a null here.
-                CBURSAMALAYSIACOMMODITYFAOScripDetail detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                CLINKLIST links = new CLINKLIST();
-                detail.GetBURSAMALAYSIACommodityFAODetailRecords(links);
-                for (int i = 0; i < links.GetNoOfNodes(); i++)
+                CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                CLINKLIST l_objDetailRecords = new CLINKLIST();
+                l_objScripDetail.GetBURSAMALAYSIACommodityFAODetailRecords(l_objDetailRecords);
+                for (int i = 0; i < l_objDetailRecords.GetNoOfNodes(); i++)
                 {
-                    CTickerPlantBURSAMALAYSIAScripInfo info = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) links.GetNode(i);
-                    string str2 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper();
-                    string str3 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                    str3 = str3.Substring(str3.LastIndexOf(':') + 1);
-                    string str4 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
-                    if (f_strOptionType == str4)
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) l_objDetailRecords.GetNode(i);
+                    string l_strDisplaySymbol = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol).ToUpper();
+                    string l_strExchangeName = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                    l_strExchangeName = l_strExchangeName.Substring(l_strExchangeName.LastIndexOf(':') + 1);
+                    string l_strScripOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
+                    if (f_strOptionType == l_strScripOptionType)
                     {
-                        int num3 = info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
-                        if (((f_nSessionIndicator == num3) && (f_nExpiryDate == info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate)) && (f_strSymbol == str2))
+                        int l_nScripSessionIndicator = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                        if (((f_nSessionIndicator == l_nScripSessionIndicator) && (f_nExpiryDate == l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate)) && (f_strSymbol == l_strDisplaySymbol))
                         {
                             // The integer strike is divided by 10 to the power of the multiplier
                             // and rounded to 4 places. For example, 250000 with a multiplier of 4
                             // gives 25.
-                            double item = Math.Round(Math.Round((double) (((double) info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow(10.0, (double) info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)), 4);
-                            if (!f_nArrayStrikePrices.Contains(item))
+                            double l_dStrikePrice = Math.Round(Math.Round((double) (((double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow(10.0, (double) l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)), 4);
+                            if (!f_nArrayStrikePrices.Contains(l_dStrikePrice))
                             {
-                                f_nArrayStrikePrices.Add(item);
+                                f_nArrayStrikePrices.Add(l_dStrikePrice);
                             }
                         }
                     }
@@ -1852,45 +1852,45 @@ namespace TickerPlant_BURSAMALAYSIA
         /// </summary>
         public short ModifyTimeParameterForBURSAMALYSIACommodityFAOScripMasterFileInfo(CLINKLIST f_objBURSAMALAYSIAFAOScripMasterList, TransferType f_enumtransferType)
         {
-            CTickerPlantBURSAMALAYSIAScripInfo info = null;
-            int noOfNodes = f_objBURSAMALAYSIAFAOScripMasterList.GetNoOfNodes();
+            CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = null;
+            int l_nNoOfNodes = f_objBURSAMALAYSIAFAOScripMasterList.GetNoOfNodes();
             if (f_enumtransferType == TransferType.LOAD_FROM_FILE)
             {
                 this.m_nRecordNo = 0;
             }
-            for (int i = 0; i < noOfNodes; i++)
+            for (int i = 0; i < l_nNoOfNodes; i++)
             {
                 if (i == 0)
                 {
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetFirstNode();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetFirstNode();
                 }
                 else
                 {
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetNextNode();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetNextNode();
                 }
-                if (info != null)
+                if (l_objScripInfo != null)
                 {
                     if (i == 0)
                     {
-                        this.m_nMinTime = info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
+                        this.m_nMinTime = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
                     }
                     if (f_enumtransferType == TransferType.LOAD_FROM_FILE)
                     {
-                        info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = i + 1;
+                        l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = i + 1;
                         this.m_nRecordNo++;
                     }
                     else if (f_enumtransferType == TransferType.TRANSFER_TO_SD)
                     {
-                        info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = 0;
+                        l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = 0;
                         this.m_nRecordNo = -1;
                     }
-                    if (info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime > this.m_nMaxLastUpdatetime)
+                    if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime > this.m_nMaxLastUpdatetime)
                     {
-                        this.m_nMaxLastUpdatetime = info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
+                        this.m_nMaxLastUpdatetime = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
                     }
-                    if (info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime < this.m_nMinTime)
+                    if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime < this.m_nMinTime)
                     {
-                        this.m_nMinTime = info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
+                        this.m_nMinTime = l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nLastUpdateTime;
                     }
                 }
             }
@@ -1899,38 +1899,38 @@ namespace TickerPlant_BURSAMALAYSIA
 
         public short AddInChangeRecordsHashBURSAMALAYSIACommodityFAO(CLINKLIST f_objBURSAMALAYSIAFAOScripMasterList)
         {
-            CTickerPlantBURSAMALAYSIAScripInfo info = null;
-            int noOfNodes = f_objBURSAMALAYSIAFAOScripMasterList.GetNoOfNodes();
-            for (int i = 0; i < noOfNodes; i++)
+            CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = null;
+            int l_nNoOfNodes = f_objBURSAMALAYSIAFAOScripMasterList.GetNoOfNodes();
+            for (int i = 0; i < l_nNoOfNodes; i++)
             {
                 if (i == 0)
                 {
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetFirstNode();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetFirstNode();
                 }
                 else
                 {
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetNextNode();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) f_objBURSAMALAYSIAFAOScripMasterList.GetNextNode();
                 }
-                if (info != null)
+                if (l_objScripInfo != null)
                 {
-                    string f_strBURSAMALYSIAFAOScripKey = "";
+                    string l_strScripKey = "";
                     // This builds the detail class's own key, which also includes the exchange
                     // symbol, so two contracts sharing a code still get separate entries in the
                     // change table.
-                    if (-1 == CBURSAMALAYSIACOMMODITYFAOScripDetail.CreateKey(50, 1, info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol, ref f_strBURSAMALYSIAFAOScripKey))
+                    if (-1 == CBURSAMALAYSIACOMMODITYFAOScripDetail.CreateKey(50, 1, l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol, ref l_strScripKey))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " AddInChangeRecordsHashBURSAMALAYSIAFAO()", " CreateKey() Failed.", 0x23);
                         return -1;
                     }
                     // The latest change for a key is kept. A later change to the same contract
                     // before the next write replaces the earlier one.
-                    if (!this.m_objUpdatedKeyHashTable.Contains(f_strBURSAMALYSIAFAOScripKey))
+                    if (!this.m_objUpdatedKeyHashTable.Contains(l_strScripKey))
                     {
-                        this.m_objUpdatedKeyHashTable.Add(f_strBURSAMALYSIAFAOScripKey, info);
+                        this.m_objUpdatedKeyHashTable.Add(l_strScripKey, l_objScripInfo);
                     }
                     else
                     {
-                        this.m_objUpdatedKeyHashTable[f_strBURSAMALYSIAFAOScripKey] = info;
+                        this.m_objUpdatedKeyHashTable[l_strScripKey] = l_objScripInfo;
                     }
                 }
             }
@@ -1941,51 +1941,51 @@ namespace TickerPlant_BURSAMALAYSIA
         {
             try
             {
-                string path = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\BURSAMALAYSIACommodityFAOScripMaster.dat";
-                FileStream fileStream = CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO;
-                IDictionaryEnumerator enumerator = this.m_objUpdatedKeyHashTable.GetEnumerator();
-                while (enumerator.MoveNext())
+                string l_strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\BURSAMALAYSIACommodityFAOScripMaster.dat";
+                FileStream l_objFileStream = CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO;
+                IDictionaryEnumerator l_objUpdatedKeyEnumerator = this.m_objUpdatedKeyHashTable.GetEnumerator();
+                while (l_objUpdatedKeyEnumerator.MoveNext())
                 {
-                    string key = enumerator.Key.ToString();
-                    CTickerPlantBURSAMALAYSIAScripInfo info = new CTickerPlantBURSAMALAYSIAScripInfo();
-                    info = (CTickerPlantBURSAMALAYSIAScripInfo) enumerator.Value;
-                    string f_strBURSAMALYSIAFAOScripKey = "";
+                    string l_strUpdatedKey = l_objUpdatedKeyEnumerator.Key.ToString();
+                    CTickerPlantBURSAMALAYSIAScripInfo l_objScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                    l_objScripInfo = (CTickerPlantBURSAMALAYSIAScripInfo) l_objUpdatedKeyEnumerator.Value;
+                    string l_strScripKey = "";
                     // The change table is keyed by code plus exchange symbol, but the master table
                     // is keyed by segment, instrument type and code only, so the short key is
                     // rebuilt here to find the detail store.
-                    if (-1 == CreateKey(50, 1, info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, ref f_strBURSAMALYSIAFAOScripKey))
+                    if (-1 == CreateKey(50, 1, l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode, ref l_strScripKey))
                     {
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " WriteBURSAMALAYSIAFAOScrip()", " CreateKey() Failed.", 0x23);
                         return -1;
                     }
-                    if (this.m_objBURSAMALYSIAFAOScripInfoHashtable.ContainsKey(f_strBURSAMALYSIAFAOScripKey))
+                    if (this.m_objBURSAMALYSIAFAOScripInfoHashtable.ContainsKey(l_strScripKey))
                     {
-                        CBURSAMALAYSIACOMMODITYFAOScripDetail detail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[f_strBURSAMALYSIAFAOScripKey];
-                        int f_nOutRecNo = 0;
+                        CBURSAMALAYSIACOMMODITYFAOScripDetail l_objScripDetail = (CBURSAMALAYSIACOMMODITYFAOScripDetail) this.m_objBURSAMALYSIAFAOScripInfoHashtable[l_strScripKey];
+                        int l_nOutRecNo = 0;
                         // The record number kept in the detail store for this exact key wins over
                         // the one carried by the changed record. The seek below depends on it, and
                         // a stale number would overwrite another contract's slot.
-                        if (-1 != detail.GetBURSAMALAYSIACommodityFAOScripDetail(key, ref f_nOutRecNo))
+                        if (-1 != l_objScripDetail.GetBURSAMALAYSIACommodityFAOScripDetail(l_strUpdatedKey, ref l_nOutRecNo))
                         {
-                            if (info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo != f_nOutRecNo)
+                            if (l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo != l_nOutRecNo)
                             {
-                                info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = f_nOutRecNo;
+                                l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo = l_nOutRecNo;
                             }
-                            tagInfoFeedBURSAMALAYSIAScripInfo f_stInfoFeedBURSAMALAYSIAScripinfo = new tagInfoFeedBURSAMALAYSIAScripInfo();
-                            this.ConvertClassToStructInfo(info, ref f_stInfoFeedBURSAMALAYSIAScripinfo);
-                            int num2 = Marshal.SizeOf(f_stInfoFeedBURSAMALAYSIAScripinfo);
-                            byte[] buffer = new byte[num2];
-                            IntPtr ptr = Marshal.AllocCoTaskMem(buffer.Length);
+                            tagInfoFeedBURSAMALAYSIAScripInfo l_stScripInfo = new tagInfoFeedBURSAMALAYSIAScripInfo();
+                            this.ConvertClassToStructInfo(l_objScripInfo, ref l_stScripInfo);
+                            int l_nRecordSize = Marshal.SizeOf(l_stScripInfo);
+                            byte[] l_btRecord = new byte[l_nRecordSize];
+                            IntPtr l_ptrRecord = Marshal.AllocCoTaskMem(l_btRecord.Length);
                             // Passing true lets the marshaller release whatever the block held
                             // before, and the block is freed right after its bytes are copied out.
-                            Marshal.StructureToPtr(f_stInfoFeedBURSAMALAYSIAScripinfo, ptr, true);
-                            Marshal.Copy(ptr, buffer, 0, buffer.Length);
-                            Marshal.FreeCoTaskMem(ptr);
+                            Marshal.StructureToPtr(l_stScripInfo, l_ptrRecord, true);
+                            Marshal.Copy(l_ptrRecord, l_btRecord, 0, l_btRecord.Length);
+                            Marshal.FreeCoTaskMem(l_ptrRecord);
                             // Record numbers are 1-based, so record n starts (n - 1) record sizes
                             // into the file. With a 500-byte record, record 3 is written at offset
                             // 1000 and overwrites the old bytes in place rather than appending.
-                            fileStream.Seek((long) ((info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo - 1) * num2), SeekOrigin.Begin);
-                            fileStream.Write(buffer, 0, num2);
+                            l_objFileStream.Seek((long) ((l_objScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nRecordNo - 1) * l_nRecordSize), SeekOrigin.Begin);
+                            l_objFileStream.Write(l_btRecord, 0, l_nRecordSize);
                         }
                     }
                     else

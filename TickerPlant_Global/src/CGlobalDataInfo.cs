@@ -226,80 +226,80 @@ namespace TickerPlant_Global
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedEquityEventInfo f_stInfoFeedEquityEventInfo, CTickerPlantEventTracker f_objTickerPlantEventTracker)
         {
-            short num = 0;
+            short l_nMsgCode = 0;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.InstrumentType;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.MsgCategory;
             switch (f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.MsgCode)
             {
                 case 80001:
-                    num = 2;
+                    l_nMsgCode = 2;
                     break;
 
                 case 80002:
-                    num = 3;
+                    l_nMsgCode = 3;
                     break;
 
                 case 80003:
-                    num = 4;
+                    l_nMsgCode = 4;
                     break;
 
                 case 80004:
-                    num = 5;
+                    l_nMsgCode = 5;
                     break;
 
                 case 80005:
-                    num = 6;
+                    l_nMsgCode = 6;
                     break;
 
                 case 80006:
-                    num = 7;
+                    l_nMsgCode = 7;
                     break;
 
                 case 80013:
-                    num = 14;
+                    l_nMsgCode = 14;
                     break;
 
                 case 80035:
-                    num = 36;
+                    l_nMsgCode = 36;
                     break;
 
                 case 80038:
-                    num = 39;
+                    l_nMsgCode = 39;
                     break;
 
                 case 80039:
-                    num = 40;
+                    l_nMsgCode = 40;
                     break;
 
                 case 80036:
-                    num = 37;
+                    l_nMsgCode = 37;
                     break;
 
                 case 80037:
-                    num = 38;
+                    l_nMsgCode = 38;
                     break;
 
                 case 80041:
-                    num = 41;
+                    l_nMsgCode = 41;
                     break;
 
                 case 80044:
-                    num = 42;
+                    l_nMsgCode = 42;
                     break;
 
                 case 80045:
-                    num = 43;
+                    l_nMsgCode = 43;
                     break;
 
                 case 80048:
-                    num = 46;
+                    l_nMsgCode = 46;
                     break;
 
                 case 80049:
-                    num = 47;
+                    l_nMsgCode = 47;
                     break;
             }
-            f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCode = num;
+            f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCode = l_nMsgCode;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedEquityEventInfo.InfoFeedMsgHeader.SegmentId;
@@ -323,52 +323,52 @@ namespace TickerPlant_Global
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedEquityIndexEventInfo f_stInfoFeedEquityIndexEventInfo, CTickerPlantEventTrackerEquityIndex f_objTickerPlantEventTracker)
         {
-            short num = 0;
+            short l_nMsgCode = 0;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.InstrumentType;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.MsgCategory;
             switch (f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.MsgCode)
             {
                 case 80022:
-                    num = 23;
+                    l_nMsgCode = 23;
                     break;
 
                 case 80023:
-                    num = 24;
+                    l_nMsgCode = 24;
                     break;
 
                 case 80020:
-                    num = 21;
+                    l_nMsgCode = 21;
                     break;
 
                 case 80021:
-                    num = 22;
+                    l_nMsgCode = 22;
                     break;
 
                 case 80019:
-                    num = 20;
+                    l_nMsgCode = 20;
                     break;
 
                 case 80018:
-                    num = 19;
+                    l_nMsgCode = 19;
                     break;
 
                 case 80046:
-                    num = 44;
+                    l_nMsgCode = 44;
                     break;
 
                 case 80047:
-                    num = 45;
+                    l_nMsgCode = 45;
                     break;
 
                 case 80050:
-                    num = 48;
+                    l_nMsgCode = 48;
                     break;
 
                 case 80051:
-                    num = 49;
+                    l_nMsgCode = 49;
                     break;
             }
-            f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCode = num;
+            f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgCode = l_nMsgCode;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantEventTracker.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedEquityIndexEventInfo.InfoFeedMsgHeader.SegmentId;
@@ -430,80 +430,80 @@ namespace TickerPlant_Global
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedFAOEventInfo f_stInfoFeedFAOEventInfo, CTickerPlantEventTrackerFAO f_objTickerPlantEventTrackerFAO)
         {
-            short num = 0;
+            short l_nMsgCode = 0;
             f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nInstrumentType = f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.InstrumentType;
             f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.MsgCategory;
             switch (f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.MsgCode)
             {
                 case 80008:
-                    num = 9;
+                    l_nMsgCode = 9;
                     break;
 
                 case 80009:
-                    num = 10;
+                    l_nMsgCode = 10;
                     break;
 
                 case 80016:
-                    num = 17;
+                    l_nMsgCode = 17;
                     break;
 
                 case 80017:
-                    num = 18;
+                    l_nMsgCode = 18;
                     break;
 
                 case 80030:
-                    num = 15;
+                    l_nMsgCode = 15;
                     break;
 
                 case 80031:
-                    num = 16;
+                    l_nMsgCode = 16;
                     break;
 
                 case 80052:
-                    num = 50;
+                    l_nMsgCode = 50;
                     break;
 
                 case 80053:
-                    num = 51;
+                    l_nMsgCode = 51;
                     break;
 
                 case 80054:
-                    num = 52;
+                    l_nMsgCode = 52;
                     break;
 
                 case 80055:
-                    num = 53;
+                    l_nMsgCode = 53;
                     break;
 
                 case 80056:
-                    num = 54;
+                    l_nMsgCode = 54;
                     break;
 
                 case 80057:
-                    num = 55;
+                    l_nMsgCode = 55;
                     break;
 
                 case 80058:
-                    num = 56;
+                    l_nMsgCode = 56;
                     break;
 
                 case 80059:
-                    num = 57;
+                    l_nMsgCode = 57;
                     break;
 
                 case 80060:
-                    num = 58;
+                    l_nMsgCode = 58;
                     break;
 
                 case 80061:
-                    num = 59;
+                    l_nMsgCode = 59;
                     break;
 
                 case 80062:
-                    num = 60;
+                    l_nMsgCode = 60;
                     break;
             }
-            f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgCode = num;
+            f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgCode = l_nMsgCode;
             f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedFAOEventInfo.InfoFeedMsgHeader.SegmentId;
@@ -548,8 +548,8 @@ namespace TickerPlant_Global
             // The lock object is copied into a local first. Exit then releases the same object
             // that Enter took, even if the static field is reassigned in between. Every locked
             // method below follows this pattern.
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREBondMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREBondMaster);
             try
             {
                 if (-1 == this.m_objBondScheduleInfo.GetBondScheduleInfo(f_nTPNTCode, ref f_objScheduleInfoDataSet))
@@ -561,25 +561,25 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
 
         public int GetBondScheduleMaxLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREBondMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREBondMaster);
             try
             {
-                num = this.m_objBondScheduleInfo.GetMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objBondScheduleInfo.GetMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public short GetCommodityCatalogMaster(TickerPlant_Common.CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, TickerPlant_Common.CLINKLIST f_objLinkListCommodityCatalogMaster)
@@ -594,8 +594,8 @@ namespace TickerPlant_Global
 
         public short GetCompanyCatalogMaster(TickerPlant_Common.CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, TickerPlant_Common.CLINKLIST f_objLinkListCompanyCatalogMaster, bool f_bIsSymbolExists)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
                 if (-1 == this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogMaster(f_objTickerPlantPortFolioInfo, f_objLinkListCompanyCatalogMaster, f_bIsSymbolExists))
@@ -606,7 +606,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -617,98 +617,98 @@ namespace TickerPlant_Global
         /// </summary>
         public int GetCompanyCatalogMaxLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
-                num = this.m_objCompanyCatalogMasterInfo.CompanyCatalogMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objCompanyCatalogMasterInfo.CompanyCatalogMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetCompanyCatalogTempMaxLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
-                num = this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogTempMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogTempMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetCompanyCatalogTempMinLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            int l_nMinLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
-                num = this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogTempMinLastUpdateTime();
+                l_nMinLastUpdateTime = this.m_objCompanyCatalogMasterInfo.GetCompanyCatalogTempMinLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMinLastUpdateTime;
         }
 
         public int GetCompanyMasterMaxLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
-                num = this.m_objCompanyMasterInfo.GetCompanyMasterMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objCompanyMasterInfo.GetCompanyMasterMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetCompanyMasterTempMaxLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
-                num = this.m_objCompanyMasterInfo.GetCompanyMasterTempMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objCompanyMasterInfo.GetCompanyMasterTempMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetCompanyMasterTempMinLastUpadateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            int l_nMinLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
-                num = this.m_objCompanyMasterInfo.GetCompanyMasterTempMinLastUpdateTime();
+                l_nMinLastUpdateTime = this.m_objCompanyMasterInfo.GetCompanyMasterTempMinLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMinLastUpdateTime;
         }
 
         /// <summary>
@@ -726,8 +726,8 @@ namespace TickerPlant_Global
             }
             else
             {
-                object objectLock;
-                Monitor.Enter(objectLock = m_objMRECompanyMaster);
+                object l_objLock;
+                Monitor.Enter(l_objLock = m_objMRECompanyMaster);
                 try
                 {
                     // The company master is asked first, under the company master lock.
@@ -738,7 +738,7 @@ namespace TickerPlant_Global
                 }
                 finally
                 {
-                    Monitor.Exit(objectLock);
+                    Monitor.Exit(l_objLock);
                 }
                 // The commodity catalog is tried only when the company master returned success
                 // with an empty name. An empty result from both sources is not cached.
@@ -760,8 +760,8 @@ namespace TickerPlant_Global
 
         public short GetCompanyScripMasterList(int f_nSectorCode, ref TickerPlant_Common.CLINKLIST f_objCompanyScripMasterList)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
                 if (-1 == this.m_objCompanyMasterInfo.GetCompanyScripMasterList(f_nSectorCode, ref f_objCompanyScripMasterList))
@@ -771,7 +771,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -782,14 +782,14 @@ namespace TickerPlant_Global
         /// </summary>
         public int GetCompanyShareDetailsMasterMaxLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyShareDetails);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyShareDetails);
             try
             {
                 try
                 {
-                    num = this.m_objCompanyShareDetails.GetMaxLastUpdateTime();
+                    l_nMaxLastUpdateTime = this.m_objCompanyShareDetails.GetMaxLastUpdateTime();
                 }
                 catch (Exception)
                 {
@@ -799,9 +799,9 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         /// <summary>
@@ -809,8 +809,8 @@ namespace TickerPlant_Global
         /// </summary>
         public short GetCompanyShareDetailsScripMasterList(int f_nFTCode, ref TickerPlant_Common.CLINKLIST f_objCompanyShareDetailsMasterList)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyShareDetails);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyShareDetails);
             try
             {
                 try
@@ -829,7 +829,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -849,23 +849,23 @@ namespace TickerPlant_Global
         /// </summary>
         public short GetFTDescr(int f_nFTCode, ref string f_strCompanyName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
                 this.m_objCompanyCatalogMasterInfo.GetFTDescr(f_nFTCode, ref f_strCompanyName);
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
 
         public short GetFTDescription(int f_nFTCode, TickerPlant_Common.CLINKLIST f_objLinkListFTDescription)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
                 if (-1 == this.m_objCompanyCatalogMasterInfo.GetFTDescription(f_nFTCode, f_objLinkListFTDescription))
@@ -876,7 +876,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -901,8 +901,8 @@ namespace TickerPlant_Global
 
         public short GetSectorCode(string f_strSectorName, ref int f_nSectorCode)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRESectorMaster);
             try
             {
                 if (-1 == this.m_objSectorMasterInfo.GetSectorCode(f_strSectorName, ref f_nSectorCode))
@@ -912,15 +912,15 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
 
         public short GetSectorCode(int f_nFTCode, ref int f_nSectorCode)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
                 if (-1 == this.m_objCompanyMasterInfo.GetSectorCode(f_nFTCode, ref f_nSectorCode))
@@ -930,7 +930,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -944,18 +944,18 @@ namespace TickerPlant_Global
         {
             // The columns are created without a type, so they default to string. SecCode is
             // therefore stored as text, for example "5" rather than 5.
-            DataTable table = new DataTable("SectorMaster");
-            DataColumn column1 = new DataColumn("SecCode");
-            DataColumn column2 = new DataColumn("SecName");
-            DataColumn column3 = new DataColumn("SecLName");
-            table.Columns.Add(column1);
-            table.Columns.Add(column2);
-            table.Columns.Add(column3);
-            int num = 0;
-            string str = "";
-            string str2 = "";
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            DataTable l_objSectorTable = new DataTable("SectorMaster");
+            DataColumn l_objSecCodeColumn = new DataColumn("SecCode");
+            DataColumn l_objSecNameColumn = new DataColumn("SecName");
+            DataColumn l_objSecLNameColumn = new DataColumn("SecLName");
+            l_objSectorTable.Columns.Add(l_objSecCodeColumn);
+            l_objSectorTable.Columns.Add(l_objSecNameColumn);
+            l_objSectorTable.Columns.Add(l_objSecLNameColumn);
+            int l_nSecCode = 0;
+            string l_strSecLName = "";
+            string l_strSecName = "";
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRESectorMaster);
             try
             {
                 this.m_strQueryString = "select * from SectorMaster where nUpdFlag !=" + 1;
@@ -967,17 +967,17 @@ namespace TickerPlant_Global
                     while (this.m_objDataReader.Read())
                     {
                         // GetInt32 requires nSecCode to be a 32-bit integer column that is not null.
-                        num = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSecCode"));
+                        l_nSecCode = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSecCode"));
                         // Names are trimmed, so padding from fixed-width columns is removed. A DBNull
                         // value becomes an empty string through ToString.
-                        str2 = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecName")).ToString().Trim();
-                        str = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecLName")).ToString().Trim();
-                        DataRow row = null;
-                        row = table.NewRow();
-                        row[column1] = num;
-                        row[column2] = str2;
-                        row[column3] = str;
-                        table.Rows.Add(row);
+                        l_strSecName = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecName")).ToString().Trim();
+                        l_strSecLName = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecLName")).ToString().Trim();
+                        DataRow l_objRow = null;
+                        l_objRow = l_objSectorTable.NewRow();
+                        l_objRow[l_objSecCodeColumn] = l_nSecCode;
+                        l_objRow[l_objSecNameColumn] = l_strSecName;
+                        l_objRow[l_objSecLNameColumn] = l_strSecLName;
+                        l_objSectorTable.Rows.Add(l_objRow);
                     }
                     this.m_objDataReader.Close();
                     this.m_objDataReader.Dispose();
@@ -985,18 +985,18 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             // DataSet.Tables.Add throws if the set already holds a table named SectorMaster. Pass
             // a set without one.
-            f_objSectorMasterDataSet.Tables.Add(table);
+            f_objSectorMasterDataSet.Tables.Add(l_objSectorTable);
             return 0;
         }
 
         public short GetSectorName(ref Hashtable f_objSectorHashTable)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRESectorMaster);
             try
             {
                 if (-1 == this.m_objSectorMasterInfo.GetSectorName(ref f_objSectorHashTable))
@@ -1007,15 +1007,15 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
 
         public short GetSectorName(int f_nSectorCode, ref string f_strSectorName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRESectorMaster);
             try
             {
                 if (-1 == this.m_objSectorMasterInfo.GetSectorName(f_nSectorCode, ref f_strSectorName))
@@ -1026,73 +1026,73 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
 
         public int GetSectorMasterMaxLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRESectorMaster);
             try
             {
-                num = this.m_objSectorMasterInfo.GetMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objSectorMasterInfo.GetMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetTempBondScheduleMaxLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREBondMaster);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREBondMaster);
             try
             {
-                num = this.m_objBondScheduleInfo.GetTempMaxLastUpdateTime();
+                l_nMaxLastUpdateTime = this.m_objBondScheduleInfo.GetTempMaxLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetTempBondScheduleMinLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREBondMaster);
+            int l_nMinLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREBondMaster);
             try
             {
-                num = this.m_objBondScheduleInfo.GetTempMinLastUpdateTime();
+                l_nMinLastUpdateTime = this.m_objBondScheduleInfo.GetTempMinLastUpdateTime();
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMinLastUpdateTime;
         }
 
         /// <summary>
-        /// If the share details object throws, the error is logged and 0 is returned, because num
+        /// If the share details object throws, the error is logged and 0 is returned, because the result
         /// keeps its initial value. The Min variant below behaves the same way.
         /// </summary>
         public int GetTempCompanyShareDetailsMaxLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyShareDetails);
+            int l_nMaxLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyShareDetails);
             try
             {
                 try
                 {
-                    num = this.m_objCompanyShareDetails.GetCompanyShareDetailsTempMaxLastUpdateTime();
+                    l_nMaxLastUpdateTime = this.m_objCompanyShareDetails.GetCompanyShareDetailsTempMaxLastUpdateTime();
                 }
                 catch (Exception)
                 {
@@ -1101,21 +1101,21 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMaxLastUpdateTime;
         }
 
         public int GetTempCompanyShareDetailsMinLastUpdateTime()
         {
-            int num = 0;
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyShareDetails);
+            int l_nMinLastUpdateTime = 0;
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyShareDetails);
             try
             {
                 try
                 {
-                    num = this.m_objCompanyShareDetails.GetCompanyShareDetailsTempMinLastUpdateTime();
+                    l_nMinLastUpdateTime = this.m_objCompanyShareDetails.GetCompanyShareDetailsTempMinLastUpdateTime();
                 }
                 catch (Exception)
                 {
@@ -1124,9 +1124,9 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
-            return num;
+            return l_nMinLastUpdateTime;
         }
 
         /// <summary>
@@ -1137,13 +1137,13 @@ namespace TickerPlant_Global
         /// </summary>
         public short InitializeCommodityCatalogMasterFileInfo()
         {
-            TickerPlant_Common.CLINKLIST linklist = new TickerPlant_Common.CLINKLIST();
-            if (-1 == this.m_objCommodityCatalogMasterInfo.GetCommodityCatalogMasterFileInfo(linklist))
+            TickerPlant_Common.CLINKLIST l_objMasterList = new TickerPlant_Common.CLINKLIST();
+            if (-1 == this.m_objCommodityCatalogMasterInfo.GetCommodityCatalogMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeCommodityCatalogMasterFileInfo()", "GetCommodityCatalogMasterFileInfo() Failed.", 4);
                 return -1;
             }
-            if (-1 == this.m_objCommodityCatalogMasterInfo.LoadCommodityCatalogMasterFileInfo(linklist))
+            if (-1 == this.m_objCommodityCatalogMasterInfo.LoadCommodityCatalogMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeCommodityCatalogMasterFileInfo()", "LoadCommodityCatalogMasterFileInfo() Failed.", 4);
                 return -1;
@@ -1153,13 +1153,13 @@ namespace TickerPlant_Global
 
         public short InitializeContractInfoMasterFileInfo()
         {
-            TickerPlant_Common.CLINKLIST linklist = new TickerPlant_Common.CLINKLIST();
-            if (-1 == this.m_objContractInfoMaster.GetContractInfoMasterFileInfo(linklist))
+            TickerPlant_Common.CLINKLIST l_objMasterList = new TickerPlant_Common.CLINKLIST();
+            if (-1 == this.m_objContractInfoMaster.GetContractInfoMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeContractInfoMasterFileInfo()", "GetContractInfoMasterFileInfo() Failed.", 4);
                 return -1;
             }
-            if (-1 == this.m_objContractInfoMaster.LoadContractInfoMasterFileInfo(linklist))
+            if (-1 == this.m_objContractInfoMaster.LoadContractInfoMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeContractInfoMasterFileInfo()", "LoadContractInfoMasterFileInfo() Failed.", 4);
                 return -1;
@@ -1169,13 +1169,13 @@ namespace TickerPlant_Global
 
         public short InitializeIntlContributorFileInfo()
         {
-            TickerPlant_Common.CLINKLIST linklist = new TickerPlant_Common.CLINKLIST();
-            if (-1 == this.m_objIntlContributorMasterInfo.GetIntlContributorMasterFileInfo(linklist))
+            TickerPlant_Common.CLINKLIST l_objMasterList = new TickerPlant_Common.CLINKLIST();
+            if (-1 == this.m_objIntlContributorMasterInfo.GetIntlContributorMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeIntlContributorFileInfo()", "GetIntlContributorMasterFileInfo() Failed.", 4);
                 return -1;
             }
-            if (-1 == this.m_objIntlContributorMasterInfo.LoadIntlContributorMasterFileInfo(linklist))
+            if (-1 == this.m_objIntlContributorMasterInfo.LoadIntlContributorMasterFileInfo(l_objMasterList))
             {
                 TickerPlant_Common.CErrorLog.WriteLog("GlobalDatainfo.cs", " InitializeIntlContributorFileInfo()", "LoadIntlContributorMasterFileInfo() Failed.", 4);
                 return -1;
@@ -1189,8 +1189,8 @@ namespace TickerPlant_Global
         /// </summary>
         public short UpdateBondScheduleFileInfo(string f_strFileName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREBondMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREBondMaster);
             try
             {
                 if (-1 == this.m_objBondScheduleInfo.UpdateBondScheduleFileInfo(f_strFileName))
@@ -1201,7 +1201,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -1212,8 +1212,8 @@ namespace TickerPlant_Global
         /// </summary>
         public short UpdateCompanyShareDetailsScripMasterIncrementalFileInfo(string f_strFileName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyShareDetails);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyShareDetails);
             try
             {
                 try
@@ -1232,7 +1232,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -1243,8 +1243,8 @@ namespace TickerPlant_Global
         /// </summary>
         public short UpdateScripMasterIncrementalCompanyMasterFileInfo(string f_strFileName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMRECompanyMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMRECompanyMaster);
             try
             {
                 if (-1 == this.m_objCompanyMasterInfo.UpdateScripMasterIncrementalFileInfo(f_strFileName))
@@ -1255,7 +1255,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
@@ -1266,8 +1266,8 @@ namespace TickerPlant_Global
         /// </summary>
         public short UpdateScripMasterIncrementalFileInfo(string f_strFileName)
         {
-            object objectLock;
-            Monitor.Enter(objectLock = m_objMREComCMaster);
+            object l_objLock;
+            Monitor.Enter(l_objLock = m_objMREComCMaster);
             try
             {
                 if (-1 == this.m_objCompanyCatalogMasterInfo.UpdateScripMasterIncrementalFileInfo(f_strFileName))
@@ -1278,7 +1278,7 @@ namespace TickerPlant_Global
             }
             finally
             {
-                Monitor.Exit(objectLock);
+                Monitor.Exit(l_objLock);
             }
             return 0;
         }
