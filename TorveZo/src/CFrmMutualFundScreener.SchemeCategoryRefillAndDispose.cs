@@ -46,11 +46,11 @@ namespace TorveZo
                     // it shows one literal ampersand.
                     if (m_SubEquityCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        // The list entry is overwritten in place, so each call doubles the
-                        // ampersands again. "A & B" becomes "A && B" on the first fill and "A &&&&
-                        // B" on the next. Any later lookup by name must match the stored text, not
-                        // the original.
-                        m_SubEquityCategoryArrayList[i] = (m_SubEquityCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        // The list entry is overwritten in place with its doubled form, collapsed
+                        // first so that a later fill does not double it again: "A & B" and "A &&
+                        // B" both become "A && B". Any later lookup by name must match the stored
+                        // text, not the original.
+                        m_SubEquityCategoryArrayList[i] = (m_SubEquityCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 
@@ -61,13 +61,13 @@ namespace TorveZo
             else if ((strMainSchemeCategory == "Balanced") && (!m_bIsComingFromWorkSpace))
             {
                 // "Balanced" and "Hybrid" both read m_SubHybridCategoryArrayList. Switching
-                // between them still re-escapes the same stored entries.
+                // between them re-escapes the same stored entries to the same text.
                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(TICKERPLANT_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                 for (int i = 0; i < m_SubHybridCategoryArrayList.Count; i++)
                 {
                     if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        m_SubHybridCategoryArrayList[i] = (m_SubHybridCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        m_SubHybridCategoryArrayList[i] = (m_SubHybridCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 
@@ -82,7 +82,7 @@ namespace TorveZo
                 {
                     if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        m_SubHybridCategoryArrayList[i] = (m_SubHybridCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        m_SubHybridCategoryArrayList[i] = (m_SubHybridCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 
@@ -97,7 +97,7 @@ namespace TorveZo
                 {
                     if (m_SubDebtCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        m_SubDebtCategoryArrayList[i] = (m_SubDebtCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        m_SubDebtCategoryArrayList[i] = (m_SubDebtCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 
@@ -112,7 +112,7 @@ namespace TorveZo
                 {
                     if (m_SubSolutionOrientedCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        m_SubSolutionOrientedCategoryArrayList[i] = (m_SubSolutionOrientedCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        m_SubSolutionOrientedCategoryArrayList[i] = (m_SubSolutionOrientedCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 
@@ -127,7 +127,7 @@ namespace TorveZo
                 {
                     if (m_SubOtherCategoryArrayList[i].ToString().Contains("&"))
                     {
-                        m_SubOtherCategoryArrayList[i] = (m_SubOtherCategoryArrayList[i].ToString().Replace("&", "&&"));
+                        m_SubOtherCategoryArrayList[i] = (m_SubOtherCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&"));
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
 

@@ -265,10 +265,10 @@ namespace TorveZo
                     // it is doubled to show a literal ampersand.
                     if (m_SubEquityCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        // The stored list entry is overwritten with the doubled ampersand, so
-                        // every later selection of this main category sees "&&" already present
-                        // and doubles it again, since Replace turns each "&" into "&&".
-                        m_SubEquityCategoryArrayList[l_nSubCategoryCounter] = m_SubEquityCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        // The stored list entry is overwritten with the doubled ampersand,
+                        // collapsed first, so a later selection of this main category, which
+                        // sees "&&" already present, stores the same text again.
+                        m_SubEquityCategoryArrayList[l_nSubCategoryCounter] = m_SubEquityCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else
@@ -285,7 +285,7 @@ namespace TorveZo
                 {
                     if (m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        m_SubHybridCategoryArrayList[l_nSubCategoryCounter] = m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        m_SubHybridCategoryArrayList[l_nSubCategoryCounter] = m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else
@@ -301,7 +301,7 @@ namespace TorveZo
                 {
                     if (m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        m_SubHybridCategoryArrayList[l_nSubCategoryCounter] = m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        m_SubHybridCategoryArrayList[l_nSubCategoryCounter] = m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else
@@ -317,7 +317,7 @@ namespace TorveZo
                 {
                     if (m_SubDebtCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        m_SubDebtCategoryArrayList[l_nSubCategoryCounter] = m_SubDebtCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        m_SubDebtCategoryArrayList[l_nSubCategoryCounter] = m_SubDebtCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else
@@ -333,7 +333,7 @@ namespace TorveZo
                 {
                     if (m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter] = m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter] = m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else
@@ -349,7 +349,7 @@ namespace TorveZo
                 {
                     if (m_SubOtherCategoryArrayList[l_nSubCategoryCounter].ToString().Contains("&"))
                     {
-                        m_SubOtherCategoryArrayList[l_nSubCategoryCounter] = m_SubOtherCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&", "&&");
+                        m_SubOtherCategoryArrayList[l_nSubCategoryCounter] = m_SubOtherCategoryArrayList[l_nSubCategoryCounter].ToString().Replace("&&", "&").Replace("&", "&&");
                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[l_nSubCategoryCounter].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                     }
                     else

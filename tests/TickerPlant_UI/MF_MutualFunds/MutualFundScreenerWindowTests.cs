@@ -103,6 +103,7 @@ namespace Tests.SolveLia.MutualFunds
                     new[] { "Beta Index Fund - Growth", "SBI Mutual Fund", "25.1" });
                 objReply.Tables[0].Rows[1]["SubCategory"] = "Index Funds & ETFs";
                 objReply.Tables[3].Rows.Add("Index Funds & ETFs");
+                objReply.Tables[4].Rows.Add("Index Funds & ETFs");
                 List<Request> objRequests = Serve(objForm, r => objReply);
                 objForm.Show();
 
@@ -115,6 +116,15 @@ namespace Tests.SolveLia.MutualFunds
                 FormFields.Call(objForm, "m_BtnApply_Click", objForm, EventArgs.Empty);
                 PumpUntil(() => objRequests.Count >= 2 && nBound >= 1);
                 Assert.Equal(new[] { "Alpha Equity Fund - Growth 112.5", "Beta Index Fund - Growth 25.1" }, Shown(dgvGrid));
+
+                // Equity chosen and applied, its list refilled twice: the ampersand is shown doubled once, as a
+                // literal one.
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxMainSchemeCategory").SelectedItem = "Equity";
+                FormFields.Call(objForm, "m_BtnApply_Click", objForm, EventArgs.Empty);
+                objForm.FILLMainSchemeCategory();
+                objForm.FILLMainSchemeCategory();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT objCategories = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPCheckComboBoxSchemeCategory");
+                Assert.Equal("Index Funds && ETFs", ((global::FennoRel.CTPCheckComboBoxItemMVT)objCategories.Items[2]).Name);
             }
         }
     }

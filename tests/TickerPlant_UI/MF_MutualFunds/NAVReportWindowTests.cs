@@ -79,5 +79,32 @@ namespace Tests.SolveLia.MutualFunds
                 Assert.Equal(2, objRequests.Count);
             }
         }
+
+        [Fact]
+        public void ShowsASubCategoryWithAnAmpersandOnceEachTimeItsMainCategoryIsChosen()
+        {
+            StoreMasters();
+            using (CFrmNAVReport objForm = new CFrmNAVReport())
+            {
+                // The category lookup reply: the main categories (table 0) and the equity sub-categories (table 2).
+                DataSet objReply = new DataSet();
+                for (int i = 0; i < 7; i++)
+                    objReply.Tables.Add("T" + i).Columns.Add(i == 0 ? "sParentCategory" : "sSchemeCategoryName");
+                objReply.Tables[0].Rows.Add("Equity");
+                objReply.Tables[2].Rows.Add("Index Funds & ETFs");
+                Serve(objForm, r => objReply);
+                objForm.Show();
+                ComboBox cmbMain = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxMainSchemeCategory");
+                PumpUntil(() => cmbMain.Items.Count == 2);
+
+                global::FennoRel.CTickerPlantCheckComboBoxMVT objCategories = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPCheckComboBoxSchemeCategory");
+                for (int i = 0; i < 2; i++)
+                {
+                    cmbMain.SelectedIndex = 0;
+                    cmbMain.SelectedItem = "Equity";
+                    Assert.Equal("Index Funds && ETFs", ((global::FennoRel.CTPCheckComboBoxItemMVT)objCategories.Items[1]).Name);
+                }
+            }
+        }
     }
 }
