@@ -2515,6 +2515,8 @@ namespace DalvaRix
             EnableDisableCombo(m_strInstrumentType);
             if (this.m_TPInstrumentTypeCombo.Text == "MONEY MARKETS")
                 FillInstrumentNameComboBox();
+            else
+                FormAndProcessRequest();
 
              
 
@@ -2525,8 +2527,8 @@ namespace DalvaRix
         #region " Enable and Disable Filters "
 
         /// <summary>
-        /// Only "MONEY MARKETS" shows the instrument name filter. Other types leave its visibility
-        /// as it was.
+        /// Only "MONEY MARKETS" shows the instrument name filter. Other types hide it and clear its
+        /// names, so that no name of an earlier choice goes into their filter.
         /// </summary>
         private short EnableDisableCombo(string f_strInstrumentType)
         {
@@ -2537,6 +2539,11 @@ namespace DalvaRix
                     m_ComboBoxInstrumentName.Enabled = true;
                     m_LabelInstrumentName.Visible = true;
                     m_ComboBoxInstrumentName.Visible = true;
+                    break;
+                default:
+                    m_LabelInstrumentName.Visible = false;
+                    m_ComboBoxInstrumentName.Visible = false;
+                    m_ComboBoxInstrumentName.Items.Clear();
                     break;
             }
             return 0;

@@ -67,6 +67,51 @@ namespace Tests.DalvaRix
             }
         }
 
+        [Fact]
+        public void AsksForEachTypeChosenWithoutTheNameOfAnother()
+        {
+            LogOnWith(47, 5, 47, 0, 30, 1);   // money markets and the general feed's other types; commercial paper
+            CCommonFunctions.m_objUserPrivilegesHash = CUIFunctions.m_objUserPrivilegesHash;
+            WindowDriver.SetVisualDefaults();
+            List<string> objFilters = new List<string>();
+            using (CFrmGeneralFeedReport objForm = new CFrmGeneralFeedReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters) objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply(1765467300, new[] { "sInstrument", "sDescription", "nRate", "nInstrumentType" }, new[] { "CP", "91 Days", "7.45", "5" });
+                    if (objFilters.Count > 1)
+                        return;
+                    f_objDataSet = new DataSet();
+                    DataTable objTypes = f_objDataSet.Tables.Add("Types");
+                    objTypes.Columns.Add("sInstrumentName");
+                    objTypes.Rows.Add("MONEY MARKETS");
+                    objTypes.Rows.Add("EQUITY");
+                    DataTable objInstruments = f_objDataSet.Tables.Add("Instruments");
+                    objInstruments.Columns.Add("sInstrument");
+                    objInstruments.Columns.Add("nRelatedSegmentId", typeof(int));
+                    objInstruments.Columns.Add("nRelatedInstrumentType", typeof(int));
+                    objInstruments.Rows.Add("CP", 30, 1);
+                };
+                objForm.Show();
+                ComboBox cmbType = FormFields.Get<ComboBox>(objForm, "m_TPInstrumentTypeCombo");
+                ComboBox cmbName = FormFields.Get<ComboBox>(objForm, "m_ComboBoxInstrumentName");
+
+                // "ALL" is chosen first: its report is asked for.
+                PumpUntil(() => objFilters.Count >= 2);
+                Assert.Equal("ALL", cmbType.Text);
+                Assert.Equal("|1129=1|1041=0|1147=|", objFilters[1]);
+
+                // Money markets, then another type: asked for without the money markets' name, which is hidden.
+                cmbType.SelectedItem = "MONEY MARKETS";
+                PumpUntil(() => objFilters.Count >= 3 && cmbName.Text == "ALL");
+                cmbType.SelectedItem = "EQUITY";
+                PumpUntil(() => objFilters.Count >= 4);
+                Assert.Equal("|1129=1|1041=0|1147=|", objFilters[3]);
+                Assert.False(cmbName.Visible);
+            }
+        }
+
         private static List<string> Items(ComboBox f_cmbCombo)
         {
             List<string> objItems = new List<string>();
