@@ -153,11 +153,11 @@ namespace BelbeNor
                             if (m_objDataSet.Tables[0].Columns.Contains("nSegmentId"))
                             {
                                 m_strSegmentId = m_objDataSet.Tables[0].Rows[lCounter]["nSegmentId"].ToString();
-                                // nSegmentId must hold a number. Convert.ToInt32 throws on text
-                                // such as "NSE", so the string comparisons that follow can only
-                                // match when the raw value is numeric text.
-                                m_nSegmentID = Convert.ToInt32(m_strSegmentId);
-                                l_nSegmentId = Convert.ToInt32(m_strSegmentId);
+                                // nSegmentId may hold a number or a name such as "NSE"; a name
+                                // parses as 0 and is matched by the string comparisons that
+                                // follow.
+                                int.TryParse(m_strSegmentId, out m_nSegmentID);
+                                l_nSegmentId = m_nSegmentID;
                                 // Raw segment ids from the data service are mapped to the
                                 // terminal's message segment ids. Only NSE F&O and MCX-SX rows are
                                 // given a key further down. Any other id leaves Key empty for that

@@ -894,13 +894,13 @@ namespace BelbeNor
                                 if (m_objDataSet.Tables[0].Columns.Contains("nSegmentId"))
                                 {
                                     m_strSegmentId = m_objDataSet.Tables[0].Rows[l_nCount]["nSegmentId"].ToString();
-                                    m_nSegmentID = Convert.ToInt32(m_strSegmentId);
+                                    int.TryParse(m_strSegmentId, out m_nSegmentID);
                                     
-                                    l_nSegmentId = Convert.ToInt32(m_strSegmentId);
+                                    l_nSegmentId = m_nSegmentID;
                                     // The segment column may hold either a name such as "NSE" or a
                                     // numeric id. Both are normalised to the id the key builders
-                                    // expect. Convert.ToInt32 above throws on a name, so the name
-                                    // checks are reached only for numeric text.
+                                    // expect. A name parses as 0 above and is matched by the name
+                                    // checks.
                                     if (m_strSegmentId == "BSE" || l_nSegmentId == (int)CCommonConstants.INFOFEED_UDPSEGMENT_TYPE.BSEFO)
                                     {
                                         l_nSegmentId = (int)CCommonConstants.INFOFEED_UDPSEGMENT_TYPE.BSEFO;

@@ -1101,8 +1101,7 @@ namespace BelbeNor
                             // m_nSegmentID is overwritten on every row, so it keeps the last row's
                             // segment. The Chart handler switches on it to pick the exchange
                             // prefix.
-                            m_nSegmentID = Convert.ToInt32(m_strSegmentId);
-                            nSegmentID = Convert.ToInt32(m_strSegmentId);
+                            int.TryParse(m_strSegmentId, out nSegmentID);
                             // A row may carry its segment either as an exchange name string or as
                             // a numeric id. Both forms are folded into one numeric id before the
                             // key-building branch is chosen.
@@ -1118,6 +1117,7 @@ namespace BelbeNor
                             {
                                 nSegmentID = CMCX_SE_Constants.InfoFeedMCXSESegmentId;
                             }
+                            m_nSegmentID = nSegmentID;
                         }
 
                         // The contract code column is read from "nFTCode" when present and from

@@ -17,8 +17,11 @@ namespace Tests.BelbeNor
     // the rows carry, and shows only the chosen expiry's rows.
     public class MostActiveCallsWindowTests
     {
-        [Fact]
-        public void AsksForTheSX40CallsAndShowsTheChosenExpiry()
+        // The rows' segment comes as its id or as the exchange's name.
+        [Theory]
+        [InlineData("34")]
+        [InlineData("MCX-SX")]
+        public void AsksForTheSX40CallsAndShowsTheChosenExpiry(string f_strSegment)
         {
             WindowDriver.SetVisualDefaults();
             LogOnWith(34, 4);   // MCX-SX derivatives
@@ -29,8 +32,8 @@ namespace Tests.BelbeNor
                 {
                     lock (objRequests) objRequests.Add(f_stRequest);
                     f_objDataSet = Reply(1765467300, new[] { "sSymbol", "sInstrumentName", "nSegmentId", "nFTCode", "nUnderlyingUniqueIdentifier", "sExpiryDate", "sExpiryDateValue", "nStrikePrice", "sOptionType", "nContractsTraded" },
-                        new[] { "SX40", "OPTIDX", "34", "7001", "900", "1450000000", "26MAR2026", "15500", "CE", "9120" },
-                        new[] { "SX40", "OPTIDX", "34", "7002", "900", "1452400000", "30APR2026", "15600", "CE", "4310" });
+                        new[] { "SX40", "OPTIDX", f_strSegment, "7001", "900", "1450000000", "26MAR2026", "15500", "CE", "9120" },
+                        new[] { "SX40", "OPTIDX", f_strSegment, "7002", "900", "1452400000", "30APR2026", "15600", "CE", "4310" });
                 };
                 objForm.IndexName = "SX40 Calls";
                 objForm.Show();

@@ -17,8 +17,11 @@ namespace Tests.BelbeNor
     // rows carry and shows only the chosen expiry's rows.
     public class MostActivePutsWindowTests
     {
-        [Fact]
-        public void AsksForTheChosenPutsAndShowsTheChosenExpiry()
+        // The rows' segment comes as its id or as the exchange's name.
+        [Theory]
+        [InlineData("4")]
+        [InlineData("NSE")]
+        public void AsksForTheChosenPutsAndShowsTheChosenExpiry(string f_strSegment)
         {
             WindowDriver.SetVisualDefaults();
             LogOnWith(4, 2);   // NSE derivatives
@@ -29,8 +32,8 @@ namespace Tests.BelbeNor
                 {
                     lock (objRequests) objRequests.Add(f_stRequest);
                     f_objDataSet = Reply(1765467300, new[] { "sSymbol", "sInstrumentName", "nSegmentId", "nFTCode", "sExpiryDate", "sExpiryDateValue", "nStrikePrice", "sOptionType", "nContractsTraded", "Series" },
-                        new[] { "BANKNIFTY", "OPTIDX", "4", "41001", "1450000000", "26MAR2026", "48000", "PE", "8840", "PE" },
-                        new[] { "BANKNIFTY", "OPTIDX", "4", "41002", "1452400000", "30APR2026", "47500.5", "PE", "2310", "PE" });
+                        new[] { "BANKNIFTY", "OPTIDX", f_strSegment, "41001", "1450000000", "26MAR2026", "48000", "PE", "8840", "PE" },
+                        new[] { "BANKNIFTY", "OPTIDX", f_strSegment, "41002", "1452400000", "30APR2026", "47500.5", "PE", "2310", "PE" });
                 };
                 objForm.IndexName = "NIFTY BANK Puts";
                 objForm.Show();
