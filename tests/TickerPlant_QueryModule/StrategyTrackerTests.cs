@@ -196,6 +196,52 @@ namespace Tests.TickerPlant_QueryModule
             }
         }
 
+        // An MCX option whose strike has paise (NATURALGAS 247.50 CE, 24750) meets both conditions: its rows' description and
+        // chart series name the strike with its paise.
+        [Fact]
+        public void McxOptionRow_NamesItsStrikeWithItsPaise()
+        {
+            EquityReportsTestData.LogOnWith(2, 1);   // MCX
+            CUIFunctions.SetPrivileges(new tagInfoFeedUserLogOnResponse { UserId = Encoding.ASCII.GetBytes(USER + "\0") });
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+            {
+                SaveStrategy();
+                CFrmQueryModuleOutput l_objTracker = new CFrmQueryModuleOutput(true, false);
+                Dictionary<string, short> l_objRequests = new Dictionary<string, short>();
+                l_objTracker.m_eventGetQMIndexCode += k => { if (!l_objRequests.ContainsKey(k)) l_objRequests[k] = (short)(l_objRequests.Count + 1); return l_objRequests[k]; };
+                l_objTracker.m_eventSendBCastRequestRSI += k => { };
+                l_objTracker.m_eventSendBCastRequestMovAvg += k => { };
+                l_objTracker.Show();
+                Tick(l_objTracker, "MCX");
+                PickStrategy(l_objTracker);
+
+                CTickerPlantQMMCXFAOInfo l_objMessage = new CTickerPlantQMMCXFAOInfo();
+                CTickerPlantQMMCXFAORecordInfo l_objRecord = l_objMessage.InfoFeedQMMCXFAORecordInfo;
+                l_objRecord.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+                l_objRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                l_objRecord.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = 1000000000;
+                l_objRecord.m_nFTCode = 234300;
+                Encoding.ASCII.GetBytes("NATURALGAS").CopyTo(l_objRecord.m_btSymbol, 0);
+                Encoding.ASCII.GetBytes("CE").CopyTo(l_objRecord.m_btOptionType, 0);
+                l_objRecord.m_nExpiryDate = 1800000000;
+                l_objRecord.m_nStrikePrice = 24750;
+                l_objRecord.m_nClosePrice = 1250;
+                l_objRecord.m_nPreviousClosePrice = 1200;
+                l_objMessage.m_nNoOfRecords = l_objRequests.Count;
+                l_objMessage.m_nConditionMeetArray = l_objRequests.Values.ToArray();
+                l_objTracker.ProcessMessage(l_objMessage);
+
+                DataGridViewRow[] l_arrRows = FormFields.Get<DataGridView>(l_objTracker, "m_dgvGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+                Assert.Equal(2, l_arrRows.Length);
+                foreach (DataGridViewRow l_objRow in l_arrRows)
+                {
+                    Assert.EndsWith(" CE 247.5", Convert.ToString(l_objRow.Cells["sDescription"].Value));
+                    Assert.EndsWith(" 247.50 CE", Convert.ToString(l_objRow.Cells["SeriesForChart"].Value));
+                }
+                l_objTracker.Close();
+            }
+        }
+
         // An MCX-SX derivatives query module message, as 046 turns it into the message it pumps to the tracker (its
         // query module store's conversion), carries the feed's instrument.
         [Fact]

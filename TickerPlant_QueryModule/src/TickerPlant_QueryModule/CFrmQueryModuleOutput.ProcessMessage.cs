@@ -214,17 +214,17 @@ namespace TickerPlant_QueryModule
 
                                 if (l_nStrikePrice != 0)
                                 {
-                                    // l_nStrikePrice / 100 is integer division before the
-                                    // conversion to Double. For example, 12345 gives 123, then
-                                    // "123.00" with two-decimal formatting.
-                                    Double l_strStrikePrice = Convert.ToDouble(l_nStrikePrice / 100);
+                                    // The strike carries two implied decimals. For example,
+                                    // 12345 gives 123.45, then "123.45" with two-decimal
+                                    // formatting.
+                                    Double l_strStrikePrice = Convert.ToDouble(l_nStrikePrice) / 100;
                                     strStrikePrice = l_strStrikePrice.ToString(TERMINAL_QUERY_MODULE_PRECISION_TWO);
                                 }
 
                                 if (l_nStrikePrice == 0)
                                     l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice) / 100;
 
                                 // The reference number built here becomes the row's "Key". It is
                                 // also split on '|' further down to read the expiry date back.
@@ -453,7 +453,7 @@ namespace TickerPlant_QueryModule
                                 if (l_nStrikePrice == 0)
                                     l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice) / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND;
 
                                 TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
 
@@ -510,7 +510,7 @@ namespace TickerPlant_QueryModule
                                 if (l_nStrikePrice == 0)
                                     l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice) / TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND;
 
                                 TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_nUnderlyingUniqueIdentifier, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_strReferenceNo);
 
@@ -601,7 +601,7 @@ namespace TickerPlant_QueryModule
                                 if (l_nStrikePrice == 0)
                                     l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice) / 100;
 
                                 CNCXFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, ref l_strReferenceNo);
                                 if (l_nContractType == 1)
@@ -720,7 +720,7 @@ namespace TickerPlant_QueryModule
                                 if (l_nStrikePrice == 0)
                                     l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY);
                                 else
-                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice / 100);
+                                    l_strDescription = l_strSymbol + " " + Convert.ToDateTime(ConvertToDate(l_nExpiryDate)).ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper() + " " + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType).Replace(TERMINAL_QUERY_MODULE_DEFAULT_OPTION_TYPE, TickerPlant_Common.CCommonConstants.LORVADEX_STRING_EMPTY) + " " + Convert.ToDouble(l_nStrikePrice) / 100;
 
 
                                 CNCDEXFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_btMarketType, l_btSymbol, ref l_strReferenceNo);
