@@ -2027,23 +2027,23 @@ namespace TickerPlant_LME
             switch (f_objJaldaNorScripInfo.m_objScripDetail.m_nCurrencyCode)
             {
                 case CCommonConstants.USD:
-                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_US_DOLLAR).CopyTo(f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0);
                     break;
 
                 case CCommonConstants.STERLING:
-                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_STERLING).CopyTo(f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0);
                     break;
 
                 case CCommonConstants.YEN:
-                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_JAPANESE_YEN).CopyTo(f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0);
                     break;
 
                 case CCommonConstants.EURO:
-                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_EURO);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_EURO).CopyTo(f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0);
                     break;
 
                 case CCommonConstants.AGGREGATETOTAL:
-                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL);
+                    System.Text.Encoding.ASCII.GetBytes(CLMEConstants.INFOFEED_CURRENCY_NAME_AGGREGATED_TOTAL).CopyTo(f_objJaldaNorScripInfo.m_objScripDetail.m_btCurrencyName, 0);
                     break;
             }
         }

@@ -211,5 +211,25 @@ namespace Tests.LME
             Assert.Equal(0, objDataInfo.CheckLMEMetalFileSizeIntegrity(2 * nRecord));
             Assert.Equal(-1, objDataInfo.CheckLMESteelFileSizeIntegrity(2 * nRecord + 3));
         }
+
+        // A scrip looked up by code and symbol in its master carries the name of its currency code.
+        [Fact]
+        public void ScripLookedUpByCodeAndSymbolCarriesItsCurrencyName()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write(CCommonConstants.LMEPLASTICSCRIPMASTER_TABLE_NAME, "nFTCode N 10 0, sSymbol C 10 0, sExSymbol C 21 0, sInstCode C 6 0, " +
+                "sSymDetInf C 30 0, nRTProFlag N 1 0, nExpiryDat N 10 0, sOptionTyp C 2 0, nStrkPrc N 10 0, nStkPrcMul N 2 0, nCurrCode N 2 0, nSessIndi N 2 0",
+                new object[] { 401, "PP", "PPFEUR1", "FUT", "Polypropylene", 1, 0, "XX", 0, 0, CCommonConstants.EURO, 0 });
+            try
+            {
+                CTickerPlantLMEScripInfo objRead = new CTickerPlantLMEScripInfo();
+                Assert.Equal(0, new CLMEDataInfo().GetLMEScripInfo(CCommonConstants.PLASTIC, 401, Bytes("PPFEUR1", 21), ref objRead));
+                Assert.Equal("EURO", CCommonFunctions.RemoveTrailingNullChar(objRead.m_objScripDetail.m_btCurrencyName));
+            }
+            finally
+            {
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\" + CCommonConstants.LMEPLASTICSCRIPMASTER_TABLE_NAME + ".dbf");
+            }
+        }
     }
 }
