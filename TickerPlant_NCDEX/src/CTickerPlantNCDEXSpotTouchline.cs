@@ -92,8 +92,12 @@ namespace TickerPlant_NCDEX
             Buffer.BlockCopy(f_objTickerPlantNCDEXSpotTouchline.m_btQtyUnit, 0, this.m_btQtyUnit, 0, 21);
             this.m_nWeeek52HighPrice = f_objTickerPlantNCDEXSpotTouchline.m_nWeeek52HighPrice;
             this.m_nWeeek52LowPrice = f_objTickerPlantNCDEXSpotTouchline.m_nWeeek52LowPrice;
-            // The OHLC member and the close price are not copied, so they keep whatever this
-            // instance held before.
+            // The OHLC member and the close price are copied field by field.
+            this.m_nClosePrice = f_objTickerPlantNCDEXSpotTouchline.m_nClosePrice;
+            this.m_objTickerPlantNCDEXOHLC.m_nOpeningPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nOpeningPrice;
+            this.m_objTickerPlantNCDEXOHLC.m_nHighPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice;
+            this.m_objTickerPlantNCDEXOHLC.m_nLowPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice;
+            this.m_objTickerPlantNCDEXOHLC.m_nClosingPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nClosingPrice;
             this.m_nPreviousOI = f_objTickerPlantNCDEXSpotTouchline.m_nPreviousOI;
             
             this.m_nPrevHigh = f_objTickerPlantNCDEXSpotTouchline.m_nPrevHigh;

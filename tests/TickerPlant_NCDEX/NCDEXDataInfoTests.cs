@@ -109,11 +109,15 @@ namespace Tests.NCDEX
             CTickerPlantNCDEXSpotTouchline l_objSpot = new CTickerPlantNCDEXSpotTouchline();
             Assert.Equal(0, l_objDataInfo.ConvertStructToClassInfo(l_st, l_objSpot));
             Assert.Equal("MT", CCommonFunctions.RemoveTrailingNullChar(l_objSpot.m_btQtyUnit));
+            l_objSpot.m_nClosePrice = 4985;
+            l_objSpot.m_objTickerPlantNCDEXOHLC.m_nHighPrice = 5010;
             Assert.Equal(0, l_objDataInfo.AddOrUpdateNCDEXTouchlineInfo(l_objSpot));
 
             CTickerPlantNCDEXSpotTouchline l_objBack = new CTickerPlantNCDEXSpotTouchline();
             Assert.Equal(0, l_objDataInfo.GetNCDEXSpotTouchlineRecord(17, SYMBOL, l_objBack));
             Assert.Equal(4990, l_objBack.m_nSpotPrice);
+            Assert.Equal(4985, l_objBack.m_nClosePrice);
+            Assert.Equal(5010, l_objBack.m_objTickerPlantNCDEXOHLC.m_nHighPrice);
             Assert.Equal(-1, l_objDataInfo.GetNCDEXSpotTouchlineRecord(17, Bytes("CHANA", 11), new CTickerPlantNCDEXSpotTouchline()));
             Assert.Equal(0, l_objDataInfo.DeleteNCDEXSpotTouchlineRecord(17, SYMBOL));
             Assert.Equal(-1, l_objDataInfo.DeleteNCDEXSpotTouchlineRecord(17, SYMBOL));
