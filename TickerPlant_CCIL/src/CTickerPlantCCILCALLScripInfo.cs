@@ -30,6 +30,8 @@ namespace TickerPlant_CCIL
             this.m_objCCILCALLScripDetail.m_nFTCode = f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nFTCode;
             this.m_objCCILCALLScripDetail.m_nLastUpdateTime = f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nLastUpdateTime;
             this.m_objCCILCALLScripDetail.m_nPriceMultiplier = f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nPriceMultiplier;
+            this.m_objCCILCALLScripDetail.m_nRecordNo = f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nRecordNo;
+            this.m_objCCILCALLScripDetail.m_nMarketLot = f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_nMarketLot;
 
             // Both symbol arrays must be at least 5 bytes, or Buffer.BlockCopy throws.
             Buffer.BlockCopy(f_objTickerPlantCCILCALLScripInfo.m_objCCILCALLScripDetail.m_btCCILSymbol, 0, this.m_objCCILCALLScripDetail.m_btCCILSymbol, 0, 5);

@@ -245,5 +245,20 @@ namespace Tests.CCIL
             Assert.Equal(1500, tl.m_nTotalBorrowQuantity);
             Assert.Equal(2500, tl.m_nTotalLendQuantity);
         }
+
+        // A copy of a call scrip takes its market lot and record number with the rest of its detail.
+        [Fact]
+        public void CallScripCopy_TakesMarketLotAndRecordNumber()
+        {
+            CTickerPlantCCILCALLScripInfo scrip = new CTickerPlantCCILCALLScripInfo();
+            scrip.m_objCCILCALLScripDetail.m_nFTCode = 301;
+            scrip.m_objCCILCALLScripDetail.m_nMarketLot = 50;
+            scrip.m_objCCILCALLScripDetail.m_nRecordNo = 3;
+            CTickerPlantCCILCALLScripInfo copy = new CTickerPlantCCILCALLScripInfo();
+            copy.CopyFrom(scrip);
+            Assert.Equal(301, copy.m_objCCILCALLScripDetail.m_nFTCode);
+            Assert.Equal(50, copy.m_objCCILCALLScripDetail.m_nMarketLot);
+            Assert.Equal(3, copy.m_objCCILCALLScripDetail.m_nRecordNo);
+        }
     }
 }
