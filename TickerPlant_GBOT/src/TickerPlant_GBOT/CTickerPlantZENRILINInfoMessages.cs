@@ -34,6 +34,7 @@ namespace TickerPlant_GBOT
         public CTickerPlantGBOTScripDetail[] m_objTickerPlantScripDetail;
         public CTickerPlantGBOTMultiScripInfo()
         {
+            m_objTickerPlantMsgHeader = new TickerPlant_Common.CTickerPlantMsgHeader();
             // All 10 slots are filled up front so a reader can write into any slot without a null
             // check; the array is never resized.
             m_objTickerPlantScripDetail = new CTickerPlantGBOTScripDetail[10];
