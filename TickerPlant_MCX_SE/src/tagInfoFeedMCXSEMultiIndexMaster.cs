@@ -12,6 +12,6 @@ namespace TickerPlant_MCX_SE
         public TickerPlant_Common.tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public Int32 NoOfRecords;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
-        public tagInfoFeedMCXSEIndexMaster IndexMasterRecord;
+        public tagInfoFeedMCXSEIndexMaster[] IndexMasterRecord;
     }
 }
