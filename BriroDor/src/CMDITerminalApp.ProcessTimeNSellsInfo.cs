@@ -396,6 +396,8 @@ namespace BriroDor
 					{
 						#region FAO
 						case 1://FAO
+							if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.NCDEX,TickerPlant.NCDEX_FAO)==(int)TickerPlant.NO_PERMISSION)
+								return 0;
 							int FTCodeNCDEXFAO					 	= Convert.ToInt32(strTokens[2]);
 							byte[] InstrumentNCDEXFAO				= Encoding.ASCII.GetBytes(strTokens[3]);	
 							int ExpiryDateNCDEXFAO					= Convert.ToInt32(strTokens[4]);
@@ -403,8 +405,7 @@ namespace BriroDor
 							byte[] OptionTypeNCDEXFAO				= Encoding.ASCII.GetBytes(strTokens[6]);
 							// The symbol is token 8, and token 7 is skipped.
 							byte[] SymbolNCDEXFAO					= Encoding.ASCII.GetBytes(strTokens[8]);	
-							// NCDEX FAO always sends market type 'N'. Neither NCDEX segment checks
-							// the user's privilege before subscribing.
+							// NCDEX FAO always sends market type 'N'.
 							byte MarketTypeNCDEXFAO					= Convert.ToByte('N');
 							short vcExpiredScripNCDEXFAO			= (short)1;
 							
@@ -434,8 +435,10 @@ namespace BriroDor
 						break;
 						#endregion
 						#region SPOT
-						// NCDEX spot does no privilege or expiry check.
+						// NCDEX spot does no expiry check.
 						case 2://SPOT
+							if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.NCDEX,TickerPlant.NCDEX_SPOT)==(int)TickerPlant.NO_PERMISSION)
+								return 0;
 							int FTCodeNCDEXSpot						= Convert.ToInt32(strTokens[2]);
 							byte[] SymbolNCDEXSpot					= Encoding.ASCII.GetBytes(strTokens[3]);
 

@@ -66,6 +66,8 @@ namespace BriroDor
         public const int MCX_SE_FAO = 1;
         public const int MCX_SPOT = 3;
         public const int NCDEX = 9;
+        public const int NCDEX_FAO = 1;
+        public const int NCDEX_SPOT = 2;
         public const int NCX = 35;
         public const int NCX_FAO = 1;
         public const int NMCE = 15;
