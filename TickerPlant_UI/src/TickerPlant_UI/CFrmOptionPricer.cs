@@ -462,7 +462,7 @@ namespace TickerPlant_UI
 
                 HttpWebRequest httpWebRequest;
 
-                string jSON = "{\"username\":\"YOUR_USERNAME\",\"password\":\"YOUR_PASSWORD\"}";
+                string jSON = "{\"username\":\"" + HttpUtility.JavaScriptStringEncode(CCommonFunctions.ConfigurationSettings("OptionPricerUserName")) + "\",\"password\":\"" + HttpUtility.JavaScriptStringEncode(CCommonFunctions.ConfigurationSettings("OptionPricerPassword")) + "\"}";
                 httpWebRequest = (HttpWebRequest)WebRequest.Create("http://api.optionpricing.example/user/auth");
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json";
