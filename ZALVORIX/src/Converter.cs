@@ -437,13 +437,11 @@ namespace ZALVORIX {
 				Rtf2Html _rtf2Html = new Rtf2Html();
 				string _returnValue = _rtf2Html.Rtf2HtmlConvert(inputString, this.TagStyle, this.TextStyle,
 					this.ImageStyle, this.Encoding, this.OutputFormat, arImages, this.TableStyle, ref _Progress, ref f_objImgCol);
-				// Turns escaped angle brackets back into markup. The single-escaped form is
-				// replaced first, so "&amp;lt;" is already "&amp;" plus "<" afterwards and the
-				// next line does not match it. For example "&amp;lt;b>" becomes "&amp;<b>".
-				_returnValue = _returnValue.Replace("&lt;", "<");
-				_returnValue = _returnValue.Replace("&amp;lt;", "<");
-				_returnValue = _returnValue.Replace("&gt;", ">");
-				_returnValue = _returnValue.Replace("&amp;gt;", ">");
+				// Angle brackets that the text held already escaped come out escaped twice; they are
+				// turned back into the single-escaped form, so they show as text. For example
+				// "&amp;lt;b&amp;gt;" becomes "&lt;b&gt;".
+				_returnValue = _returnValue.Replace("&amp;lt;", "&lt;");
+				_returnValue = _returnValue.Replace("&amp;gt;", "&gt;");
 				return _returnValue;
 			} catch {
 				return "";

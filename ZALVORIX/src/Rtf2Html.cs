@@ -46,9 +46,8 @@ namespace ZALVORIX
 
                 // Finds the class on the first FOOTER: text between the last '=' and last '>'
                 // before it, quotes removed, e.g. <span class="cs3">FOOTER gives "span.cs3".
-                // Everything from that rule to the last '}' in the document is replaced by one
-                // fixed rule, so later rules are dropped. If no such rule exists, posSpanStart is
-                // -1 and Substring throws.
+                // That rule, up to its own closing '}', is replaced by one fixed rule. If no such
+                // rule exists, posSpanStart is -1 and the search for its '}' throws.
                 if (sRes.Contains("FOOTER"))
                 {
                     int posFooter = sRes.IndexOf("FOOTER");
@@ -59,7 +58,7 @@ namespace ZALVORIX
                     tmpSpan = "span." + tmpSpan;
 
                     int posSpanStart = sRes.IndexOf(tmpSpan);
-                    String tmpstr = sRes.Substring(posSpanStart, sRes.LastIndexOf("}") + 1 - posSpanStart);
+                    String tmpstr = sRes.Substring(posSpanStart, sRes.IndexOf("}", posSpanStart) + 1 - posSpanStart);
                     String newStyle = tmpSpan + "{ font-family: Courier New; font-size: 9pt; color: #000000; }";
                     sRes = sRes.Replace(tmpstr, newStyle);
                     // Replaces every FOOTER in the output, not only the first one.

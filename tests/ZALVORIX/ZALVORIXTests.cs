@@ -87,6 +87,23 @@ namespace Tests.RtfToHtml
         }
 
         [Fact]
+        public void AngleBracketsAndBracesInTheStoryStayText()
+        {
+            // instrument codes in angle brackets, one written as entities; a footer in italics whose text holds braces
+            mhtImageCollection objImages = new mhtImageCollection();
+            string strHtml = new Converter().ConvertString(@"{\rtf1\ansi{\fonttbl{\f0 Arial;}}" +
+                @"\pard Reliance Industries <RELI.NS> rose; Infosys &lt;INFY.NS&gt; fell.\par" +
+                @"\pard{\i FOOTER Source: exchange \{NSE\}}\par\pard{\b Markets close at 15:30.}\par}", new ArrayList(), 0, ref objImages);
+
+            Assert.Contains("Reliance Industries &lt;RELI.NS&gt; rose; Infosys &lt;INFY.NS&gt; fell.", strHtml);
+            // only the footer's own rule is replaced; the bold rule, the head's end and the text after it stay
+            Assert.Contains("span.st2{ font-family: Courier New; font-size: 9pt; color: #000000; }", strHtml);
+            Assert.Contains("font-weight: bold; }", strHtml);
+            Assert.Contains("<body>", strHtml);
+            Assert.Contains("<br> Source: exchange {NSE}</span>", strHtml);
+        }
+
+        [Fact]
         public void MhtPageHoldsTheHtmlAndEachImageUnderItsLocation()
         {
             mhtImageCollection objImages = new mhtImageCollection();
