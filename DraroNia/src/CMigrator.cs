@@ -1174,7 +1174,7 @@ namespace DraroNia
                         return -1;
                     }
                 }
-                if ("3.0.0.5" == m_strPrevVersionInfo.Trim())
+                if ("3.0.0.4" == m_strPrevVersionInfo.Trim())
                 {
                     string l_strMasterFileName = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\CCILCROMSScripMaster";
                     if (File.Exists(l_strMasterFileName) == true)
@@ -1199,7 +1199,7 @@ namespace DraroNia
                         return -1;
                     }
                 }
-                if ("3.0.0.4" == m_strPrevVersionInfo.Trim())
+                if ("3.0.0.5" == m_strPrevVersionInfo.Trim())
                 {
                     m_strPrevVersionInfo = "3.0.0.6";
                     if (-1 == UpdatePreviousVersionInfo(l_strTerminalVersionNo.Trim()))

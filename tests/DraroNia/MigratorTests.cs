@@ -95,6 +95,29 @@ namespace Tests.DraroNia
             }
         }
 
+        // 3.0.0.5 replaced the CCIL CROMS master: a terminal left at 3.0.0.4 takes the new one, one at 3.0.0.5 keeps its own;
+        // both go on to the latest version.
+        [Theory]
+        [InlineData("3.0.0.4", "new FTPCCILCROMSScripMaster")]
+        [InlineData("3.0.0.5", "old CCILCROMSScripMaster")]
+        public void TheCCILMasterIsReplacedOnceOnTheWayFrom3004(string f_strVersion, string f_strMaster)
+        {
+            InstallPreviousVersion(f_strVersion);
+            File.WriteAllText(m_strMasters + "CCILCROMSScripMaster", "old CCILCROMSScripMaster");
+            PublishMaster("FTPCCILCROMSScripMaster");
+            try
+            {
+                Assert.Equal(0, Migrate());
+
+                Assert.Equal("9.0.1.0", MigratedVersion());
+                Assert.Equal(f_strMaster, File.ReadAllText(m_strMasters + "CCILCROMSScripMaster"));
+            }
+            finally
+            {
+                File.Delete(m_strMasters + "CCILCROMSScripMaster");
+            }
+        }
+
         [Fact]
         public void AMasterTheServiceLacksIsReportedAndTheMigrationGoesOn()
         {
