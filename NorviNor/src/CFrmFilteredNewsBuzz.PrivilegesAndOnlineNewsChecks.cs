@@ -794,21 +794,20 @@ namespace NorviNor
                                 {
                                     if (tmp_sCategory != "")
                                     {
-                                        // Every listed source id sets the flag to false and any
-                                        // other id leaves it false, so a row reaches this point
-                                        // only to be rejected whenever the filter names a category
-                                        // other than "-1" or empty; the loop then moves on to the
-                                        // next checked filter.
+                                        // For a listed source id a piece that is one of the
+                                        // filter's space-separated categories sets the flag. Any
+                                        // other id leaves it false, so the row is rejected and the
+                                        // loop moves on to the next checked filter.
                                         switch (l_nSegmentId)
                                         {
                                             case 3:
-                                                l_nCateogory_found = false;
+                                                if (l_Code_Category.Split(' ').Contains(tmp_sCategory)) l_nCateogory_found = true;
                                                 break;
                                             case TickerPlant_Common.Constants.AGRI_WATCH:
-                                                l_nCateogory_found = false;
+                                                if (l_Code_Category.Split(' ').Contains(tmp_sCategory)) l_nCateogory_found = true;
                                                 break;
                                             case TickerPlant_Common.Constants.BSE_NEWS:
-                                                l_nCateogory_found = false;
+                                                if (l_Code_Category.Split(' ').Contains(tmp_sCategory)) l_nCateogory_found = true;
                                                 break;
                                         }
                                     }

@@ -1067,11 +1067,13 @@ namespace NorviNor
                             }
                             break;
                         case "BSE":
+                        case "Moneylife":
                             if (m_strFilterName == "NA")
                             {
                                 strNewsName = "Default";
-                                // The BSE entry is stored under DefaultBSENews.
-                                strFilterNameMatch = "DefaultBSENews";
+                                // The BSE entry is stored under DefaultBSENews, the Moneylife one
+                                // under DefaultTPCNews.
+                                strFilterNameMatch = m_strNewsSource == "Moneylife" ? "DefaultTPCNews" : "DefaultBSENews";
                                 xmlNodeListNewsNode = xmlElement.GetElementsByTagName(strNewsName);
                                 if (xmlNodeListNewsNode.Count == 0)
                                 {

@@ -378,6 +378,98 @@ namespace Tests.NorviNor
             }
         }
 
+        // News > All, where the user ticks the filter AGRIWHEAT (category AGRI/12 or AGRI/14) and applies it: of the
+        // AgriWatch headlines a refresh brings, the one of category AGRI/12 is listed, the one of AGRI/13 left out.
+        [Fact]
+        public void AllNewsWithACategoryFilterListsRefreshedHeadlinesOfItsCategories()
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 29, InstrumentType = 2 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 1;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(29, 2);
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat",
+                "<NewsFilter><AllNews><AGRIWHEAT Category=\"AGRI/12 AGRI/14 \" SelectPeriod=\"Current\" PopUp=\"False\" Search=\"\" /></AllNews></NewsFilter>");
+
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = "ALL";
+            int nRequests = 0;
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) =>
+            {
+                nRequests++;
+                ds = NewsReply(new[] { "AW|20240104|000090", "Sugar output steady", "04-Jan-2024", "17:45" });
+            };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = ""; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            objWindow.Show();
+            DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews");
+            WindowDriver.Wait(() => objGrid.Rows.Count >= 1);
+            try
+            {
+                objWindow.m_ArrayListCheck.Remove("NA");
+                objWindow.m_ArrayListCheck.Add("AGRIWHEAT");
+                FormFields.Call(objWindow, "m_BtnApplyFilter_Click", null, EventArgs.Empty);
+                WindowDriver.Wait(() => nRequests >= 2);
+                Application.DoEvents();
+
+                DataSet objRefresh = NewsReply(new[] { "AW|20240105|000001", "Wheat arrivals rise", "05-Jan-2024", "09:30" },
+                    new[] { "AW|20240105|000002", "Cotton exports slow", "05-Jan-2024", "09:31" });
+                foreach (DataRow objRow in objRefresh.Tables[0].Rows)
+                    objRow["NewsSourceId"] = "4";
+                objRefresh.Tables[0].Rows[0]["sCategory"] = "AGRI/12";
+                objRefresh.Tables[0].Rows[1]["sCategory"] = "AGRI/13";
+                objWindow.OnlineDataSet(objRefresh);
+                Application.DoEvents();
+
+                List<string> objShown = new List<string>();
+                foreach (DataGridViewRow objRow in objGrid.Rows)
+                    objShown.Add(Convert.ToString(objRow.Cells["sHeadline"].Value));
+                Assert.Contains("Wheat arrivals rise", objShown);
+                Assert.DoesNotContain("Cotton exports slow", objShown);
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
+
+        // News > Moneylife, Visual Settings on the default view, Save ticked and Apply: the settings are written to the
+        // user's NewsFilter.dat under Default/DefaultTPCNews, where the Moneylife window reads its defaults.
+        [Fact]
+        public void MoneylifeVisualSettingsAreSavedWhereTheWindowReadsThem()
+        {
+            WindowDriver.SetVisualDefaults();
+            // The news fonts the main program sets from the user's preferences.
+            System.Drawing.Font objFont = TickerPlant_UI.CUIFunctions.FontSetting, objLblFont = TickerPlant_UI.CUIFunctions.LblFont;
+            TickerPlant_UI.CUIFunctions.FontSetting = TickerPlant_UI.CUIFunctions.LblFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F);
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            System.IO.Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER");
+            System.IO.File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat");
+            global::NorviNor.CFrmNewsVisualSetting objDialog = new global::NorviNor.CFrmNewsVisualSetting(stLogOn, "Moneylife", "NA");
+            objDialog.Show();
+            try
+            {
+                FormFields.Get<CheckBox>(objDialog, "m_ChkBoxSave").Checked = true;
+                FormFields.Call(objDialog, "m_BtnApply_Click", null, EventArgs.Empty);
+
+                System.Xml.XmlDocument objFilter = new System.Xml.XmlDocument();
+                objFilter.LoadXml(System.IO.File.ReadAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat"));
+                Assert.NotNull(objFilter.SelectSingleNode("/NEWSUSER/Default/DefaultTPCNews/NA[@FontName]"));
+            }
+            finally
+            {
+                objDialog.Close();
+                TickerPlant_UI.CUIFunctions.FontSetting = objFont;
+                TickerPlant_UI.CUIFunctions.LblFont = objLblFont;
+            }
+        }
+
         // The predefined news filters the news service gives (name, where shown, news source id), as the filter manager
         // copies them into the user's NewsFilter.dat.
         private static DataSet PredefinedFilters(params string[] f_arrRows)
