@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -86,16 +86,16 @@ namespace Tests.SolveLia.MutualFunds
             StoreMasters();
             using (CFrmNAVReport objForm = new CFrmNAVReport())
             {
-                // The category lookup reply: the main categories (table 0) and the equity sub-categories (table 2).
-                DataSet objReply = new DataSet();
+                // The category lookup reply, unpacked on the main thread: the main categories (table 0) and the equity
+                // sub-categories (table 2).
+                DataSet objReply = FormFields.Get<DataSet>(objForm, "m_objDataSet");
                 for (int i = 0; i < 7; i++)
                     objReply.Tables.Add("T" + i).Columns.Add(i == 0 ? "sParentCategory" : "sSchemeCategoryName");
                 objReply.Tables[0].Rows.Add("Equity");
                 objReply.Tables[2].Rows.Add("Index Funds & ETFs");
-                Serve(objForm, r => objReply);
-                objForm.Show();
+                objForm.CallBackOnMainThread();
                 ComboBox cmbMain = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxMainSchemeCategory");
-                PumpUntil(() => cmbMain.Items.Count == 2);
+                Assert.Equal(2, cmbMain.Items.Count);
 
                 global::FennoRel.CTickerPlantCheckComboBoxMVT objCategories = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPCheckComboBoxSchemeCategory");
                 for (int i = 0; i < 2; i++)
