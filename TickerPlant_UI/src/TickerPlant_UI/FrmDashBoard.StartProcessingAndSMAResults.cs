@@ -40,9 +40,6 @@ namespace TickerPlant_UI
                 CTopMostMessageBox.Show("Please select Indicator(s).", "DashBoard", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // The in-progress flag is set before the privilege checks. Every early return below
-            // leaves it set.
-            l_bIsInProgress = true;
             m_nMsgType = f_nMsgType;
 
             // Each segment accepts only certain instrument types. A type not listed for that
@@ -210,8 +207,10 @@ namespace TickerPlant_UI
                     break;
             }
 
-            // The segment, instrument and key are stored only after the checks pass, so
-            // FormAndProcessRequest always sees a combination that was allowed here.
+            // The in-progress flag, segment, instrument and key are set only after the checks pass,
+            // so a refused request leaves later ones free and FormAndProcessRequest always sees a
+            // combination that was allowed here.
+            l_bIsInProgress = true;
             m_nSegmentId = f_nSegmentId;
             m_nInstrumentType = f_nInstrumentType;
             m_strActualKeyInfo = f_strKey;

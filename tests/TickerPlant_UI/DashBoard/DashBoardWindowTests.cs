@@ -81,6 +81,11 @@ namespace Tests.SolveLia.DashBoard
                 Tick(objForm, "10-20 SMA CROSS");
                 Assert.Equal(new object[] { "SMA-21", "10-20 SMA CROSS" }, objForm.m_ArrayListCheck.ToArray());
 
+                // A future of NSE, which the user may not see: nothing is asked, and the next drop is still served.
+                objForm.ShowInfoFromQuickWatch(4, 2, 1, "4|2|35001|FUTSTK");
+                Pump(200);
+                Assert.Empty(objRequests);
+
                 objForm.ShowInfoFromQuickWatch(4, 1, 1, "4|1|1594|EQ");
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 DataGridView dgvPeriods = FormFields.Get<DataGridView>(objForm, "m_dgvGridViewBearish_Bullish");
