@@ -187,6 +187,11 @@ namespace TickerPlant_UI
             nSigma = Math.Round(nSigma, 4);
           }
 
+          dr[TERMINAL_COLUMN_NAME_NIMPLIED_VOLATILITY] = nSigma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NTHETA] = nTheta.ToString();
+          dr[TERMINAL_COLUMN_NAME_NGAMMA] = nGamma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NDELTA] = nDelta.ToString();
+
           string sOptionType = sScript;
 
           // Any option type other than the put constant, including an empty one, is filed as a
@@ -351,6 +356,11 @@ namespace TickerPlant_UI
           // The typed underlying price goes into the spot-price column so the grid shows the price
           // the figures were based on.
           dr[CConstants.TERMINAL_COLUMN_COMMODITY_SPOT_PRICE] = m_nUnderLyingPriceTextBoxValue.ToString();
+
+          dr[TERMINAL_COLUMN_NAME_NIMPLIED_VOLATILITY] = nSigma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NTHETA] = nTheta.ToString();
+          dr[TERMINAL_COLUMN_NAME_NGAMMA] = nGamma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NDELTA] = nDelta.ToString();
 
           string sOptionType = sScript;
 
@@ -519,6 +529,11 @@ namespace TickerPlant_UI
           }
         
 
+          dr[TERMINAL_COLUMN_NAME_NIMPLIED_VOLATILITY] = nSigma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NTHETA] = nTheta.ToString();
+          dr[TERMINAL_COLUMN_NAME_NGAMMA] = nGamma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NDELTA] = nDelta.ToString();
+
           string sOptionType = sScript;
 
             // Anything other than the put constant is filed as a call.
@@ -671,6 +686,11 @@ namespace TickerPlant_UI
           // The typed price is stored in the spot-price column so the row shows the price the
           // figures were based on.
           dr[CConstants.TERMINAL_COLUMN_COMMODITY_SPOT_PRICE] = m_nUnderLyingPriceTextBoxValue.ToString();
+
+          dr[TERMINAL_COLUMN_NAME_NIMPLIED_VOLATILITY] = nSigma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NTHETA] = nTheta.ToString();
+          dr[TERMINAL_COLUMN_NAME_NGAMMA] = nGamma.ToString();
+          dr[TERMINAL_COLUMN_NAME_NDELTA] = nDelta.ToString();
 
           string sOptionType = sScript;
           

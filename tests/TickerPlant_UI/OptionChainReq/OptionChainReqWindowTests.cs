@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
+using TickerPlant_NCX;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Tests.OleDb;
@@ -239,6 +240,92 @@ namespace Tests.SolveLia.OptionChainReq
 
                 Assert.InRange(Convert.ToDouble(dgvCall.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value), 0.199, 0.201);
                 Assert.Equal("0", Convert.ToString(dgvPut.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value));
+                Assert.Empty(objBoxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void ShowsTheGreeksOfAnNseCurrencyOptionSolvedFromTheTypedUnderlying()
+        {
+            WindowDriver.SetVisualDefaults();
+            DateTime dtBase = new DateTime(1980, 1, 1);
+            DateTime dtExpiry = new DateTime(2024, 3, 26);
+            int nExpiry = Seconds(dtBase, dtExpiry);
+            MasterTable.Write("NCXFAOScripMaster", "sSymbol C 10 0, sInstName C 6 0, sOptType C 2 0, nStkPrice N 10 0, nExpDate N 10 0",
+                new object[] { "EURINR", "OPTCUR", "CE", 900000, nExpiry },
+                new object[] { "EURINR", "OPTCUR", "PE", 900000, nExpiry });
+            MasterTable.OpenDataLayer();
+            // Quoted 36.5 days before the 17:00 close of expiry day: T = 0.1 year. At 10 % volatility S = K = 90 give
+            // call = put = 90 (N(0.015811) - N(-0.015811)) = 1.1354; at 1.14 the volatility is 10.04 %, call delta 0.5063.
+            int nQuoteTime = Seconds(dtBase, dtExpiry.AddHours(17).AddDays(-36.5));
+
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmOptionChainReq objWindow = new CFrmOptionChainReq())
+            {
+                foreach (EventInfo objEvent in typeof(CFrmOptionChainReq).GetEvents(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    if (objEvent.Name.StartsWith("m_event"))
+                    {
+                        ParameterInfo[] arrParameters = objEvent.EventHandlerType.GetMethod("Invoke").GetParameters();
+                        objEvent.AddEventHandler(objWindow, Expression.Lambda(objEvent.EventHandlerType, Expression.Empty(),
+                            Array.ConvertAll(arrParameters, objParameter => Expression.Parameter(objParameter.ParameterType))).Compile());
+                    }
+                }
+                objWindow.m_eventCallNCXSymbol += delegate (string f_strInstrument, ref System.Collections.Hashtable f_objSymbols)
+                {
+                    f_objSymbols.Add("44001", "EURINR");
+                };
+                // The touchline of each contract, as 046 hands it back from its NCX store.
+                objWindow.m_eventOptionChainNSECURTouchlineData += delegate (CFrmOptionChainReq f_objForm, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+                {
+                    CTickerPlantNCXFAOTouchline objRecord = new CTickerPlantNCXFAOTouchline();
+                    objRecord.m_objTickerPlantMsgHeader.m_nSegmentId = 35;
+                    objRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                    objRecord.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                    objRecord.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = nQuoteTime;
+                    objRecord.m_nFTCode = f_nFTCode;
+                    objRecord.m_nExpiryDate = f_nExpiryDate;
+                    objRecord.m_nStrikePrice = f_nStrikePrice;
+                    Array.Copy(f_btOptionType, objRecord.m_btOptionType, f_btOptionType.Length);
+                    for (int nLevel = 0; nLevel < objRecord.m_objTickerPlantNCXFAOBestBuy.Length; nLevel++)
+                    {
+                        objRecord.m_objTickerPlantNCXFAOBestBuy[nLevel] = new CTickerPlantNCXFAOBestBuy();
+                        objRecord.m_objTickerPlantNCXFAOBestSell[nLevel] = new CTickerPlantNCXFAOBestSell();
+                    }
+                    objRecord.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice = 114;
+                    f_objForm.ProcessMessage(objRecord, 0);
+                };
+                objWindow.GetWebServiceDataEvent += delegate (object f_objForm, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = new DataSet();
+                    foreach (object[] arrSide in new[] { new object[] { "CE", "44101" }, new object[] { "PE", "44102" } })
+                    {
+                        DataTable objTable = f_objDataSet.Tables.Add();
+                        foreach (string strColumn in new[] { "sSymbol", "nFTCode", "sInstrumentName", "sOptionType", "sExpiryDate", "DisplayStrikePrice" })
+                            objTable.Columns.Add(strColumn);
+                        objTable.Columns.Add("nStrikePrice", typeof(int));
+                        objTable.Rows.Add("EURINR", arrSide[1], "OPTCUR", arrSide[0], nExpiry.ToString(), "90.0000", 900000);
+                    }
+                };
+                objWindow.StartPosition = FormStartPosition.CenterScreen;
+                objWindow.Show();
+                Application.DoEvents();
+
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").Text = "NSE-CUR";
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxInstrument").Text = "OPTCUR";
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol").SelectedIndex = 1;
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry").SelectedIndex = 1;
+                FormFields.Get<TextBox>(objWindow, "m_txtGap").Text = "1";
+                FormFields.Get<CheckBox>(objWindow, "m_chkBoxUnderlying").Checked = true;
+                FormFields.Get<TextBox>(objWindow, "m_txtUnderlying").Text = "90";
+                WindowDriver.Click(objWindow, "m_BtnApply");
+                DataGridView dgvCall = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call");
+                DataGridView dgvPut = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Put");
+                WindowDriver.Wait(() => dgvCall.Rows.Count == 1 && dgvPut.Rows.Count == 1);
+
+                Assert.InRange(Convert.ToDouble(dgvCall.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value), 0.0995, 0.1015);
+                Assert.InRange(Convert.ToDouble(dgvCall.Rows[0].Cells["NDELTA"].Value), 0.5053, 0.5073);
+                Assert.InRange(Convert.ToDouble(dgvPut.Rows[0].Cells["NDELTA"].Value), -0.4947, -0.4927);
                 Assert.Empty(objBoxes.Texts);
             }
         }
