@@ -46,6 +46,20 @@ namespace Tests.TickerPlant_QueryModule
         }
 
         [Fact]
+        public void OverboughtLevels_ComparedAsTheSeries_AreKeyedByTheirOwnSettings()
+        {
+            // a level study built on its own (20 to 40 by 20) holds the series 20 and 40; both lie above level 10
+            Factory l_objFactory = new Factory();
+            OVERBOUGHT l_objLevels = new OVERBOUGHT(20, 40, l_objFactory, 20);
+            ConditionResult l_objResult = new ConditionResult("C1") { ConditionType = ConditionType.ABOVE };
+            l_objResult.Indicators[0] = l_objLevels;
+            l_objResult.Comaparer1 = l_objLevels.getData.Copy();
+            l_objResult.Comaparer2 = new OVERBOUGHT(10, 10, l_objFactory, 1).getData.Copy();
+            OVERBOUGHT.Compare(l_objResult);
+            Assert.Equal(new[] { "20-10", "40-10" }, l_objResult.Points.Keys.OrderBy(k => k).ToArray());
+        }
+
+        [Fact]
         public void StrategyExpression_IsCheckedAndTurnedToPostfix_AMalformedOneIsRefused()
         {
             // the builder's check of a strategy's condition expression before it is saved ("C" starts a condition)

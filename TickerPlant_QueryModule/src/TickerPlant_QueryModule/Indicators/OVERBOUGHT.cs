@@ -139,6 +139,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             // Min is used only as the starting capacity of the list, so a negative Min throws
             // here.
             m_objMA7 = new List<double>(Min);

@@ -137,6 +137,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             m_objMA7 = new List<double>(Min);
             m_objData.Columns.Add("ID", System.Type.GetType("System.Int32"));
             m_objData.Columns.Add("StartValue", System.Type.GetType("System.Double"));
