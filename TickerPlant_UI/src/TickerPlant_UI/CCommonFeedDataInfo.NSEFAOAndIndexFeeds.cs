@@ -336,7 +336,7 @@ namespace TickerPlant_UI
             m_nHighRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nHighIndexValue;
             m_nLowRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nLowIndexValue;
             m_nYearlyHighRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nYearlyHighIndexValue;
-            m_nWeeklyLowRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nYearlyLowIndexValue;
+            m_nYearlyLowRate = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nYearlyLowIndexValue;
             m_nPercentageChange = f_objLorvaDexNSEEQMultipleIndicesBcast.m_nPercentChange;
 
             //Derived Fileds
