@@ -299,7 +299,7 @@ namespace TickerPlant_UI
 			// The multiplier is stored as sent, with no power-of-ten conversion, unlike the
 			// Tullett, FIMMDA and FBIL overloads.
 			m_nPriceMultiplier = f_objLorvaDexNSEWDMTouchline.m_nPriceMultiplier;
-			m_nPrevLTP = f_objLorvaDexNSEWDMTouchline.m_nPrevOpenPrice;
+			m_nPrevLTP = f_objLorvaDexNSEWDMTouchline.m_nPrevLTP;
 			m_nPrevOpenPrice = f_objLorvaDexNSEWDMTouchline.m_nPrevOpenPrice;
 			m_nPrevHigh = f_objLorvaDexNSEWDMTouchline.m_nPrevHighPrice;
 			m_nPrevLow = f_objLorvaDexNSEWDMTouchline.m_nPrevLowPrice;

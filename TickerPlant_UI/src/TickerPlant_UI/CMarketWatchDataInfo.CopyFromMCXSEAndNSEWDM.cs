@@ -360,8 +360,7 @@ namespace TickerPlant_UI
 			// The display text is only the issue description.
 			l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexNSEWDMTouchline.m_btIssueDescription);
 			m_btSymbolInfo = Encoding.ASCII.GetBytes(l_strSymbol);
-			// Previous LTP is filled from the previous open price.
-			m_nPrevLTP = f_objLorvaDexNSEWDMTouchline.m_nPrevOpenPrice;
+			m_nPrevLTP = f_objLorvaDexNSEWDMTouchline.m_nPrevLTP;
 			m_nPrevOpen = f_objLorvaDexNSEWDMTouchline.m_nPrevOpenPrice;
 			m_nPrevHigh = f_objLorvaDexNSEWDMTouchline.m_nPrevHighPrice;
 			m_nPrevLow = f_objLorvaDexNSEWDMTouchline.m_nPrevLowPrice;
