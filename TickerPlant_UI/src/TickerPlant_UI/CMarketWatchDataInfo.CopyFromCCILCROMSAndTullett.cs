@@ -51,11 +51,8 @@ namespace TickerPlant_UI
             m_nTotalSellQty = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nTotalSellQuantity);
             m_nLastTradePrice = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nLastTradePrice);
             m_nLastTradeYieldRate = Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nLastTradeYieldRate);
-            // The last trade quantity fills both the last-traded quantity and
-            // m_nTotalTradeQuantity. The cumulative volume is taken separately into
-            // m_nTradedVolume_CCIL below.
             m_nLastTradedQty = Convert.ToDouble(f_objLorvaDexCCILCROMSTouchline.m_nLastTradeQuantity);
-            m_nTotalTradeQuantity = Convert.ToInt64(f_objLorvaDexCCILCROMSTouchline.m_nLastTradeQuantity);
+            m_nTotalTradeQuantity = Convert.ToInt64(f_objLorvaDexCCILCROMSTouchline.m_nTotalTradeQuantity);
             m_nTotalTradedCount = f_objLorvaDexCCILCROMSTouchline.m_nTotalTradedCount;
             m_nTotalTradedValue = (Convert.ToInt32(f_objLorvaDexCCILCROMSTouchline.m_nTotalTradedValue));
             m_nWeighttedAverageTradePrice = Convert.ToInt64(f_objLorvaDexCCILCROMSTouchline.m_nWeighttedAverageTradePrice);
