@@ -232,9 +232,7 @@ namespace TickerPlant_UI
             m_nCCILNetChange = f_objTickerPlantCCILREPOTouchline.m_nNetChange;
             m_nNetChange = Convert.ToInt64(f_objTickerPlantCCILREPOTouchline.m_nNetChange);
             m_nPreviousDayCloseYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
-            // Previous close is filled from the last yield rate, not from the previous-day close
-            // field read above.
-            m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate);
+            m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
             m_nLastTradePrice = f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate;
             m_nLastTradeRate = Convert.ToInt32(m_nLastTradePrice);
             m_nPreviousDayVolume = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayVolume);
@@ -332,8 +330,7 @@ namespace TickerPlant_UI
             m_nPreviousDayCloseYieldRate = f_objTickerPlantCCILCALLTouchline.m_nPreviousDayCloseYieldRate;
             m_nPreviousDayVolume = f_objTickerPlantCCILCALLTouchline.m_nPreviousDayVolume;
             m_nPreviousDayWeightAverageYieldRate = f_objTickerPlantCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate;
-            // Previous close comes from the previous-day close yield, unlike the repo touchline,
-            // which uses the last yield.
+            // Previous close comes from the previous-day close yield, as on the repo touchline.
             m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILCALLTouchline.m_nPreviousDayCloseYieldRate);
             m_nTradedVolume_CCIL = f_objTickerPlantCCILCALLTouchline.m_nVolume;
             m_nWeightedAvgYieldRate = f_objTickerPlantCCILCALLTouchline.m_nWeightAverageYieldRate;
