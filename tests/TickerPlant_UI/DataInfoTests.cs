@@ -165,6 +165,51 @@ namespace Tests.SolveLia
             Assert.Equal("GC GC", CCommonFunctions.RemoveTrailingNullChar((byte[])Field(objDepth, "m_btSymbol")));
         }
 
+        // A CCIL CROMS (repo) touchline carries the day's cumulative traded quantity beside the last trade's.
+        [Fact]
+        public void CROMSRowTakesTheDaysTotalTradedQuantity()
+        {
+            CTickerPlantCCILCROMSTouchline objTouchline = new CTickerPlantCCILCROMSTouchline { m_nLastTradeQuantity = 50000000, m_nTotalTradeQuantity = 750000000 };
+            Encoding.ASCII.GetBytes("GS").CopyTo(objTouchline.m_btInstrumentIndicator, 0);
+            Encoding.ASCII.GetBytes("T1").CopyTo(objTouchline.m_btSettlementIndicator, 0);
+            CMarketWatchDataInfo objRow = new CMarketWatchDataInfo();
+            objRow.CopyFrom(objTouchline);
+            Assert.Equal(750000000L, objRow.m_nTotalTradeQuantity);
+        }
+
+        // A CCIL repo touchline, copied into the common record, keeps the previous day's close yield as its previous close.
+        [Fact]
+        public void RepoRecordTakesThePreviousDaysCloseYield()
+        {
+            CTickerPlantCCILREPOTouchline objTouchline = new CTickerPlantCCILREPOTouchline { m_nLastYieldRate = 65000, m_nPreviousDayCloseYieldRate = 64500 };
+            CCommonFeedDataInfo objRecord = new CCommonFeedDataInfo();
+            objRecord.CopyFrom(objTouchline);
+            Assert.Equal(64500, objRecord.m_nPreviousCloseRate);
+        }
+
+        // An NSE WDM bond's touchline carries its previous day's last traded price beside the previous open.
+        [Fact]
+        public void WDMTouchlineKeepsThePreviousLastTradedPrice()
+        {
+            CTickerPlantNSEWDMTouchline objTouchline = new CTickerPlantNSEWDMTouchline { m_nPrevLTP = 10125, m_nPrevOpenPrice = 10050 };
+            CCommonFeedDataInfo objRecord = new CCommonFeedDataInfo();
+            objRecord.CopyFrom(objTouchline);
+            CMarketWatchDataInfo objRow = new CMarketWatchDataInfo();
+            objRow.CopyFrom(objTouchline);
+            Assert.Equal(10125, objRecord.m_nPrevLTP);
+            Assert.Equal(10125, objRow.m_nPrevLTP);
+        }
+
+        // An NSE index of the multiple-indices broadcast keeps its yearly low as such, not as the weekly low.
+        [Fact]
+        public void NSEIndexRecordTakesItsYearlyLow()
+        {
+            CCommonFeedDataInfo objRecord = new CCommonFeedDataInfo();
+            objRecord.CopyFrom(new CTickerPlantNSEEQMultipleIndicesBcast { m_nYearlyLowIndexValue = 1510000 });
+            Assert.Equal(1510000, objRecord.m_nYearlyLowRate);
+            Assert.Equal(0, objRecord.m_nWeeklyLowRate);
+        }
+
         // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record
         // that the chart windows fill (CCommonFeedDataInfo.CopyFrom of the message's type): it shows no percent change.
         [Fact]
