@@ -309,7 +309,7 @@ namespace TickerPlant_UI
                                 if (m_strOptionType.ToUpper().Contains("CALL") && m_strOptionType.ToUpper().Contains("PUT"))
                                 {
                                     dtCallDate = GetValidScheduleCallDate(m_nTPNTCode, dtSettDate, ref bCallExists);
-                                    dtPutDate = GetValidScheduleCallDate(m_nTPNTCode, dtSettDate, ref bPutExists);
+                                    dtPutDate = GetValidSchedulePutDate(m_nTPNTCode, dtSettDate, ref bPutExists);
                                     if (bCallExists == true && bPutExists != false)
                                     {
                                         // When both a call and a put exist, the earlier of the two
@@ -354,7 +354,7 @@ namespace TickerPlant_UI
                                 }
                                 else if (m_strOptionType.ToUpper().Contains("PUT"))
                                 {
-                                    dtPutDate = GetValidScheduleCallDate(m_nTPNTCode, dtSettDate, ref bPutExists);
+                                    dtPutDate = GetValidSchedulePutDate(m_nTPNTCode, dtSettDate, ref bPutExists);
                                     if (bPutExists == true)
                                     {
                                         if (DateTime.Compare(dtPutDate.Date, m_dtMaturityDate.Date) <= 0)

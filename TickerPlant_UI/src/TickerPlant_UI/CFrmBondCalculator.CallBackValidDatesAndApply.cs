@@ -144,10 +144,10 @@ namespace TickerPlant_UI
                                 flag2 = false;
                                 if (this.m_strOptionType.ToUpper().Contains("CALL") && this.m_strOptionType.ToUpper().Contains("PUT"))
                                 {
-                                    // Both calls pass the same arguments. Only the flag each one
-                                    // sets is different.
+                                    // The call date comes from the schedule's CALL rows, the put
+                                    // date from its PUT rows.
                                     time2 = this.GetValidScheduleCallDate(this.m_nTPNTCode, time8, ref flag);
-                                    time3 = this.GetValidScheduleCallDate(this.m_nTPNTCode, time8, ref flag2);
+                                    time3 = this.GetValidSchedulePutDate(this.m_nTPNTCode, time8, ref flag2);
                                     if ((flag == true) && (flag2 != false))
                                     {
                                         // When both schedules give a date, the earlier one is used
@@ -214,7 +214,7 @@ namespace TickerPlant_UI
                                 }
                                 else if (this.m_strOptionType.ToUpper().Contains("PUT"))
                                 {
-                                    time3 = this.GetValidScheduleCallDate(this.m_nTPNTCode, time8, ref flag2);
+                                    time3 = this.GetValidSchedulePutDate(this.m_nTPNTCode, time8, ref flag2);
                                     if (flag2 == true)
                                     {
                                         if (DateTime.Compare(time3.Date, this.m_dtMaturityDate.Date) <= 0)

@@ -127,5 +127,57 @@ namespace Tests.SolveLia.RateCalculators
                 Assert.Equal(7.0, Convert.ToDouble(Cell(dgvGrid, 1, "nYTM")), 3);
             }
         }
+
+        // The window as 046 opens it, given the step-up bond (its terms and schedule changed as the case needs) and
+        // STEP29 picked through the search, its row added.
+        private static CFrmBondCalculator AddStepBond(Action<DataRow> f_delTerms, Action<DataTable> f_delSchedule)
+        {
+            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
+            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
+            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+
+            CFrmBondCalculator objForm = new CFrmBondCalculator("");
+            objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+            {
+                f_objDataSet = BondCalcViewWindowTests.StepBond(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria ?? new byte[0]).Contains("STEP29") ? 1 : 0);
+                f_delTerms(f_objDataSet.Tables[0].Rows[0]);
+            };
+            objForm.GetEventBondScheduleInfoEvnt += delegate (int f_nTPNTCode, ref DataSet f_objSchedule)
+            {
+                if (f_nTPNTCode == 77)
+                {
+                    f_objSchedule = BondCalcViewWindowTests.Schedule();
+                    f_delSchedule(f_objSchedule.Tables[0]);
+                }
+            };
+            objForm.m_eventGetTimeStamp += delegate (ref int f_nTime) { f_nTime = BondCalcViewWindowTests.QuoteTime(); };
+            objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 500, 0, new Hashtable() }; };
+            objForm.SendEventBCastRequestEvnt += delegate { };
+            objForm.SendEventDelBCastRequestEvnt += delegate { };
+            objForm.m_eventGetBondSearchWindow += delegate (int f_nCount, ref ArrayList f_objKeys) { f_objKeys = new ArrayList { "4|5|1001|STEP29" }; };
+            objForm.Show();
+            ComboBox objConventions = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxDayConvention");
+            BondCalcViewWindowTests.PumpUntil(() => objConventions.Items.Count > 0);
+            FormFields.Call(objForm, "m_btnSearch_Click", null, EventArgs.Empty);
+            DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+            BondCalcViewWindowTests.PumpUntil(() => dgvGrid.Rows.Count == 1);
+            return objForm;
+        }
+
+        [Fact]
+        // The step-up bond puttable on 15-Jan-2029, before it matures on 15-Jul-2029: it is valued to its put date,
+        // taken from the schedule's PUT rows.
+        public void RedeemsAPuttableBondOnItsPutDate()
+        {
+            using (CFrmBondCalculator objForm = AddStepBond(r => r["sOptionType"] = "PUT", t => t.Rows.Add("PUT", "15-Jan-2029")))
+            {
+                Assert.Equal(new DateTime(2029, 1, 15), FormFields.Get<DateTimePicker>(objForm, "m_TPDateTimePickerRedeemDate").Value.Date);
+            }
+        }
     }
 }
