@@ -294,17 +294,20 @@ namespace TickerPlant_UI
             try
             {
                 // Both buttons stay disabled while the profile loads. The finally block re-enables
-                // them even when loading fails or stops at 20 rows.
-                m_btnProfileApply.Enabled = false;
-
-                m_BtnDeleteProfile.Enabled = false;
+                // them even when loading fails or stops at 20 rows. The controls are worked on the
+                // form's thread.
+                Invoke((MethodInvoker)delegate
+                {
+                    m_btnProfileApply.Enabled = false;
+                    m_BtnDeleteProfile.Enabled = false;
+                });
 
                 string l_strPortFolioFileName = "";
                 string l_strBondPortFolioFileName = "";
 
                 XmlDocument doc = new XmlDocument();
 
-                string l_strProfileName = m_TPComboBoxSelectProfile.Text;
+                string l_strProfileName = m_stFilterCriteria.m_strSymbol;
 
                 Hashtable keytable = new Hashtable();
 
@@ -319,8 +322,11 @@ namespace TickerPlant_UI
                     //File does not exists, clear the selected profile
                     if (l_strProfileName != "")
                     {
-                        m_TPComboBoxSelectProfile.Items.Remove(l_strProfileName);
-                        m_TPComboBoxSelectProfile.Text = "";
+                        Invoke((MethodInvoker)delegate
+                        {
+                            m_TPComboBoxSelectProfile.Items.Remove(l_strProfileName);
+                            m_TPComboBoxSelectProfile.Text = "";
+                        });
                     }
                 }
                 else
@@ -351,7 +357,7 @@ namespace TickerPlant_UI
                         if (l_arlPortFolioFormDataSet.Count > 0)
                         {
                             BondCalcArrayList = l_arlPortFolioFormDataSet;
-                            FillDataTableFromWorkSpace();
+                            Invoke(new MethodInvoker(FillDataTableFromWorkSpace));
                         }
                     }
                     else
@@ -542,7 +548,7 @@ namespace TickerPlant_UI
                                                             m_bIsProfileAddition = true;
                                                             try
                                                             {
-                                                                FormAndProcessRequest((int)CUIConstants.Action_Type.ADD);
+                                                                Invoke(new Action<int>(FormAndProcessRequest), (int)CUIConstants.Action_Type.ADD);
                                                             }
                                                             catch (Exception)
                                                             {
@@ -571,8 +577,11 @@ namespace TickerPlant_UI
 
             finally
             {
-                m_btnProfileApply.Enabled = true;
-                m_BtnDeleteProfile.Enabled = true;
+                Invoke((MethodInvoker)delegate
+                {
+                    m_btnProfileApply.Enabled = true;
+                    m_BtnDeleteProfile.Enabled = true;
+                });
             }
         }
 

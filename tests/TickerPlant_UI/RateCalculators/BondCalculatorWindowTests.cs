@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -177,6 +179,35 @@ namespace Tests.SolveLia.RateCalculators
             using (CFrmBondCalculator objForm = AddStepBond(r => r["sOptionType"] = "PUT", t => t.Rows.Add("PUT", "15-Jan-2029")))
             {
                 Assert.Equal(new DateTime(2029, 1, 15), FormFields.Get<DateTimePicker>(objForm, "m_TPDateTimePickerRedeemDate").Value.Date);
+            }
+        }
+
+        [Fact]
+        // A saved bond profile applied: it loads on a thread of its own, its buttons are disabled and enabled again on
+        // the window's thread, and the bond's row comes back.
+        public void AppliesASavedBondProfileOnTheWindowsThread()
+        {
+            using (CFrmBondCalculator objForm = AddStepBond(r => { }, t => { }))
+            {
+                string strFile = FormFields.Get<string>(objForm, "m_strBondPortFolioFolderPath") + @"\BONDS.pf";
+                File.WriteAllText(strFile, "<BONDS><BondData>" + SecurityElement.Escape(Convert.ToString(objForm.BondCalcArrayList[0])) + "</BondData></BONDS>");
+                try
+                {
+                    List<bool> objOffThread = new List<bool>();
+                    Button btnApply = FormFields.Get<Button>(objForm, "m_btnProfileApply");
+                    DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                    btnApply.EnabledChanged += delegate { lock (objOffThread) objOffThread.Add(objForm.InvokeRequired); };
+                    ComboBox objProfiles = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxSelectProfile");
+                    objProfiles.SelectedIndex = objProfiles.Items.Add("BONDS");
+                    FormFields.Call(objForm, "m_btnProfileApply_Click", null, EventArgs.Empty);
+                    BondCalcViewWindowTests.PumpUntil(() => btnApply.Enabled && dgvGrid.Rows.Count == 1);
+
+                    Assert.Equal(new[] { false, false }, objOffThread);
+                }
+                finally
+                {
+                    File.Delete(strFile);
+                }
             }
         }
     }
