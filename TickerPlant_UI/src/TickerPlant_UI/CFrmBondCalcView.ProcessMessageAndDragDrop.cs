@@ -171,11 +171,10 @@ namespace TickerPlant_UI
                                         l_d_LTP = Math.Round((l_objNSECORPBONDTouchline.m_nLastTradePrice *
                                                   l_objNSECORPBONDTouchline.m_nPriceMultiplier), 4);
 
-                                        // Here the multiplier is used as a power-of-ten exponent,
-                                        // unlike the price line above, which multiplies by it
-                                        // directly. With a raw yield of 72500 and a multiplier of
-                                        // 4, the yield is 72500 / 10^4 = 7.25.
-                                        l_d_YTM_LTP = l_objNSECORPBONDTouchline.m_nLastTradeYield / Math.Pow(10, l_objNSECORPBONDTouchline.m_nPriceMultiplier);
+                                        // The yield is scaled by the same multiplier as the price.
+                                        // With a raw yield of 725 and a multiplier of 0.01, the
+                                        // yield is 7.25.
+                                        l_d_YTM_LTP = l_objNSECORPBONDTouchline.m_nLastTradeYield * l_objNSECORPBONDTouchline.m_nPriceMultiplier;
 
                                         //--Price
                                         if (!m_objLTPorLTYStringHashTable.ContainsKey(l_strKey) || (Convert.ToString(m_objLTPorLTYStringHashTable[l_strKey]) == "P"))

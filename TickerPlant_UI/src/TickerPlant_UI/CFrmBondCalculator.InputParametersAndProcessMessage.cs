@@ -592,12 +592,11 @@ namespace TickerPlant_UI
                                     System.Text.Encoding.ASCII.GetBytes(strISIN), ref sKey);
                                 if (m_ArrKeys.Contains(sKey))
                                 {
-                                    // Corporate bond price is multiplied by the multiplier and
-                                    // rounded to 4 places, but the yield is divided by 10 raised
-                                    // to the multiplier. Example: with multiplier 2, a yield of
-                                    // 745 becomes 7.45.
+                                    // Corporate bond price and yield are both multiplied by the
+                                    // multiplier; the price is rounded to 4 places. Example: with
+                                    // multiplier 0.01, a yield of 745 becomes 7.45.
                                     nLastTradedPriceValue = Math.Round((objTickerPlantNSECORPBondTouchline.m_nLastTradePrice * objTickerPlantNSECORPBondTouchline.m_nPriceMultiplier), 4);
-                                    nLastTradedYieldValue = objTickerPlantNSECORPBondTouchline.m_nLastTradeYield / (Math.Pow(10, objTickerPlantNSECORPBondTouchline.m_nPriceMultiplier));
+                                    nLastTradedYieldValue = objTickerPlantNSECORPBondTouchline.m_nLastTradeYield * objTickerPlantNSECORPBondTouchline.m_nPriceMultiplier;
 
                                     // The first non-zero value fixes the key's mode for good. If a
                                     // message brings both values first, price sets "P", and the

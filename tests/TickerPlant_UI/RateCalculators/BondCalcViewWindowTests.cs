@@ -122,6 +122,35 @@ namespace Tests.SolveLia.RateCalculators
         }
 
         [Fact]
+        // An NSE corporate bond tick of the bond that gives its yield alone, 700 at the feed's price multiplier 0.01:
+        // the window takes 7%, as a market watch shows it, and prices the bond from it as from the typed yield.
+        public void PricesTheBondFromTheYieldOfAnNSECorporateBondTick()
+        {
+            using (CFrmBondCalcView objForm = new CFrmBondCalcView("4|5|1001|STEP29"))
+            {
+                objForm.m_strSymbol = "STEP29";
+                objForm.m_bIsBondFromOtherWindow = true;
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet) { f_objDataSet = StepBond(1); };
+                objForm.GetEventBondScheduleInfoEvnt += delegate (int f_nTPNTCode, ref DataSet f_objSchedule) { if (f_nTPNTCode == 77) f_objSchedule = Schedule(); };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTime) { f_nTime = QuoteTime(); };
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 500, 0, new Hashtable() }; };
+                objForm.SendEventBCastRequestEvnt += delegate { };
+                objForm.SendEventDelBCastRequestEvnt += delegate { };
+                objForm.Show();
+                PumpUntil(() => objForm.Text.Contains("STEP"));
+
+                TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline objTick = new TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline();
+                objTick.m_nFTCode = 1001;
+                Encoding.ASCII.GetBytes("STEP29").CopyTo(objTick.m_btFIMSymbol, 0);
+                objTick.m_nLastTradeYield = 700;
+                objTick.m_nPriceMultiplier = 0.01;
+                Assert.Equal(0, objForm.ProcessMessage(objTick, 0));
+                TextBox objPrice = FormFields.Get<TextBox>(objForm, "m_TPTextBoxLTP");
+                PumpUntil(() => objPrice.Text == "100.1707");
+            }
+        }
+
+        [Fact]
         // The same bond with a fixed 6% coupon, issued on 15-Sep-2027 with a short first coupon on 15-Jan-2028: settled on
         // 15-Oct-2027, it accrues from its issue, 30 days (30/360), so 6 x 30/360 = 0.5, not from 15-Jul-2027, a period
         // before its first coupon and before it was issued.
