@@ -319,9 +319,7 @@ namespace TickerPlant_UI
                                         }
                                     }
                                 }
-                                // The guard checks length 5 but reads field 28; a shorter entry
-                                // throws here and that row is skipped through the inner catch.
-                                if (words.Length > 5)
+                                if (words.Length > 28)
                                 {
                                     if (words[28] != "")
                                     {
