@@ -565,10 +565,9 @@ namespace TickerPlant_UI
 							{
 								// DGCX spot quotes come in inverted, so the rate is 10000 divided
 								// by the scaled close. Example: close 1250000 with multiplier 4
-								// scales to 125, giving 10000 / 125 = 80. A close of zero makes
-								// the division give infinity rather than zero, so the zero check
-								// below lets it through.
-								m_dbOnlineUSDINRValue = 10000/ (Convert.ToDouble(objTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate) / 
+								// scales to 125, giving 10000 / 125 = 80. A close of zero gives a
+								// rate of zero, which the check below skips.
+								m_dbOnlineUSDINRValue = objTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate == 0 ? 0 : 10000/ (Convert.ToDouble(objTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate) / 
 									Math.Pow(10, objTouchline.m_nPriceMultiplier));
 								if(m_dbOnlineUSDINRValue != 0)
 								{
