@@ -534,29 +534,25 @@ namespace TickerPlant_UI
                                         {
                                             if (l_ExpiryList.Count > 0)
                                             {
-                                                // l_ExpiryDate stays 0 when the list is too short.
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            // Unlike COMEX and NYMEX, this replacement runs even
-                                            // when the count check above fails, so it then looks
-                                            // up the entry under key 0.
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(2));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
                                     if (TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
@@ -588,24 +584,24 @@ namespace TickerPlant_UI
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(2));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
                                     if (TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
@@ -641,24 +637,24 @@ namespace TickerPlant_UI
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(2));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
                                     if (TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
@@ -688,24 +684,24 @@ namespace TickerPlant_UI
                                             if (l_ExpiryList.Count > 0)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(0));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
                                         {
                                             if (l_ExpiryList.Count > 1)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(1));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                         else if (f_nContractType == System.Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
                                         {
                                             if (l_ExpiryList.Count > 2)
                                             {
                                                 l_ExpiryDate = System.Convert.ToInt32(l_ExpiryList.GetKey(2));
+                                                l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                             }
-                                            l_Name = System.Text.Encoding.ASCII.GetBytes(((object[])l_ExpiryList[l_ExpiryDate])[0].ToString());
                                         }
                                     }
                                     if (TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentId, l_nActFlag, l_Name, ref l_strBcastKey) == -1)
