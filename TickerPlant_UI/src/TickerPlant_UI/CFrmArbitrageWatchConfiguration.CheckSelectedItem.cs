@@ -118,526 +118,526 @@ namespace TickerPlant_UI
 							// Changing one does not change the other, so each label has to be kept
 							// in step with the key it is meant to tick.
 							case "1M LTP-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-2M Bid"].Checked = true;
 							break;
 							case "(1M LTP-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-2M Bid)%"].Checked = true;
 							break;
 							case "1M LTP-2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-2M Ask"].Checked = true;
 							break;
 							case "(1M LTP-2M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-2M Ask)%"].Checked = true;
 							break;
 							case "1M LTP-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-2M LTP"].Checked = true;
 							break;
 							case "(1M LTP-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-2M LTP)%"].Checked = true;
 							break;
 							case "1M Ask-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-2M Bid"].Checked = true;
 							break;
 							case "(1M Ask-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-2M Bid)%"].Checked = true;
 							break;
 							case "1M Ask-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-2M LTP"].Checked = true;
 							break;
 							case "(1M Ask-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-2M LTP)%"].Checked = true;
 							break;
 							// Far-month columns mirror the near-month set: bid, ask, last traded
 							// price, volume and open interest.
 							case "2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid"].Checked = true;
 							break;
 							case "2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask"].Checked = true;
 							break;
 							case "2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP"].Checked = true;
 							break;
 							case "2M Vol.":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Vol."].Checked = true;
 							break;
 							case "2M OI.":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M OI."].Checked = true;
 							break;
 							// Spreads between the far month and the near month. The order of the
 							// two legs is part of the name, so "2M Bid-1M Ask" and "1M Ask-2M Bid"
 							// are different saved columns.
 							case "2M Bid-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-1M Ask"].Checked = true;
 							break;
 							case "(2M Bid-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-1M Ask)%"].Checked = true;
 							break;
 							case "2M Bid-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-1M LTP"].Checked = true;
 							break;
 							case "(2M Bid-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-1M LTP)%"].Checked = true;
 							break;
 							case "2M Ask-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-1M Bid"].Checked = true;
 							break;
 							case "(2M Ask-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-1M Bid)%"].Checked = true;
 							break;
 							case "2M Ask-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-1M LTP"].Checked = true;
 							break;
 							case "(2M Ask-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-1M LTP)%"].Checked = true;
 							break;
 							case "2M LTP-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-1M Bid"].Checked = true;
 							break;
 							case "(2M LTP-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-1M Bid)%"].Checked = true;
 							break;
 							case "2M LTP-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-1M Ask"].Checked = true;
 							break;
 							case "(2M LTP-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-1M Ask)%"].Checked = true;
 							break;
 							case "2M LTP-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-1M LTP"].Checked = true;
 							break;
 							case "(2M LTP-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-1M LTP)%"].Checked = true;
 							break;
 							// Spreads between the two exchanges, in both directions, each with a
 							// plain and a percentage form.
 							case "NSE Bid-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-BSE Ask"].Checked = true;
 							break;
 							case "(NSE Bid-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-BSE Ask)%"].Checked = true;
 							break;
 							case "NSE Bid-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-BSE LTP"].Checked = true;
 							break;
 							case "(NSE Bid-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-BSE LTP)%"].Checked = true;
 							break;
 							case "NSE Ask-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-BSE Bid"].Checked = true;
 							break;
 							case "(NSE Ask-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-BSE Bid)%"].Checked = true;
 							break;
 							case "NSE Ask-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-BSE LTP"].Checked = true;
 							break;
 							case "(NSE Ask-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-BSE LTP)%"].Checked = true;
 							break;
 							case "NSE LTP-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-BSE Bid"].Checked = true;
 							break;
 							case "(NSE LTP-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-BSE Bid)%"].Checked = true;
 							break;
 							case "NSE LTP-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-BSE Ask"].Checked = true;
 							break;
 							case "(NSE LTP-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-BSE Ask)%"].Checked = true;
 							break;
 							case "NSE LTP-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-BSE LTP"].Checked = true;
 							break;
 							case "(NSE LTP-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-BSE LTP)%"].Checked = true;
 							break;
 							case "BSE Bid-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-NSE Ask"].Checked = true;
 							break;
 							case "(BSE Bid-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-NSE Ask)%"].Checked = true;
 							break;
 							case "BSE Bid-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-NSE LTP"].Checked = true;
 							break;
 							case "(BSE Bid-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-NSE LTP)%"].Checked = true;
 							break;
 							case "BSE Ask-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-NSE Bid"].Checked = true;
 							break;
 							case "(BSE Ask-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-NSE Bid)%"].Checked = true;
 							break;
 							case "BSE Ask-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-NSE LTP"].Checked = true;
 							break;
 							case "(BSE Ask-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-NSE LTP)%"].Checked = true;
 							break;
 							case "BSE LTP-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-NSE Bid"].Checked = true;
 							break;
 							case "(BSE LTP-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-NSE Bid)%"].Checked = true;
 							break;
 							case "BSE LTP-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-NSE Ask"].Checked = true;
 							break;
 							case "(BSE LTP-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-NSE Ask)%"].Checked = true;
 							break;
 							case "BSE LTP-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-NSE LTP"].Checked = true;
 							break;
 							case "(BSE LTP-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-NSE LTP)%"].Checked = true;
 							break;
 							// Spreads between an exchange price and a month price. For each
 							// exchange and each month, bid, ask and last traded price are paired.
 							case "NSE Bid-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-1M Ask"].Checked = true;
 							break;
 							case "(NSE Bid-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-1M Ask)%"].Checked = true;
 							break;
 							case "NSE Bid-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-1M LTP"].Checked = true;
 							break;
 							case "(NSE Bid-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-1M LTP)%"].Checked = true;
 							break;
 							case "NSE Bid-2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-2M Ask"].Checked = true;
 							break;
 							case "(NSE Bid-2M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-2M Ask)%"].Checked = true;
 							break;
 							case "NSE Bid-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Bid-2M LTP"].Checked = true;
 							break;
 							case "(NSE Bid-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Bid-2M LTP)%"].Checked = true;
 							break;
 							case "NSE Ask-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-1M Bid"].Checked = true;
 							break;
 							case "(NSE Ask-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-1M Bid)%"].Checked = true;
 							break;
 							case "NSE Ask-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-1M LTP"].Checked = true;
 							break;
 							case "(NSE Ask-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-1M LTP)%"].Checked = true;
 							break;
 							case "NSE Ask-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-2M Bid"].Checked = true;
 							break;
 							case "(NSE Ask-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-2M Bid)%"].Checked = true;
 							break;
 							case "NSE Ask-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE Ask-2M LTP"].Checked = true;
 							break;
 							case "(NSE Ask-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE Ask-2M LTP)%"].Checked = true;
 							break;
 							case "NSE LTP-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-1M Bid"].Checked = true;
 							break;
 							case "(NSE LTP-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-1M Bid)%"].Checked = true;
 							break;
 							case "NSE LTP-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-1M Ask"].Checked = true;
 							break;
 							case "(NSE LTP-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-1M Ask)%"].Checked = true;
 							break;
 							case "NSE LTP-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-1M LTP"].Checked = true;
 							break;
 							case "(NSE LTP-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-1M LTP)%"].Checked = true;
 							break;
 							case "NSE LTP-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-2M Bid"].Checked = true;
 							break;
 							case "(NSE LTP-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-2M Bid)%"].Checked = true;
 							break;
 							case "NSE LTP-2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-2M Ask"].Checked = true;
 							break;
 							case "(NSE LTP-2M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-2M Ask)%"].Checked = true;
 							break;
 							case "NSE LTP-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["NSE LTP-2M LTP"].Checked = true;
 							break;
 							case "(NSE LTP-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(NSE LTP-2M LTP)%"].Checked = true;
 							break;
 							case "BSE Bid-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-1M Ask"].Checked = true;
 							break;
 							case "(BSE Bid-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-1M Ask)%"].Checked = true;
 							break;
 							case "BSE Bid-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-1M LTP"].Checked = true;
 							break;
 							case "(BSE Bid-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-1M LTP)%"].Checked = true;
 							break;
 							case "BSE Bid-2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-2M Ask"].Checked = true;
 							break;
 							case "(BSE Bid-2M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-2M Ask)%"].Checked = true;
 							break;
 							case "BSE Bid-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Bid-2M LTP"].Checked = true;
 							break;
 							case "(BSE Bid-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Bid-2M LTP)%"].Checked = true;
 							break;
 							case "BSE Ask-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-1M Bid"].Checked = true;
 							break;
 							case "(BSE Ask-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-1M Bid)%"].Checked = true;
 							break;
 							case "BSE Ask-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-1M LTP"].Checked = true;
 							break;
 							case "(BSE Ask-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-1M LTP)%"].Checked = true;
 							break;
 							case "BSE Ask-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-2M Bid"].Checked = true;
 							break;
 							case "(BSE Ask-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-2M Bid)%"].Checked = true;
 							break;
 							case "BSE Ask-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE Ask-2M LTP"].Checked = true;
 							break;
 							case "(BSE Ask-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE Ask-2M LTP)%"].Checked = true;
 							break;
 							case "BSE LTP-1M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-1M Bid"].Checked = true;
 							break;
 							case "(BSE LTP-1M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-1M Bid)%"].Checked = true;
 							break;
 							case "BSE LTP-1M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-1M Ask"].Checked = true;
 							break;
 							case "(BSE LTP-1M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-1M Ask)%"].Checked = true;
 							break;
 							case "BSE LTP-1M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-1M LTP"].Checked = true;
 							break;
 							case "(BSE LTP-1M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-1M LTP)%"].Checked = true;
 							break;
 							case "BSE LTP-2M Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-2M Bid"].Checked = true;
 							break;
 							case "(BSE LTP-2M Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-2M Bid)%"].Checked = true;
 							break;
 							case "BSE LTP-2M Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-2M Ask"].Checked = true;
 							break;
 							case "(BSE LTP-2M Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-2M Ask)%"].Checked = true;
 							break;
 							case "BSE LTP-2M LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["BSE LTP-2M LTP"].Checked = true;
 							break;
 							case "(BSE LTP-2M LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(BSE LTP-2M LTP)%"].Checked = true;
 							break;
 							// Month-first spreads against an exchange. These are distinct names
 							// from the exchange-first ones above, because the leg order differs.
 							case "1M Bid-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Bid-NSE Ask"].Checked = true;
 							break;
 							case "(1M Bid-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Bid-NSE Ask)%"].Checked = true;
 							break;
 							case "1M Bid-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Bid-NSE LTP"].Checked = true;
 							break;
 							case "(1M Bid-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Bid-NSE LTP)%"].Checked = true;
 							break;
 							case "1M Ask-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-NSE Bid"].Checked = true;
 							break;
 							case "(1M Ask-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-NSE Bid)%"].Checked = true;
 							break;
 							case "1M Ask-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-NSE LTP"].Checked = true;
 							break;
 							case "(1M Ask-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-NSE LTP)%"].Checked = true;
 							break;
 							case "1M LTP-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-NSE Bid"].Checked = true;
 							break;
 							case "(1M LTP-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-NSE Bid)%"].Checked = true;
 							break;
 							case "1M LTP-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-NSE Ask"].Checked = true;
 							break;
 							case "(1M LTP-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-NSE Ask)%"].Checked = true;
 							break;
 							case "1M LTP-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-NSE LTP"].Checked = true;
 							break;
 							case "(1M LTP-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-NSE LTP)%"].Checked = true;
 							break;
 							case "2M Bid-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-NSE Ask"].Checked = true;
 							break;
 							case "(2M Bid-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-NSE Ask)%"].Checked = true;
 							break;
 							case "2M Bid-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-NSE LTP"].Checked = true;
 							break;
 							case "(2M Bid-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-NSE LTP)%"].Checked = true;
 							break;
 							case "2M Ask-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-NSE Bid"].Checked = true;
 							break;
 							case "(2M Ask-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-NSE Bid)%"].Checked = true;
 							break;
 							case "2M Ask-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-NSE LTP"].Checked = true;
 							break;
 							case "(2M Ask-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-NSE LTP)%"].Checked = true;
 							break;
 							case "2M LTP-NSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-NSE Bid"].Checked = true;
 							break;
 							case "(2M LTP-NSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-NSE Bid)%"].Checked = true;
 							break;
 							case "2M LTP-NSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-NSE Ask"].Checked = true;
 							break;
 							case "(2M LTP-NSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-NSE Ask)%"].Checked = true;
 							break;
 							case "2M LTP-NSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-NSE LTP"].Checked = true;
 							break;
 							case "(2M LTP-NSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-NSE LTP)%"].Checked = true;
 							break;
 							// The month-first spreads against the second exchange follow the same
 							// pattern as the block above.
 							case "1M Bid-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Bid-BSE Ask"].Checked = true;
 							break;
 							case "(1M Bid-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Bid-BSE Ask)%"].Checked = true;
 							break;
 							case "1M Bid-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Bid-BSE LTP"].Checked = true;
 							break;
 							case "(1M Bid-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Bid-BSE LTP)%"].Checked = true;
 							break;
 							case "1M Ask-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-BSE Bid"].Checked = true;
 							break;
 							case "(1M Ask-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-BSE Bid)%"].Checked = true;
 							break;
 							case "1M Ask-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M Ask-BSE LTP"].Checked = true;
 							break;
 							case "(1M Ask-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M Ask-BSE LTP)%"].Checked = true;
 							break;
 							case "1M LTP-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-BSE Bid"].Checked = true;
 							break;
 							case "(1M LTP-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-BSE Bid)%"].Checked = true;
 							break;
 							case "1M LTP-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-BSE Ask"].Checked = true;
 							break;
 							case "(1M LTP-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-BSE Ask)%"].Checked = true;
 							break;
 							case "1M LTP-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["1M LTP-BSE LTP"].Checked = true;
 							break;
 							case "(1M LTP-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(1M LTP-BSE LTP)%"].Checked = true;
 							break;
 							case "2M Bid-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-BSE Ask"].Checked = true;
 							break;
 							case "(2M Bid-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-BSE Ask)%"].Checked = true;
 							break;
 							case "2M Bid-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Bid-BSE LTP"].Checked = true;
 							break;
 							case "(2M Bid-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Bid-BSE LTP)%"].Checked = true;
 							break;
 							case "2M Ask-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-BSE Bid"].Checked = true;
 							break;
 							case "(2M Ask-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-BSE Bid)%"].Checked = true;
 							break;
 							case "2M Ask-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M Ask-BSE LTP"].Checked = true;
 							break;
 							case "(2M Ask-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M Ask-BSE LTP)%"].Checked = true;
 							break;
 							case "2M LTP-BSE Bid":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-BSE Bid"].Checked = true;
 							break;
 							case "(2M LTP-BSE Bid)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-BSE Bid)%"].Checked = true;
 							break;
 							case "2M LTP-BSE Ask":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-BSE Ask"].Checked = true;
 							break;
 							case "(2M LTP-BSE Ask)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-BSE Ask)%"].Checked = true;
 							break;
 							// The last label in the switch. Any saved name not listed in this
 							// switch is ignored without an error.
 							case "2M LTP-BSE LTP":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["2M LTP-BSE LTP"].Checked = true;
 							break;
 							case "(2M LTP-BSE LTP)%":
-							m_ListViewControlSelectFields.Items["NSE Bid"].Checked = true;
+							m_ListViewControlSelectFields.Items["(2M LTP-BSE LTP)%"].Checked = true;
 							break;
 					}
 				}				

@@ -146,6 +146,23 @@ namespace Tests.SolveLia.ArbitrageWatch
         }
 
         [Fact]
+        public void ReopenedConfigurationTicksTheWatchsSpreadColumns()
+        {
+            string strConfiguration;
+            using (CfrmArbitrageWatch objWatch = OpenConfigured(new[] { "Description", "NSE LTP-BSE LTP", "(NSE LTP-BSE LTP)%" }, out strConfiguration))
+            using (CFrmArbitrageWatchConfiguration objConfiguration = new CFrmArbitrageWatchConfiguration(new CArbitrageWatchAttribute(), "NSE/BSE", objWatch.FillSelectFields(), 1))
+            {
+                // The user opens the configuration again: the watch's columns are ticked, no other.
+                objConfiguration.Show();
+                Application.DoEvents();
+                ListView lstFields = FormFields.Get<ListView>(objConfiguration, "m_ListViewControlSelectFields");
+                Assert.True(lstFields.Items["NSE LTP-BSE LTP"].Checked);
+                Assert.True(lstFields.Items["(NSE LTP-BSE LTP)%"].Checked);
+                Assert.False(lstFields.Items["NSE Bid"].Checked);
+            }
+        }
+
+        [Fact]
         public void ConfigurationWithNoFieldTickedHandsBackNoPairing()
         {
             string strConfiguration;
