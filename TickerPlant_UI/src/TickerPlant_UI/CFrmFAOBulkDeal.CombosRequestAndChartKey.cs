@@ -147,10 +147,9 @@ namespace TickerPlant_UI
                                 case 4: strExchange = "MCX-SX CDS";
                                     break;
 
-                                // The double ampersand must match GetExchangeIDForString's "MCX-SX
-                                // F&&O". The combo item itself is built with a single ampersand as
-                                // strExchange + " F&O", so this entry never finds a match by name.
-                                case 5: strExchange = "MCX-SX F&&O";
+                                // The combo item is built as strExchange + " F&O", with a single
+                                // ampersand, as GetExchangeIDForString names it.
+                                case 5: strExchange = "MCX-SX F&O";
                                     break;
                                 case 6: strExchange = "NSE-CUR";
                                     break;
@@ -277,7 +276,7 @@ namespace TickerPlant_UI
 
                 case "MCX-SX CDS": return nExchangeID = 4;
 
-                case "MCX-SX F&&O": return nExchangeID = 5;
+                case "MCX-SX F&O": return nExchangeID = 5;
 
                 case "NCDEX": return nExchangeID = 3;
                 case "NSE-CUR": return nExchangeID = 6;

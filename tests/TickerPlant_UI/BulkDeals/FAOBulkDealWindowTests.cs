@@ -16,14 +16,15 @@ namespace Tests.SolveLia.BulkDeals
     // block deal the feed then pumps into ProcessMessage that passes the quantity, value and expiry filters goes on top.
     public class FAOBulkDealWindowTests
     {
-        // The log-on response's privileges: NSE F&O (4|2) and MCX (2|1), as the main program loads them.
-        private static void LogOnWithNseAndMcx()
+        // The log-on response's privileges: NSE F&O (4|2) and MCX (2|1), and MCX-SX F&O (34|4) when asked, as the main program loads them.
+        private static void LogOnWithNseAndMcx(bool f_bMcxSxFAndO = false)
         {
             tagInfoFeedUserPrivilageResponseInfo st = new tagInfoFeedUserPrivilageResponseInfo();
             st.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
             st.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 4, InstrumentType = 2 };
             st.SegmentAllowed[1] = new tagInfoFeedSegmentAllowed { SegmentId = 2, InstrumentType = 1 };
-            st.nNoOfRecord = 2;
+            st.SegmentAllowed[2] = new tagInfoFeedSegmentAllowed { SegmentId = 34, InstrumentType = 4 };
+            st.nNoOfRecord = f_bMcxSxFAndO ? 3 : 2;
             CUserPrivilegesInfo objPrivileges = new CUserPrivilegesInfo();
             Assert.Equal(0, objPrivileges.LoadUserPrivileges(st));
             System.Collections.Hashtable objHash = new System.Collections.Hashtable();
@@ -169,6 +170,24 @@ namespace Tests.SolveLia.BulkDeals
                 WindowDriver.Wait(() => objBoxes.Texts.Count > 0 || objFilters.Count > 0);
                 Assert.Empty(objBoxes.Texts);
                 Assert.StartsWith("|1182=2|", objFilters[0]);
+            }
+        }
+
+        // The MCX-SX F&O entry the user may tick maps to its exchange number, 5, as the 1182 filter and the workspace carry it.
+        [Fact]
+        public void McxSxFAndOEntryMapsToItsExchangeNumber()
+        {
+            LogOnWithNseAndMcx(true);
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmFAOBulkDeal objForm = new CFrmFAOBulkDeal())
+            {
+                objForm.SendEventBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                objForm.SendEventDelBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                objForm.Show();
+                Application.DoEvents();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                Assert.Equal("MCX-SX F&O", cboExchange.Items[2].ToString());
+                Assert.Equal(5, objForm.GetExchangeIDForString(cboExchange.Items[2].ToString()));
             }
         }
 
