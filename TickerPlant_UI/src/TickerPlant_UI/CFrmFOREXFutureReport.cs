@@ -2641,6 +2641,7 @@ namespace TickerPlant_UI
             string l_strSegmentMCXSX = "";
             DataRow l_objDataRow;
             int l_nSpreadRowPos = 0;
+            bool l_bSpotRateAllowed = true;
             try
             {
                 string    l_strUnderlying = "";
@@ -2994,23 +2995,23 @@ namespace TickerPlant_UI
 
 							// When the shown pair is 6069, the user-interface privilege is
 							// checked. For any other pair, the cross-currency privilege is
-							// checked. Without the privilege the spot panel stays hidden and the
-							// method returns here; the finally block still releases the lock.
+							// checked. Without the privilege the spot panel stays hidden and its
+							// rates are not filled in.
 							if (this.FTCode == 6069)
 							{
 							    if (CUIFunctions.IsUserPrivilegesAllowed((int)ENUM_EXCHANGE.ENUM_FOREX, (int)ENUM_INSTRUMENT_CATEGORY.ENUM_INSTRUMENT_USER_INTERFACE) == 0)
 							    {
 								    m_PanelSpotRate.Visible = false;
-								    return;
+								    l_bSpotRateAllowed = false;
 							    }
 							}
 							else if (CUIFunctions.IsUserPrivilegesAllowed((int)ENUM_EXCHANGE.ENUM_FOREX, (int)ENUM_INSTRUMENT_CATEGORY.ENUM_INSTRUMENT_CROSS_CURRENCY) == 0)
 							{
 							    m_PanelSpotRate.Visible = false;
-							    return;
+							    l_bSpotRateAllowed = false;
 							}
 
-							if(m_objDataSet.Tables.Count > 2)
+							if(l_bSpotRateAllowed && m_objDataSet.Tables.Count > 2)
 							{
 							    if (m_objDataSet.Tables[2].Rows.Count > 0)
 							    {

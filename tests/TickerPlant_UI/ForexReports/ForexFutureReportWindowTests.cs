@@ -86,5 +86,26 @@ namespace Tests.SolveLia.ForexReports
                 Assert.Equal("FOREX - Market Report   LUT : 11-December-2026 17:00 IST", objForm.Tag);
             }
         }
+
+        // A user without the forex spot rates sees the report, no spot rate, and the report keeps refreshing.
+        [Fact]
+        public void WithoutTheSpotRatePrivilegeTheReportStillRefreshes()
+        {
+            WindowDriver.SetVisualDefaults();
+            LogOnWith(34, 1);
+            using (CFrmFOREXFutureReport objForm = new CFrmFOREXFutureReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 6);
+                Assert.Equal("", FormFields.Get<Label>(objForm, "m_LabelBidPrice").Text);
+                Assert.False(FormFields.Get<Panel>(objForm, "m_PanelFront").Visible);
+                Assert.True(FormFields.Get<Timer>(objForm, "m_objRefreshTimer").Enabled);
+            }
+        }
     }
 }
