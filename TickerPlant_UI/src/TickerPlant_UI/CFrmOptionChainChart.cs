@@ -58,12 +58,12 @@ namespace TickerPlant_UI
             m_strArrayStrikePrice = f_strArrayStrikePrice;
             m_nSegmentId = f_nSegmentId;
 
-            // A strike is appended only when its text does not already appear anywhere in the
-            // joined string, so repeats in the list are dropped. For example, 1500, 1600, 1500
-            // gives "1500~1600".
+            // A strike is appended only when it is not already one of the joined entries, so
+            // repeats in the list are dropped. For example, 1500, 1600, 1500, 500 gives
+            // "1500~1600~500".
             for (int l_nIndex = 0; l_nIndex < m_strArrayStrikePrice.Count; l_nIndex++)
             {
-                if (!m_strStrikePrice.Contains(m_strArrayStrikePrice[l_nIndex].ToString()))
+                if (!("~" + m_strStrikePrice).Contains("~" + m_strArrayStrikePrice[l_nIndex] + "~"))
                 {
                     m_strStrikePrice += m_strArrayStrikePrice[l_nIndex] + "~";
                 }

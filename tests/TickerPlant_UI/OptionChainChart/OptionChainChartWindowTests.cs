@@ -89,5 +89,24 @@ namespace Tests.SolveLia
                 Assert.Single(objFilters);
             }
         }
+
+        // A strike whose digits stand inside an earlier one's (50000 in 150000) is still asked for.
+        [Fact]
+        public void AsksForAStrikeWhoseDigitsStandInsideAnEarlierOne()
+        {
+            List<string> objFilters = new List<string>();
+            using (CFrmOptionChainChart objWindow = new CFrmOptionChainChart(new ArrayList { "k1", "k2" }, new ArrayList { 150000, 50000 }, 1396051200, "OPTFUT", "GOLD", 2345, 2))
+            {
+                objWindow.GetWebServiceDataEvent += delegate (object f_objForm, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply();
+                };
+                objWindow.Show();
+                WindowDriver.Wait(() => objFilters.Count > 0);
+                Assert.EndsWith("=150000~50000|", objFilters[0]);
+            }
+        }
     }
 }
