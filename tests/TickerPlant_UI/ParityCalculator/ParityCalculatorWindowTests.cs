@@ -28,7 +28,7 @@ namespace Tests.SolveLia.ParityCalculator
         public void ShowsTheParityOfTheBaseInRupeesAgainstTheFutureAndAsksForAMissingRate()
         {
             LogOnWith(8, 1, 2, 1);   // NYMEX and MCX futures
-            SetVisualDefaults();
+            WindowDriver.SetVisualDefaults();
             List<string> objSubscribed = new List<string>();
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (CFrmParityCalculator objForm = OpenCrudeOil(objSubscribed))
@@ -69,7 +69,7 @@ namespace Tests.SolveLia.ParityCalculator
         public void KeepsTheLastDGCXRateWhenItsCloseIsZero()
         {
             LogOnWith(8, 1, 2, 1, 12, 2, 10, 2);   // NYMEX and MCX futures, the dollar's spot, DGCX
-            SetVisualDefaults();
+            WindowDriver.SetVisualDefaults();
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (CFrmParityCalculator objForm = OpenCrudeOil(new List<string>()))
             {
@@ -92,19 +92,6 @@ namespace Tests.SolveLia.ParityCalculator
                 Assert.Equal(80.0, Convert.ToDouble(objRows.Rows[0]["BaseCurrencyValue"]), 4);
                 Assert.Equal(-250.0, Convert.ToDouble(objRows.Rows[0]["Parity/DisParity"]), 4);
             }
-        }
-
-        // The visual defaults 046 sets at log-on when the preferences hold none.
-        private static void SetVisualDefaults()
-        {
-            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
-            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
-            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
-            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
-            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
-            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
-            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
-            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
         }
 
         // Opens the window as 046 does, wired to the exchanges' expiry lists and the subscription requests, with

@@ -134,14 +134,7 @@ namespace Tests.SolveLia.RateCalculators
         // STEP29 picked through the search, its row added.
         private static CFrmBondCalculator AddStepBond(Action<DataRow> f_delTerms, Action<DataTable> f_delSchedule)
         {
-            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
-            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
-            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
-            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
-            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
-            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
-            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
-            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            WindowDriver.SetVisualDefaults();
 
             CFrmBondCalculator objForm = new CFrmBondCalculator("");
             objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
