@@ -40,6 +40,9 @@ for filter in "${filters[@]}"; do
     grep -q "Native Crash Reporting" "runner$run.log" 2>/dev/null && crashed=true
     pkill $($crashed && echo -KILL) -f "^mono xunit.console.exe tests.dll .*$results" || true
     wait $runner || true
+    # A group whose display could not be opened (now and then on a loaded machine) ran none of its tests: it is run
+    # once more, as after a crash.
+    grep -q "Could not open display" "runner$run.log" && [ $attempt = 1 ] && continue
     $crashed && [ $attempt = 1 ] && continue
     grep -q "</assemblies>" "$results" && ! grep -q '<assembly [^>]*failed="[1-9]' "$results" && ! grep -q '<error ' "$results" || status=1
     break

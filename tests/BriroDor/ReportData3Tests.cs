@@ -145,6 +145,8 @@ namespace Tests.BriroDor
             {
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                 Assert.True(Until(() => objGrid.Rows.Count > 0));
+                WindowDriver.Wait(WindowDriver.NoLoadOut);
+                Application.DoEvents();
                 foreach (string strPick in f_strPicks.Split(','))
                 {
                     ComboBox objList = FormFields.Get<ComboBox>(objWindow, strPick.Split('=')[0]);

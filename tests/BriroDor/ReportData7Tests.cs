@@ -353,15 +353,7 @@ namespace Tests.BriroDor
                 {
                     DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                     Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => objGrid.Columns.Contains(f_strColumn) ? r.Cells[f_strColumn].Value : null));
-                    // each load that the window asks (on a pool thread) ends before the next step, as a user waits to see
-                    // it end: a reply that came after a later request's would be the one shown
-                    Func<bool> objNoLoadOut = () =>
-                    {
-                        ThreadPool.GetAvailableThreads(out int nFree, out int nFreePorts);
-                        ThreadPool.GetMaxThreads(out int nMax, out int nMaxPorts);
-                        return nFree == nMax;
-                    };
-                    WindowDriver.Wait(objNoLoadOut);
+                    WindowDriver.Wait(WindowDriver.NoLoadOut);
                     DateTime dtUntil = DateTime.Now.AddSeconds(f_strCombo == null ? 20 : 3);
                     while (objGrid.Rows.Count == 0 && DateTime.Now < dtUntil)
                     {
@@ -372,7 +364,7 @@ namespace Tests.BriroDor
                         FormFields.Get<ComboBox>(objWindow, f_strCombo).SelectedItem = f_strChoice;
                     if (f_strPortfolio != null)
                         FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxPortfolio").SelectedItem = f_strPortfolio;
-                    WindowDriver.Wait(objNoLoadOut);
+                    WindowDriver.Wait(WindowDriver.NoLoadOut);
                     Application.DoEvents();
                     if (f_strApply != null)
                         FormFields.Call(objWindow, f_strApply, null, EventArgs.Empty);

@@ -65,6 +65,15 @@ namespace Tests.SolveLia
             Xunit.Assert.True(f_fnDone(), "Waited 20 s for what did not come: " + f_strAwaited);
         }
 
+        // No load that a window asked is out: the windows ask their requests on pool threads. A user waits to see a load
+        // end before the next choice, as a reply that came after a later request's would be the one shown.
+        public static bool NoLoadOut()
+        {
+            System.Threading.ThreadPool.GetAvailableThreads(out int nFree, out int nFreePorts);
+            System.Threading.ThreadPool.GetMaxThreads(out int nMax, out int nMaxPorts);
+            return nFree == nMax;
+        }
+
         // The dark (text) pixels that a control draws in a part of itself, as it paints on the screen.
         public static int InkIn(Control f_objControl, System.Drawing.Rectangle f_objPart)
         {
