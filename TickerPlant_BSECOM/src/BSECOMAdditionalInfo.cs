@@ -229,10 +229,13 @@ namespace TickerPlant_BSECOM
             f_objTickerPlantBSECOMAdditional.m_objTickerPlantMsgHeader.m_nSegmentId = f_objTickerPlantBSECOMAdditionalInfo.InfoFeedMsgHeader.SegmentId;
             Buffer.BlockCopy(f_objTickerPlantBSECOMAdditionalInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBSECOMAdditional.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
-            // The scrip code is not copied here, so the target keeps its earlier scrip code. Since
-            // the scrip code is part of the key, the key depends on that earlier value.
+            // The record carries the scrip code as its asset token, as in ConvertStructToClassInfo,
+            // and the key is built from the scrip code.
             f_objTickerPlantBSECOMAdditional.m_nExpiryDate = f_objTickerPlantBSECOMAdditionalInfo.ExpiryDate;
             f_objTickerPlantBSECOMAdditional.m_nFTCode = f_objTickerPlantBSECOMAdditionalInfo.FTCode;
+            f_objTickerPlantBSECOMAdditional.m_nScripCode = f_objTickerPlantBSECOMAdditionalInfo.AssetToken;
+            f_objTickerPlantBSECOMAdditional.m_nAssetToken = f_objTickerPlantBSECOMAdditionalInfo.AssetToken;
+            f_objTickerPlantBSECOMAdditional.m_nMarketType = f_objTickerPlantBSECOMAdditionalInfo.MarketType;
             f_objTickerPlantBSECOMAdditional.m_nStrikePrice = f_objTickerPlantBSECOMAdditionalInfo.StrikePrice;
             Buffer.BlockCopy(f_objTickerPlantBSECOMAdditionalInfo.Instrument, 0, f_objTickerPlantBSECOMAdditional.m_btInstrument, 0, 7);
             Buffer.BlockCopy(f_objTickerPlantBSECOMAdditionalInfo.OptionType, 0, f_objTickerPlantBSECOMAdditional.m_btOptionType, 0, 3);
@@ -264,10 +267,10 @@ namespace TickerPlant_BSECOM
         }
 
         /// <summary>
-        /// Fills an existing object from a feed record, like CopyFrom, with some differences. It
-        /// takes the scrip code from the asset token, so the record can later be keyed by that
-        /// token. It also sets a fixed message code instead of the feed's, and does not copy the
-        /// message length. It always returns 0.
+        /// Fills an existing object from a feed record, like CopyFrom, taking the scrip code from
+        /// the asset token, so the record can later be keyed by that token. Unlike CopyFrom, it
+        /// sets a fixed message code instead of the feed's, and does not copy the message length.
+        /// It always returns 0.
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedBSECOMAdditionalInfo f_stInfoFeedBSEFAOFAOAdditionalInfo, CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMFAOAdditional)
         {

@@ -79,8 +79,8 @@ namespace TickerPlant_BSECOM
         }
 
         /// <summary>
-        /// Copies the header, identity and statistics by value into this instance's own objects. A
-        /// null argument throws NullReferenceException.
+        /// Copies the header, identity, statistics and the 50 indicator entries by value into this
+        /// instance's own objects. A null argument throws NullReferenceException.
         /// </summary>
         public void CopyFrom(CTickerPlantBSECOMAdditionalInfo f_objTickerPlantBSECOMAdditionalInfo)
         {
@@ -94,6 +94,9 @@ namespace TickerPlant_BSECOM
             Buffer.BlockCopy(f_objTickerPlantBSECOMAdditionalInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, this.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             this.m_nExpiryDate = f_objTickerPlantBSECOMAdditionalInfo.m_nExpiryDate;
             this.m_nFTCode = f_objTickerPlantBSECOMAdditionalInfo.m_nFTCode;
+            this.m_nScripCode = f_objTickerPlantBSECOMAdditionalInfo.m_nScripCode;
+            this.m_nAssetToken = f_objTickerPlantBSECOMAdditionalInfo.m_nAssetToken;
+            this.m_nMarketType = f_objTickerPlantBSECOMAdditionalInfo.m_nMarketType;
             this.m_nStrikePrice = f_objTickerPlantBSECOMAdditionalInfo.m_nStrikePrice;
             // The byte counts 7, 3 and 13 match the sizes allocated in the constructor.
             Buffer.BlockCopy(f_objTickerPlantBSECOMAdditionalInfo.m_btInstrument, 0, this.m_btInstrument, 0, 7);
@@ -122,6 +125,11 @@ namespace TickerPlant_BSECOM
             this.m_nWeek52LowPrice = f_objTickerPlantBSECOMAdditionalInfo.m_nWeek52LowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantBSECOMAdditionalInfo.m_nLifeTimeHighPrice;
             this.m_nLifeTimeLowPrice = f_objTickerPlantBSECOMAdditionalInfo.m_nLifeTimeLowPrice;
+            for (int i = 0; i < 50; i++)
+            {
+                this.m_objTickerPlantIndicatorValues[i].m_nIndicatorType = f_objTickerPlantBSECOMAdditionalInfo.m_objTickerPlantIndicatorValues[i].m_nIndicatorType;
+                this.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues = f_objTickerPlantBSECOMAdditionalInfo.m_objTickerPlantIndicatorValues[i].m_nIndicatorValues;
+            }
         }
     }
 }

@@ -1020,7 +1020,7 @@ namespace TickerPlant_BURSAMALAYSIA
 
 		public short DeleteBURSAMALAYSIAFINANCIALSPREADTouchlineRecord(int f_nFTCode,byte[] f_btExchangeSymbol)
 		{
-			if(-1 == m_objBURSAMALAYSIATouchlineInfo.DeleteBURSAMALAYSIACOMMODITYSPREADTouchlineRecord(f_nFTCode,f_btExchangeSymbol))
+			if(-1 == m_objBURSAMALAYSIATouchlineInfo.DeleteBURSAMALAYSIAFINANCIALSPREADTouchlineRecord(f_nFTCode,f_btExchangeSymbol))
 			{
 				return -1;
 			}

@@ -1317,7 +1317,7 @@ namespace TickerPlant_DGCX
                                             f_nArrayExpiryDates.Add(objDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nExpiryDate);
                                         }
                                     }
-                                    else if (f_strSymbol == "" || f_strcontractcode.StartsWith(f_strSymbol) && f_nInstrumentID == f_nInstument)
+                                    else if ((f_strSymbol == "" || f_strcontractcode.StartsWith(f_strSymbol)) && f_nInstrumentID == f_nInstument)
                                     {
                                         f_nArrayExpiryDates.Add(objDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nExpiryDate);
                                     }
@@ -1439,7 +1439,7 @@ namespace TickerPlant_DGCX
                                     }    
                                 }
                             }
-                            else if (f_strSymbol == "" || f_strcontractcode.StartsWith(f_strSymbol) && f_nInstrumentID == f_nInstument)
+                            else if ((f_strSymbol == "" || f_strcontractcode.StartsWith(f_strSymbol)) && f_nInstrumentID == f_nInstument)
                             {
                                 
                                 if (f_nInstument == 2)

@@ -215,8 +215,8 @@ namespace TickerPlant_DGCX
 			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nSegmentId       = f_stInfoFeedDGCXFNOAdditionalInfo.InfoFeedMsgHeader.SegmentId;
 			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nInstrumentType  = f_stInfoFeedDGCXFNOAdditionalInfo.InfoFeedMsgHeader.InstrumentType; 
 			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nMsgCategory     = f_stInfoFeedDGCXFNOAdditionalInfo.InfoFeedMsgHeader.MsgCategory;
-			// The message code is fixed at the same value the FAO conversion uses.
-			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nMsgCode         = 90017;
+			// The message code is fixed at the FNO additional-information code, the one GetMsgCode reports.
+			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nMsgCode         = 90040;
 			f_objTickerPlantDGCXFNOAdditionalInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp    = f_stInfoFeedDGCXFNOAdditionalInfo.InfoFeedMsgHeader.MsgTimeStamp;
 			Buffer.BlockCopy(f_stInfoFeedDGCXFNOAdditionalInfo.InfoFeedMsgHeader.MsgVersion, 
 				0, 

@@ -39,9 +39,8 @@ namespace TickerPlant_DerivativePricer
             {
                 // The library is loaded on every call.
                 Assembly l_objAssembly = Assembly.LoadFrom(m_strAssemblyName);
-                // If the type or the method is not found, the method returns 0 and leaves
-                // f_dtComputeValue unchanged. A 0 result therefore does not prove that values were
-                // computed.
+                // If the type or the method is not found, the method returns -1 and leaves
+                // f_dtComputeValue unchanged.
                 Type l_objType = l_objAssembly.GetType("mRiskBL.mRisk");
 
                 if (l_objType != null)
@@ -125,10 +124,11 @@ namespace TickerPlant_DerivativePricer
                             // DataTable, and that failure is reported as -1.
                             f_dtComputeValue = (DataTable)ret;
                         }
+                        return 0;
                     }
                 }
 
-                return 0;
+                return -1;
             }
             catch (Exception l_objException)
             {

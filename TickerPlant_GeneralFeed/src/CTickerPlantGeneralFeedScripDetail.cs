@@ -230,10 +230,6 @@ namespace TickerPlant_GeneralFeed
         /// </summary>
         public int m_nLastUpdateTime;
 
-        /// <summary>
-        /// Only the header, FT code, the time fields, this flag, the record number and most byte
-        /// fields are carried over by CopyFrom in the scrip info class.
-        /// </summary>
         public int m_nUpdateFlag;
 
         /// <summary>

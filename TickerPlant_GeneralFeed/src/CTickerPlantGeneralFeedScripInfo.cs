@@ -27,11 +27,7 @@ namespace TickerPlant_GeneralFeed
         /// <summary>
         /// Copies byte fields with Buffer.BlockCopy using each constant plus one. A source array
         /// shorter than that count makes BlockCopy throw ArgumentException, and a null argument
-        /// throws before any field is written. Numeric fields other than the ones assigned here
-        /// keep their old values, among them strike price, the trading dates, coupon rate, lot
-        /// size, tick size, face value, issue capital and the identifiers. The company name, mandi
-        /// state and issuer name handling follow the list below, and company name and mandi state
-        /// are not copied.
+        /// throws before any field is written.
         /// </summary>
         public void CopyFrom(CTickerPlantGeneralFeedScripInfo f_objTickerPlantGeneralFeedScripInfo)
         {
@@ -113,9 +109,31 @@ namespace TickerPlant_GeneralFeed
                 0, CGeneralFeedConstants.INFOFEED_GENERAL_FEED_COUNTRY_NAME_LEN + 1);
             Buffer.BlockCopy(f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btCouponFrequency, 0, m_objTickerPlantScripDetail.m_btCouponFrequency,
                 0, CGeneralFeedConstants.INFOFEED_GENERAL_FEED_COUPON_FREQUENCY_LEN +1);
-            // Fields such as strike price, dates, multipliers, lot, tick and face value are not
-            // assigned anywhere in this method, so the destination keeps its previous values for
-            // them.
+            m_objTickerPlantScripDetail.m_nStrikePrice = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+            m_objTickerPlantScripDetail.m_nExpiryDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+            m_objTickerPlantScripDetail.m_nMaturityDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nMaturityDate;
+            m_objTickerPlantScripDetail.m_nSettlementDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nSettlementDate;
+            m_objTickerPlantScripDetail.m_nListingDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nListingDate;
+            m_objTickerPlantScripDetail.m_nDeliveryStartDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nDeliveryStartDate;
+            m_objTickerPlantScripDetail.m_nDeliveryEndDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nDeliveryEndDate;
+            m_objTickerPlantScripDetail.m_nTenderPeriodStartDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nTenderPeriodStartDate;
+            m_objTickerPlantScripDetail.m_nTenderPeriodEndDate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nTenderPeriodEndDate;
+            m_objTickerPlantScripDetail.m_nCouponRate = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nCouponRate;
+            m_objTickerPlantScripDetail.m_nInstrumentIdentifier = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nInstrumentIdentifier;
+            m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+            m_objTickerPlantScripDetail.m_nPriceMultiplier = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nPriceMultiplier;
+            m_objTickerPlantScripDetail.m_nConversionMultiplier = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nConversionMultiplier;
+            m_objTickerPlantScripDetail.m_nContributorCode = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nContributorCode;
+            m_objTickerPlantScripDetail.m_nRegionCode = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nRegionCode;
+            m_objTickerPlantScripDetail.m_nCityCode = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nCityCode;
+            m_objTickerPlantScripDetail.m_nRegularLot = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nRegularLot;
+            m_objTickerPlantScripDetail.m_nTickSize = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nTickSize;
+            m_objTickerPlantScripDetail.m_nFaceValue = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFaceValue;
+            m_objTickerPlantScripDetail.m_nIssueCapital = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nIssueCapital;
+            Buffer.BlockCopy(f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btCompanyName, 0, m_objTickerPlantScripDetail.m_btCompanyName,
+                0, CGeneralFeedConstants.INFOFEED_GENERAL_FEED_COMPANY_NAME_LEN + 1);
+            Buffer.BlockCopy(f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btMandiState, 0, m_objTickerPlantScripDetail.m_btMandiState,
+                0, CGeneralFeedConstants.INFOFEED_GENERAL_FEED_MANDI_STATE_LEN + 1);
             m_objTickerPlantScripDetail.m_nRelatedSegmentId = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nRelatedSegmentId;
             m_objTickerPlantScripDetail.m_nRelatedInstrumentType = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nRelatedInstrumentType;
             m_objTickerPlantScripDetail.m_nCreationTime = f_objTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nCreationTime;

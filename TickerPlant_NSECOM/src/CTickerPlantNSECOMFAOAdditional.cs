@@ -81,12 +81,12 @@ namespace TickerPlant_NSECOM
             return (m_objTickerPlantMsgHeader.m_nInstrumentType);
         }
         /// <summary>
-        /// Reports the touchline terminal code, not the separate additional-information code, so
-        /// consumers dispatching on GetMsgCode see it as a touchline.
+        /// Reports the additional-information code, the one ConvertStructToClassInfo puts in the
+        /// header, so consumers dispatching on GetMsgCode do not take it for a touchline.
         /// </summary>
         public override int GetMsgCode()
         {
-            return ((int)NSECOMConstants.TerminalNSECOMFAOMsgTypes.TERMINAL_NSECOMFAO_TOUCHLINE_MSG_CODE);
+            return ((int)NSECOMConstants.TerminalNSECOMFAOAdditionalMsgTypes.TERMINAL_NSECOM_FAO_ADDITIONAL_INFO_MSG_CODE);
         }
         /// <summary>
         /// Buffers are sized from NSECOMConstants plus one, e.g. instrument 6+1 = 7 bytes, so

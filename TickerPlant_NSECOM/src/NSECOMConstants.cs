@@ -97,8 +97,7 @@ namespace TickerPlant_NSECOM
             TERMINAL_NSECOM_FAO_ADDITIONAL_INFO_MSG_CODE = 90047
         }
         /// <summary>
-        /// Codes returned by GetMsgCode; both the touchline and the additional message classes
-        /// report the touchline value.
+        /// Codes returned by GetMsgCode of the touchline and open interest message classes.
         /// </summary>
         public enum TerminalNSECOMFAOMsgTypes
         {

@@ -613,7 +613,7 @@ namespace VelviNor
                 this.Location = m_objDockLocation;
                 m_bIsFloat = false;
                 RemovePanel();
-                if (m_FloatWindowHandler != null)
+                if (m_UnFloatWindowHandler != null)
                 {
                     m_UnFloatWindowHandler(this);
                 }

@@ -3243,16 +3243,15 @@ namespace VelviNor
 									// page receives empty strings in those slots.
 									if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > 0)
 									{
-										// This writes back into the caller's header and into the
-										// cached object. Each chart type the loop visits subtracts
-										// the offset again, so with two chart types the second one
-										// sees the time moved twice.
-										f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+										// The offset is taken off a copy, not the caller's header or
+										// the cached object, so each chart type the loop visits
+										// sees the time moved once.
+										int l_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
 										// The time is seconds after m_objReference, formatted as
 										// HHmmss and yyyyMMdd. For example, 3661 seconds after a
 										// midnight reference gives "010101".
-										strTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
-										strDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
+										strTime = m_objReference.AddSeconds(l_nMsgTimeStamp).ToString("HHmmss");
+										strDate = m_objReference.AddSeconds(l_nMsgTimeStamp).ToString("yyyyMMdd");
 
 										// When m_bNSEFAODuration is set, NSE F&O options take the
 										// date from the business timestamp, so trades after

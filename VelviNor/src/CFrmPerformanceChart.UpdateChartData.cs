@@ -1985,12 +1985,11 @@ namespace VelviNor
                                         if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp > 0)
                                         {
                                             // The feed's zone offset is removed before converting
-                                            // seconds from the reference date. This mutates the
-                                            // caller's header, so a second chart series on the
-                                            // same update subtracts the offset again.
-                                            f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
-                                            strSearchTime = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("HHmmss");
-                                            strSearchDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
+                                            // seconds from the reference date, in a copy, so each
+                                            // chart series of the update removes it once.
+                                            int l_nMsgTimeStamp = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp - CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+                                            strSearchTime = m_objReference.AddSeconds(l_nMsgTimeStamp).ToString("HHmmss");
+                                            strSearchDate = m_objReference.AddSeconds(l_nMsgTimeStamp).ToString("yyyyMMdd");
 
                                             // for FAO we are checking the business time stamp to send the correct date
                                             if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES && m_bNSEFAODuration == true)

@@ -73,6 +73,32 @@ namespace Tests.BSECOM
         }
 
         [Fact]
+        public void AdditionalRecordCopiedOverAnotherContractsTakesItsIdentityAndIndicators()
+        {
+            BSECOMAdditionalInfo objStore = new BSECOMAdditionalInfo();
+            tagInfoFeedBSECOMAdditionalInfo stGold = Additional(6400, 5800);
+            stGold.MarketType = 1;
+            CTickerPlantBSECOMAdditionalInfo objGold = new CTickerPlantBSECOMAdditionalInfo();
+            objStore.CopyFrom(stGold, objGold);
+            objGold.m_objTickerPlantIndicatorValues[0].m_nIndicatorType = 3;
+            objGold.m_objTickerPlantIndicatorValues[0].m_nIndicatorValues = 6250.5;
+
+            // an instance that held another contract's record is filled again with gold's
+            tagInfoFeedBSECOMAdditionalInfo stSilver = Additional(900, 800);
+            stSilver.AssetToken = 500999;
+            stSilver.MarketType = 2;
+            CTickerPlantBSECOMAdditionalInfo objReused = new CTickerPlantBSECOMAdditionalInfo();
+            objStore.CopyFrom(stSilver, objReused);
+            Assert.Equal(500999, objReused.m_nScripCode);
+            objReused.CopyFrom(objGold);
+            Assert.Equal(500123, objReused.m_nScripCode);
+            Assert.Equal(500123, objReused.m_nAssetToken);
+            Assert.Equal(1, objReused.m_nMarketType);
+            Assert.Equal(3, objReused.m_objTickerPlantIndicatorValues[0].m_nIndicatorType);
+            Assert.Equal(6250.5, objReused.m_objTickerPlantIndicatorValues[0].m_nIndicatorValues);
+        }
+
+        [Fact]
         public void MarketPictureOfAContractWithNoAdditionalRecordIsRefused()
         {
             BSECOMDataInfo objDataInfo = new BSECOMDataInfo();

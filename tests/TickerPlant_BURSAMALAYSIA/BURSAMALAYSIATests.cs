@@ -209,5 +209,23 @@ namespace Tests.BURSAMALAYSIA
             Assert.Equal(0, objData.DeleteBURSAMALAYSIAAdditionalRecord(50, 1, 701, Bytes("FCPO\\F25", 21)));
             Assert.Equal(-1, objData.DeleteBURSAMALAYSIAAdditionalRecord(50, 1, 701, Bytes("FCPO\\F25", 21)));
         }
+
+        [Fact]
+        public void DeletingAFinancialSpreadTouchlineLeavesTheCommoditySpreadOfTheSameContract()
+        {
+            CBURSAMALAYSIADataInfo objData = new CBURSAMALAYSIADataInfo();
+            foreach (int nInstrumentType in new[] { 2, 4 })
+            {
+                CTickerPlantBURSAMALAYSIATouchline objIn = new CTickerPlantBURSAMALAYSIATouchline();
+                objData.ConvertStructToClassInfo(Touchline(nInstrumentType), objIn);
+                Assert.Equal(0, objData.AddOrUpdateBURSAMALYSIATouchlineInfo(objIn));
+            }
+
+            Assert.Equal(0, objData.DeleteBURSAMALAYSIAFINANCIALSPREADTouchlineRecord(701, Bytes("FCPO\\F25", 21)));
+            Assert.Equal(-1, objData.GetBURSAMALAYSIAFINANCIALSPREADTouchlineRecord(701, Bytes("FCPO\\F25", 21), new CTickerPlantBURSAMALAYSIATouchline()));
+            CTickerPlantBURSAMALAYSIATouchline objCommodity = new CTickerPlantBURSAMALAYSIATouchline();
+            Assert.Equal(0, objData.GetBURSAMALAYSIACOMMODITYSPREADTouchlineRecord(701, Bytes("FCPO\\F25", 21), objCommodity));
+            Assert.Equal(4120, objCommodity.m_nLastTradedRate);
+        }
     }
 }

@@ -86,6 +86,23 @@ namespace Tests.DGCX
         }
 
         [Fact]
+        public void ExpiriesForAnEmptySymbolAreThoseOfTheAskedInstrumentOnly()
+        {
+            CTickerPlantDGCXScripInfo objOption = Future(502, "GOLD", 77, 250228, "Gold February call");
+            objOption.m_objLorvaDexDGCXScripDetail.m_nInstrumentID = 2;
+            WriteMaster(Future(501, "GOLD", 77, 250131, "Gold January"), objOption);
+
+            CDGCXDataInfo objDataInfo = new CDGCXDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseDGCXFAOScripMasterFileInfo(FAO_MASTER));
+            ArrayList objExpiries = new ArrayList();
+            Assert.Equal(0, objDataInfo.GetExpiryDates("", false, "FUTURE.", ref objExpiries));
+            Assert.Equal(new object[] { 250131 }, objExpiries.ToArray());
+            objExpiries = new ArrayList();
+            Assert.Equal(0, objDataInfo.GetExpiryDates("", false, "FUTURE.", "XX", ref objExpiries));
+            Assert.Equal(new object[] { 250131 }, objExpiries.ToArray());
+        }
+
+        [Fact]
         public void DownloadedRecordsAreMergedAndWrittenBackToTheirSlots()
         {
             // The download (a changed contract and a new one) is written through the file class,
@@ -207,6 +224,26 @@ namespace Tests.DGCX
             Assert.Equal(0, objDataInfo.DeleteDGCXFAOTouchlineRecord(501, 77, 250131, 0, Bytes("XX", 3)));
             Assert.Equal(-1, objDataInfo.GetDGCXFAOTouchlineRecord(501, 77, 250131, 0, Bytes("XX", 3), objOut));
             Assert.Equal(-1, objDataInfo.DeleteDGCXFAOTouchlineRecord(501, 77, 250131, 0, Bytes("XX", 3)));
+        }
+
+        [Fact]
+        public void FnoAdditionalInfoCarriesTheFnoAdditionalCodeNotTheFaoOne()
+        {
+            tagInfoFeedDGCXFNOAdditionalInfo st = new tagInfoFeedDGCXFNOAdditionalInfo();
+            st.InfoFeedMsgHeader.SegmentId = 10;
+            st.InfoFeedMsgHeader.InstrumentType = 2;
+            st.InfoFeedMsgHeader.MsgCode = 90040;
+            st.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            st.FTCode = 701;
+            st.UniqueIdentifier = Bytes("GOLD-FEB", 65);
+            st.UnderlyingUniqueIdentifier = Bytes("GOLD", 65);
+            st.Symbol = Bytes("GOLD", 33);
+            st.OptionType = Bytes("XX", 3);
+            st.Week52HighPrice = 2100;
+            CTickerPlantDGCXFNOAdditional objAdditional = new CTickerPlantDGCXFNOAdditional();
+            Assert.Equal(0, new CDGCXDataInfo().ConvertStructToClassInfo(st, objAdditional));
+            Assert.Equal(2100, objAdditional.m_nWeek52HighPrice);
+            Assert.Equal(objAdditional.GetMsgCode(), objAdditional.m_objTickerPlantMsgHeader.m_nMsgCode);
         }
     }
 }

@@ -110,5 +110,26 @@ namespace Tests.DerivativePricer
             Assert.Same(dtBefore, dtValues);
             Assert.Equal("Invalid Table Structure for dtPortfolio!!", dtError.Rows[0][0]);
         }
+
+        [Fact]
+        public void RiskDllWithoutTheRiskTypeValuesNothingAndSaysSo()
+        {
+            // a library of that name in the startup folder that holds no mRiskBL.mRisk
+            string strStartup = Environment.CurrentDirectory, strFolder = Path.Combine(strStartup, "DPTestNoRisk");
+            Directory.CreateDirectory(strFolder);
+            File.Copy(typeof(CRiskDLLReader).Assembly.Location, Path.Combine(strFolder, "mRiskBL.dll"), true);
+            DataTable dtError = new DataTable(), dtValues = null, dtAudit = new DataTable();
+            Environment.CurrentDirectory = strFolder;
+            try
+            {
+                Assert.Equal(-1, CRiskDLLReader.ComputeMarketValue(new DateTime(2024, 1, 15), Portfolio(9), new DataTable(), new DataTable(),
+                    new DataTable(), new DataTable(), new DataTable(), ref dtError, ref dtValues, ref dtAudit));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = strStartup;
+            }
+            Assert.Null(dtValues);
+        }
     }
 }

@@ -76,6 +76,27 @@ namespace Tests.GeneralFeed
         }
 
         [Fact]
+        public void CopiedScripRecordTakesTheSourcesNumbersAndCompanyName()
+        {
+            CTickerPlantGeneralFeedScripInfo objOld = new CTickerPlantGeneralFeedScripInfo();
+            objOld.m_objTickerPlantScripDetail.m_nStrikePrice = 5000;
+            objOld.m_objTickerPlantScripDetail.m_nExpiryDate = 1100;
+            objOld.m_objTickerPlantScripDetail.m_nRegularLot = 50;
+            objOld.m_objTickerPlantScripDetail.m_btCompanyName = Bytes("OLD CO", 51);
+            CTickerPlantGeneralFeedScripInfo objNew = new CTickerPlantGeneralFeedScripInfo();
+            objNew.m_objTickerPlantScripDetail.m_nStrikePrice = 5200;
+            objNew.m_objTickerPlantScripDetail.m_nExpiryDate = 1200;
+            objNew.m_objTickerPlantScripDetail.m_nRegularLot = 75;
+            objNew.m_objTickerPlantScripDetail.m_btCompanyName = Bytes("NEW CO", 51);
+
+            objOld.CopyFrom(objNew);
+            Assert.Equal(5200, objOld.m_objTickerPlantScripDetail.m_nStrikePrice);
+            Assert.Equal(1200, objOld.m_objTickerPlantScripDetail.m_nExpiryDate);
+            Assert.Equal(75, objOld.m_objTickerPlantScripDetail.m_nRegularLot);
+            Assert.Equal("NEW CO", CCommonFunctions.RemoveTrailingNullChar(objOld.m_objTickerPlantScripDetail.m_btCompanyName));
+        }
+
+        [Fact]
         public void ScripMasterFileChecksMissingIncrementalFileAndCodeZeroAreHandledBeforeTheTable()
         {
             // The general feed masters are kept in a table (vfpoledb); what runs here without it:

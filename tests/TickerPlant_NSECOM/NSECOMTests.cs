@@ -53,6 +53,7 @@ namespace Tests.NSECOM
             };
             CTickerPlantNSECOMFAOAdditional objAdditional = new CTickerPlantNSECOMFAOAdditional();
             Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(stAdditional, objAdditional));
+            Assert.Equal(90047, objAdditional.GetMsgCode());     // its own code, not the touchline's
             Assert.Equal(0, objDataInfo.AddOrUpdateNSECOMAdditional(objAdditional));
 
             CTickerPlantNSECOMFAOTouchline objTouchline = new CTickerPlantNSECOMFAOTouchline();

@@ -6,6 +6,7 @@ using TickerPlant_BSE;
 using TickerPlant_BSECOM;
 using TickerPlant_CCIL;
 using TickerPlant_COMEX;
+using TickerPlant_ICEX;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Xunit;
@@ -208,6 +209,26 @@ namespace Tests.SolveLia
             objRecord.CopyFrom(new CTickerPlantNSEEQMultipleIndicesBcast { m_nYearlyLowIndexValue = 1510000 });
             Assert.Equal(1510000, objRecord.m_nYearlyLowRate);
             Assert.Equal(0, objRecord.m_nWeeklyLowRate);
+        }
+
+        // An NSE index information record (the day's open, high, low and close index) shows its closing index as the index's value.
+        [Fact]
+        public void NSEIndexInformationShowsItsClosingIndexAsTheIndexValue()
+        {
+            CIndexWatchData objIndex = new CIndexWatchData();
+            objIndex.CopyFrom(new CTickerPlantNSEEQIndexInformation { m_nOpeningIndex = 2410000, m_nClosingIndex = 2435050 });
+            Assert.Equal(2435050, objIndex.m_nIndexValue);
+            Assert.Equal(2410000, objIndex.m_nOpenIndexValue);
+        }
+
+        // An ICEX touchline keeps its previous day's last traded price as such, not as the open interest of the day before.
+        [Fact]
+        public void ICEXTouchlineKeepsThePreviousLastTradedPrice()
+        {
+            CMarketWatchDataInfo objRow = new CMarketWatchDataInfo();
+            objRow.CopyFrom(new CTickerPlantICEXTouchline { m_nPrevLTP = 325000, m_nPrevOpenInterest = 120 });
+            Assert.Equal(325000, objRow.m_nPrevLTP);
+            Assert.Equal(0, objRow.m_nPreviousToPreviousDayOI);
         }
 
         // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record

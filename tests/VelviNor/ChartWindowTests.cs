@@ -153,5 +153,65 @@ namespace Tests.VelviNor
                 objWindow.Dispose();
             }
         }
+
+        // Custom Chart's Float button: ticked, the chart leaves the main window and says so (m_eventFloatWindow);
+        // unticked, it docks again and says so to whoever listens (m_eventUnFloatWindow): here no one does.
+        [Fact]
+        public void CustomChartDocksAgainWhenNoOneListensForTheDock()
+        {
+            global::VelviNor.CFrmCustomIndexChart objWindow = new global::VelviNor.CFrmCustomIndexChart(ChartTestData.LogOn(), null, "", 0, "", 0, "", "CompactChart", 0, 0, "", ChartTestData.NoProxy(), false, true, "", 0);
+            int nFloated = 0;
+            objWindow.m_eventFloatWindow += objFloated => nFloated++;
+            try
+            {
+                ToolStripButton objFloat = FormFields.Get<ToolStripButton>(objWindow, "m_ToolStripButtonFloat");
+                Assert.Throws<NullReferenceException>(() => objFloat.Checked = true);
+                Assert.Equal(1, nFloated);
+                Assert.Throws<NullReferenceException>(() => objFloat.Checked = false);
+                Assert.Equal("Float", objFloat.ToolTipText);
+            }
+            finally
+            {
+                objWindow.Dispose();
+            }
+        }
+
+        // Perf. Chart drawing one scrip's LTP and close (chart types 1 and 2): a touchline gives each its point, at the
+        // tick's time less the feed's time zone offset (here 5:30); the last point made is read (m_objArg: key, date, time).
+        [Fact]
+        public void PerformanceChartTakesTheTimeZoneOffsetOffOnceForEachOfAScripsCharts()
+        {
+            // The page (m_HdnSearchKey, Chart) is given to the chart's browser with the browser engine's stand-in.
+            string strEngine = Environment.GetEnvironmentVariable("MONO_BROWSER_ENGINE");
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            global::VelviNor.CFrmPerformanceChart objWindow;
+            try
+            {
+                objWindow = new global::VelviNor.CFrmPerformanceChart(ChartTestData.LogOn(), null, "", 0, "", 0, "", "CompactChart", 0, 0, "", ChartTestData.NoProxy(), false);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", strEngine);
+            }
+            int nOffset = CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET;
+            try
+            {
+                WebBrowser objBrowser = FormFields.Get<WebBrowser>(objWindow, "m_objWebBrowserChart");
+                objBrowser.DocumentText = "<input id=\"m_HdnSearchKey\" value=\"\"><div id=\"Chart\"></div>";
+                WindowDriver.Wait(() => objBrowser.Document != null && objBrowser.Document.GetElementById("Chart") != null);
+                CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET = 19800;
+                global::TickerPlant_NSE.CTickerPlantNSEEQTouchline objTouchline = Touchline(2885, "RELIANCE", 251050, 1000, new DateTime(2026, 12, 11, 15, 45, 30));
+                objWindow.m_objChartHashTable["C1"] = global::TickerPlant_UI.CFrmTimeSales.GetKeyInfoForWindowMessages(objTouchline);
+                objWindow.m_objChartTypeHashTable["C1"] = new ArrayList { "NSE RELIANCE<1", "NSE RELIANCE<2" };
+                Assert.Equal(0, objWindow.ProcessMessage(objTouchline, 0));
+                object[] arrPoint = FormFields.Get<object[]>(objWindow, "m_objArg");
+                Assert.Equal(new object[] { "20261211", "101530" }, new[] { arrPoint[1], arrPoint[2] });
+            }
+            finally
+            {
+                CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET = nOffset;
+                objWindow.Dispose();
+            }
+        }
     }
 }

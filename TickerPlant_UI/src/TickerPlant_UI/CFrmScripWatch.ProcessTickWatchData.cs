@@ -948,10 +948,10 @@ namespace TickerPlant_UI
                     }
                     else if (m_nSegmentId == 28)
                     {
-                        // This path reads row 0 without checking Count. On an empty table it
-                        // throws, and the outer catch logs it.
-                        string l_objPreviousRow = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["dtDateTime"]);
-                        DateTime l_strPrevDateTime = DateTime.Parse(l_objPreviousRow);
+                        // An empty table has no row 0 to compare with, so the first tick starts the
+                        // first bar below.
+                        string l_objPreviousRow = m_objDataSet.Tables[0].Rows.Count > 0 ? Convert.ToString(m_objDataSet.Tables[0].Rows[0]["dtDateTime"]) : null;
+                        DateTime l_strPrevDateTime = l_objPreviousRow == null ? DateTime.MinValue : DateTime.Parse(l_objPreviousRow);
                         l_dtDateTime = DateTime.Parse(l_strDateTime);
 
                         // For segment 28, a tick in the same bucket only changes row 0's bid and
@@ -1011,12 +1011,12 @@ namespace TickerPlant_UI
                                 l_objRow["nOpenInterest"] = DBNull.Value;
                             }
 
-                            if (l_nCurrentBidRate != 0)
+                            if (l_nCurrentBidRate != 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                             {
                                 m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_NBID_RATE] = l_nCurrentBidRate.ToString("0.00");
                             }
 
-                            if (l_nCurrentAskRate != 0)
+                            if (l_nCurrentAskRate != 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                             {
                                 m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_NASK_RATE] = l_nCurrentAskRate.ToString("0.00");
                             }
@@ -1372,7 +1372,8 @@ namespace TickerPlant_UI
                             }
 
 
-                            if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NBID_RATE))
+                            // Row 0 is updated before insertion; the Count check keeps the indexer from throwing.
+                            if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NBID_RATE) && m_objDataSet.Tables[0].Rows.Count > 0)
                             {
                                 if (l_nCurrentBidRate != 0)
                                 {

@@ -87,7 +87,7 @@ namespace TickerPlant_UI
            m_nFTCode = f_objTickerPlantNSEEQIndexInformation.m_nFTCode;
            m_nOpenIndexValue = f_objTickerPlantNSEEQIndexInformation.m_nOpeningIndex;
            m_nPreviousCloseIndexValue = f_objTickerPlantNSEEQIndexInformation.m_nPreviousClosingIndex;
-           m_nOpenIndexValue = f_objTickerPlantNSEEQIndexInformation.m_nOpeningIndex;
+           m_nIndexValue = f_objTickerPlantNSEEQIndexInformation.m_nClosingIndex;
            m_nTodayHigh = f_objTickerPlantNSEEQIndexInformation.m_nHighIndex;
            m_nTodayLow = f_objTickerPlantNSEEQIndexInformation.m_nLowIndex;
 

@@ -453,7 +453,7 @@ namespace TickerPlant_UI
             this.m_nPreviousCloseRate = f_objTickerPlantICEXTouchline.m_nPCP;
             Buffer.BlockCopy(f_objTickerPlantICEXTouchline.m_btSymbol, 0, this.m_btSymbol, 0, f_objTickerPlantICEXTouchline.m_btSymbol.Length);
             this.m_nPrevATP = f_objTickerPlantICEXTouchline.m_nPrevATP;
-            this.m_nPreviousToPreviousDayOI = f_objTickerPlantICEXTouchline.m_nPrevLTP;
+            this.m_nPrevLTP = f_objTickerPlantICEXTouchline.m_nPrevLTP;
         }
 
         /// <summary>

@@ -735,16 +735,17 @@ namespace TickerPlant_UI
             if (l_nIndexValue >= 0)
             {
                 // For a duplicate, a NEAR, NEXT or FAR contract type replaces the existing row's
-                // Tag, but the entry is still rejected with -1 so no second row is added.
+                // Tag, marking the portfolio changed when it differs, but the entry is still
+                // rejected with -1 so no second row is added.
                 if (f_nContractType == Convert.ToInt32(CCommonConstants.ContractType.FAR) ||
                     f_nContractType == Convert.ToInt32(CCommonConstants.ContractType.NEAR) ||
                     f_nContractType == Convert.ToInt32(CCommonConstants.ContractType.NEXT))
                 {
-                    m_ListViewCreatePortfolio.Items[l_nIndexValue].Tag = f_nContractType;
                     if (f_nContractType != Convert.ToInt32(m_ListViewCreatePortfolio.Items[l_nIndexValue].Tag))
                     {
                         m_nPortfolioCheck = 1;
                     }
+                    m_ListViewCreatePortfolio.Items[l_nIndexValue].Tag = f_nContractType;
                 }
                 return (Int16)(-1);
             }

@@ -735,7 +735,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Reads the list of new audio files and requests each of them from the server.
+        /// Reads the list of new audio files and requests the first of them from the server.
         /// If there is none, the refresh timer is started again.
         /// </summary>
         /// <param name="f_dsDataset"></param>
@@ -751,14 +751,16 @@ namespace TickerPlant_UI
                         l_dvView = m_objDataSet.Tables[0].Copy().DefaultView;
                         l_nCount = 0;
 
-                        while (l_nCount < l_dvView.Count)
+                        // Only the first new clip is asked for: the requests share these fields and the
+                        // data set, and the next list request, made when this clip has played, gives the rest.
+                        if (l_nCount < l_dvView.Count)
                         {
                             // The flag records that at least one download request went out, so the
                             // timer is left for Bind to start again.
                             m_boolTimerFlag = true;
                             m_strAudioFileId = l_dvView.ToTable().Rows[l_nCount]["nId"].ToString();                            
                             m_strAudioName = l_dvView.ToTable().Rows[l_nCount]["sAudioName"].ToString();
-                            // The timestamp of the last row is kept and sent back on the next list
+                            // The timestamp of this row is kept and sent back on the next list
                             // request, so the server can return only clips newer than it.
                             m_nLastUpdateTime = l_dvView.ToTable().Rows[l_nCount]["nActiveTimeStamp"].ToString();
                             m_nDuration = l_dvView.ToTable().Rows[l_nCount]["nDuration"].ToString();
@@ -766,8 +768,6 @@ namespace TickerPlant_UI
 
                             // Code "2" makes FillFilterCriteria build a request for this single
                             // file, and it makes CallBackOnMainThread send the answer to Bind.
-                            // When there are several rows, each request overwrites the name, time
-                            // and size fields, so only the values of the last row remain.
                             m_strOperationCode = "2";
                             FormAndProcessRequest(out m_stRequestStructure, null);
 

@@ -242,13 +242,13 @@ namespace TickerPlant_UI
             }
         }
         /// <summary>
-        /// Min1 and Max1 share one boundary, so after this handler Min1 always equals Max1. Setting
+        /// Min1 is raised to stay at or above Max1, and a Min1 above Max1 is kept. Setting
         /// Value raises the other box's ValueChanged. NumericUpDown raises it only when the value
         /// actually changes, so the chain between handlers stops once all boxes agree.
         /// </summary>
         private void m_UpDwnMax1_ValueChanged(object sender, EventArgs e)
         {
-            if (m_UpDwnMin1.Value > m_UpDwnMax1.Value)
+            if (m_UpDwnMin1.Value < m_UpDwnMax1.Value)
             {
                 m_UpDwnMin1.Value = m_UpDwnMax1.Value;
             }

@@ -241,6 +241,53 @@ namespace Tests.SolveLia.PortfolioSearch
             }
         }
 
+        // A future already in a saved portfolio added again under another contract type (NEAR, then NEXT): Save writes the
+        // new type (the row's type was replaced before it was compared, so nothing counted as changed and Save wrote nothing).
+        [Fact]
+        public void ContractTypeChangedOnAFutureInThePortfolioIsSaved()
+        {
+            string strFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03\\Portfolio\\Market Watch\\FUTPF.pf";
+            Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03");
+            File.Delete(strFile);
+            CTickerPlantNSEFAOScripInfo objFuture = new CTickerPlantNSEFAOScripInfo();
+            objFuture.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+            objFuture.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
+            objFuture.m_objTickerPlantScripDetail.m_nFTCode = 35001;
+            Encoding.ASCII.GetBytes("FUTSTK").CopyTo(objFuture.m_objTickerPlantScripDetail.m_btInstrumentName, 0);
+            Encoding.ASCII.GetBytes("RELIANCE").CopyTo(objFuture.m_objTickerPlantScripDetail.m_btSymbol, 0);
+            CLINKLIST objFound = new CLINKLIST();
+            objFound.AddNode(objFuture);
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+            using (CfrmPortfolioSearch objForm = NewSearch("", 1, "Market Watch", new List<string>()))
+            {
+                // the saved rows read back as 046 does: each under its contract type
+                objForm.m_objEventGetProfileData += delegate (System.Collections.ArrayList f_objRows)
+                {
+                    objForm.ContractType = Convert.ToInt32(f_objRows[0].ToString().Split('@')[0]);
+                    objForm.ProcessProfileSearchInfo(4, 2, objFound);
+                };
+                objForm.Show();
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objForm, "m_ComboExchange").SelectedItem = "NSE";
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objForm, "m_TxtBoxSymbol").Text = "RELIANCE";
+                FormFields.Get<CheckBox>(objForm, "m_ChkBoxContractType").Checked = true;
+                foreach (int nContractType in new[] { 0, 1 })   // NEAR, NEXT
+                {
+                    FormFields.Get<ComboBox>(objForm, "m_ComboContractType").SelectedIndex = nContractType;
+                    FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                    objForm.ProcessProfileSearchInfo(4, 2, objFound);
+                    FormFields.Get<Button>(objForm, "m_BtnAddAll").PerformClick();
+                    FormFields.Get<ComboBox>(objForm, "m_ComboProfile").Text = "FUTPF";
+                    FormFields.Get<Button>(objForm, "m_BtnSave").PerformClick();
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(new[] { "Do You Want To Save Portfolio ?", "Do You Want To Over Write Portfolio ?" }, objBoxes.Texts.ToArray());
+                Assert.Contains(">2@@4|2|1|35001|RELIANCE<", File.ReadAllText(strFile));
+            }
+        }
+
         private static CTickerPlantNSEEQScripInfo NseScrip(string f_strSymbol, int f_nFTCode)
         {
             CTickerPlantNSEEQScripInfo objScrip = new CTickerPlantNSEEQScripInfo();

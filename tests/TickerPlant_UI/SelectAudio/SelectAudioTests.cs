@@ -90,5 +90,47 @@ namespace Tests.SolveLia
             }
             File.Delete(strClipFile);
         }
+
+        // A list of two new clips: the window asks for the first, and once it has played, for the clips newer than it.
+        [Fact]
+        public void WindowFetchesEveryClipOfAListOfSeveral()
+        {
+            FrmSelectAudio.IsEquityAudioPriviledge = true;
+            FrmSelectAudio.IsCommodityAudioPriviledge = FrmSelectAudio.IsForexAudioPriviledge = FrmSelectAudio.IsFIMMAudioPriviledge = false;
+            FrmSelectAudio.IsEconomicsPoliciesAudioPriviledge = FrmSelectAudio.IsGeneralNewsAudioPriviledge = false;
+            byte[] btClip = Encoding.ASCII.GetBytes("RIFF-clip-bytes");
+            string strOpenFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\AudioFiles\\MarketOpen.wav";
+            string strCloseFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\AudioFiles\\MarketClose.wav";
+            File.Delete(strOpenFile);
+            File.Delete(strCloseFile);
+
+            using (FrmSelectAudio objAudio = new FrmSelectAudio())
+            {
+                // As the service answers: the clips newer than the time stamp asked with, oldest first; or the clip named.
+                object[] arrOpen = { "nId", 7, "sAudioName", "MarketOpen", "nActiveTimeStamp", 1165000, "nDuration", 1, "nSize", btClip.Length };
+                object[] arrClose = { "nId", 8, "sAudioName", "MarketClose", "nActiveTimeStamp", 1165100, "nDuration", 1, "nSize", btClip.Length };
+                objAudio.GetWebServiceDataEvent += (object f_objWindow, TickerPlant_UI.tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet) =>
+                {
+                    string strFilter = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria);
+                    f_objDataSet = !strFilter.Contains("|3=1|") ? Table(new object[] { "sAudioName", strFilter.Contains("|1=MarketOpen|") ? "MarketOpen" : "MarketClose", "xAudio", btClip })
+                        : strFilter.Contains("|2=0|") ? Table(arrOpen, arrClose)
+                        : strFilter.Contains("|2=1165000|") ? Table(arrClose)
+                        : new DataSet();
+                };
+                objAudio.Show();
+
+                Stopwatch objWatch = Stopwatch.StartNew();
+                while (!(File.Exists(strOpenFile) && File.Exists(strCloseFile)) && objWatch.ElapsedMilliseconds < 15000)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(File.Exists(strOpenFile), "MarketOpen was not written");
+                Assert.True(File.Exists(strCloseFile), "MarketClose was not written");
+                objAudio.Close();
+            }
+            File.Delete(strOpenFile);
+            File.Delete(strCloseFile);
+        }
     }
 }

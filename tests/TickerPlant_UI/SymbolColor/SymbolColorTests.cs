@@ -48,5 +48,24 @@ namespace Tests.SolveLia
             Assert.Equal(Color.Red, objBack.FontColor1);
             Assert.Equal(Color.Lime, objBack.FontColor6);
         }
+
+        // Band 2 may start above band 1's end (a change between them takes no band colour): the form keeps that lower
+        // limit as given, and when the user lowers band 1's end below it.
+        [Fact]
+        public void KeepsTheSecondBandsLowerLimitAboveTheFirstBandsEnd()
+        {
+            FrmSymbolColor objBack = null;
+            using (FrmSymbolColor objColor = new FrmSymbolColor())
+            {
+                objColor.m_nMax1 = -2; objColor.m_nMin1 = -1.5;
+                objColor.m_eventSymbolSettings += objSent => objBack = objSent;
+                objColor.Show();
+                Assert.Equal(-1.5m, FormFields.Get<NumericUpDown>(objColor, "m_UpDwnMin1").Value);
+
+                FormFields.Get<NumericUpDown>(objColor, "m_UpDwnMax1").Value = -3m;
+                FormFields.Call(objColor, "m_BtnOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { -3.0, -1.5 }, new[] { objBack.m_nMax1, objBack.m_nMin1 });
+        }
     }
 }

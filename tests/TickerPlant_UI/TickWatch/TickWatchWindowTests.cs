@@ -5,7 +5,9 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
+using TickerPlant_MutualFund;
 using TickerPlant_NSE;
+using TickerPlant_TPContributors;
 using TickerPlant_UI;
 using Tests.SolveLia.EquityReports;
 using Xunit;
@@ -15,7 +17,8 @@ namespace Tests.SolveLia.TickWatch
     // The tick watch (046: Markets > Tick Watch, CFrmScripWatch with form type 0): the main program hands it a scrip
     // (ShowInfoFromQuickWatch), the window asks the data web service for the scrip's ticks and shows them (identical
     // consecutive ticks folded into one row), then, named and subscribed by the main program, shows each new
-    // touchline of that scrip on top; it refuses a scrip past the user's subscription limit.
+    // touchline of that scrip on top; it refuses a scrip past the user's subscription limit. As a Market Movement (form type 1)
+    // it makes the ticks into rows of the chosen period.
     public class TickWatchWindowTests
     {
         private static readonly string[] s_arrColumns = { "dtDateTime", "nBestBuyQty", "nBestBuyPrice", "nLTP", "nBestSellPrice", "nBestSellQty",
@@ -56,6 +59,34 @@ namespace Tests.SolveLia.TickWatch
             objTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice = f_nLTP + 50;
             objTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderQty = 60;
             return objTouchline;
+        }
+
+        // A scrip's first tick: a mutual fund scheme's NAV with its buy and sell prices (segment 28, HDF001), or a
+        // contributor's forex spot rate with its bid and ask (segment 17, USDINRCOMP).
+        private static CGeneralMessage FirstTick(int f_nSegmentId, DateTime f_dtTime)
+        {
+            CTickerPlantMsgHeader objHeader;
+            CGeneralMessage objTick;
+            if (f_nSegmentId == 28)
+            {
+                CTickerPlantMFTouchline objNAV = new CTickerPlantMFTouchline { m_nFTCode = 8001, m_nCurrentNAV = 452375, m_nBuyPrice = 447850, m_nSellPrice = 452375, m_nPriceMultiplier = 0.01 };
+                Encoding.ASCII.GetBytes("HDF001").CopyTo(objNAV.m_btTPSchemeCode, 0);
+                objHeader = objNAV.m_objTickerPlantMsgHeader;
+                objTick = objNAV;
+            }
+            else
+            {
+                CLorvaDexTPContributorsFOREXTouchline objRate = new CLorvaDexTPContributorsFOREXTouchline { m_nFTCode = 2001, m_nPriceMultiplier = 0.0001, m_nBestBuyOrderPrice = 832100, m_nBestSellOrderPrice = 832200 };
+                objRate.m_objLorvaDexTPContributorsFOREXOHLC.m_nClosePrice = 832150;
+                Encoding.ASCII.GetBytes("USDINRCOMP").CopyTo(objRate.m_btCompositeSymbol, 0);
+                objHeader = objRate.m_objLorvaDexMsgHeader;
+                objTick = objRate;
+            }
+            objHeader.m_nSegmentId = f_nSegmentId;
+            objHeader.m_nInstrumentType = 1;
+            objHeader.m_nMsgCode = 1;
+            objHeader.m_nMsgTimeStamp = (int)(f_dtTime - new DateTime(1980, 1, 1)).TotalSeconds;
+            return objTick;
         }
 
         private static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
@@ -142,6 +173,41 @@ namespace Tests.SolveLia.TickWatch
                 }
                 Assert.Single(objFilters);
                 Assert.Equal(3, dgvGrid.Rows.Count);
+            }
+        }
+
+        // A Market Movement (form type 1, daily) of a scrip that the service has no days for: its grid starts empty, and the
+        // scrip's first tick opens today's row.
+        [Theory]
+        [InlineData(28, "28|1|8001|HDF001", "4523.75")]
+        [InlineData(17, "17|1|2001|USDINRCOMP", "83.2150")]
+        public void MarketMovementOfAScripWithNoDaysOpensTodaysRowFromItsFirstTick(int f_nSegmentId, string f_strKey, string f_strClose)
+        {
+            EquityReportsTestData.LogOnWith(28, 1, 17, 1);
+            bool bSubscribed = false;
+            using (CFrmScripWatch objForm = new CFrmScripWatch(1))
+            {
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 50, 0, new Hashtable() }; };
+                objForm.GetEventSymbolDetailFromKey += delegate { };
+                objForm.SendEventBCastRequestEvnt += delegate { bSubscribed = true; };
+                objForm.SendEventDelBCastRequestEvnt += delegate { };
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = new DataSet();
+                    DataTable objDays = f_objDataSet.Tables.Add("Days");
+                    foreach (string strColumn in new[] { "dtDateTime", "nOpeningPrice", "nHighPrice", "nLowPrice", "nClosingPrice", "Volume", "TotalVolume", "nOpenInterest", "nBidRate", "nAskRate" })
+                        objDays.Columns.Add(strColumn);
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                objForm.ShowInfoFromQuickWatch(f_nSegmentId, 1, 1, f_strKey);
+                PumpUntil(() => bSubscribed);
+                Assert.Equal(0, dgvGrid.Rows.Count);
+
+                Assert.Equal(0, objForm.ProcessMessage(FirstTick(f_nSegmentId, new DateTime(2026, 12, 11, 15, 30, 5)), 1));
+                Application.DoEvents();
+                Assert.Equal(1, dgvGrid.Rows.Count);
+                Assert.Equal(f_strClose, Convert.ToString(dgvGrid.Rows[0].Cells["nClosingPrice"].Value));
             }
         }
     }
