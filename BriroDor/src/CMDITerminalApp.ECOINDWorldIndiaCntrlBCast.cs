@@ -383,8 +383,8 @@ namespace BriroDor
                 }
                 j++;
                 // The batch is flushed at 20 queued records or after the last input key, in the
-                // same way as the subscribe path.
-                if (z >= 20 || j >= totalRecs)
+                // same way as the subscribe path, and before a queued re-subscription is sent below.
+                if (z >= 20 || j >= totalRecs || objInitialMDArrayList.Count > 0)
                 {
                     if (z > 0)
                     {

@@ -2226,6 +2226,19 @@ namespace BriroDor
                 MCXSEEQInstruments.Clear();
             }
 
+            if (MCXSEIndicesvector.Count > 0)
+            {
+                foreach (CIndicesSegment segment in MCXSEIndicesvector)
+                {
+                    if (-1 == ProcessMCXSEIndicesBCastRequest(segment, 1))
+                    {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", "ProcessMCXSEIndicesBCastRequest Failed  .", 1);
+                        return -1;
+                    }
+                }
+                MCXSEIndicesvector.Clear();
+            }
+
             if (MCXSEDERInstruments.Count > 0)
             {
                 if (-1 == ProcessMCXSEDERCntrlBCast(MCXSEDERInstruments, 1))

@@ -268,8 +268,8 @@ namespace BriroDor
 					m_nBCastSentItems++;
 				}
 				nIndex2++;
-				//If the batch is full or the last item is reached, send the request.
-				if (nIndex >= 20 || (nIndex2 >= nCountFromFront))
+				//If the batch is full, the last item is reached or a catch-up re-add follows, send the request.
+				if (nIndex >= 20 || (nIndex2 >= nCountFromFront) || 0 < objBSEINXArrList.Count)
 				{
 					// A batch where no scrip was freed sends nothing.
 					if (0 < nIndex)

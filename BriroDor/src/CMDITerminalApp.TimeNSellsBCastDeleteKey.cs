@@ -1409,6 +1409,14 @@ namespace BriroDor
 					return(-1);
 				}
 			}
+			if(l_objAPMCDel.Count>0)
+			{
+				if(ProcessICEXFAODelBCastRequest(l_objAPMCDel,1)==-1)
+				{
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessTimeNSellsBCastDeleteKey()"," ProcessICEXFAODelBCastRequest() Failed.",ErrorLog.ERROR_SEVERITY_ALERT);
+					return(-1);
+				}
+			}
 			if(l_objACEFAODel.Count>0)
 			{
 				if(ProcessACEFAODelBCastRequest(l_objACEFAODel,1)==-1)

@@ -99,6 +99,23 @@ namespace Tests.BriroDor
             }
         }
 
+        // The pivot point calculator's index record of SX40 (its MCX-SX EQ key, "24|2|12674", the user given that right) asks
+        // the feed for the index.
+        [Fact]
+        public void PivotPointMcxSxIndexRecordSubscribesTheIndex()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXSXIndexMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<global::TickerPlant_Global.CUserPrivilegesInfo>(objTerminal.App, "m_objUserPrivilegesInfo").AddUserInstrumentPrivilege(24, 2, 0);
+                Assert.Equal(0, objTerminal.App.ProcessPivotPointCalculatorInfo(null, "24|2|12674", 1, null));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed MCXSXINDEX|12674")); }, 20000);
+            }
+        }
+
         // View > Index Watch unticked: each index that the bar asked for is taken back from the feed, and none is asked for
         // a second time (full: the default bar and SX40 picked in its menu; demo: NIFTY 50 alone, its MCXCOMDEX shown but
         // not asked for, as demo lacks the MCX index request's privilege).

@@ -190,6 +190,26 @@ namespace Tests.BriroDor
             }
         }
 
+        // A tracked time and sales key of an ICEX future (the user given ICEX F&O), subscribed once and then dropped (as a
+        // log-off drops each): its subscription is ended.
+        [Fact]
+        public void DroppedICEXTimeAndSalesKeyEndsItsSubscription()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<global::TickerPlant_Global.CUserPrivilegesInfo>(objTerminal.App, "m_objUserPrivilegesInfo").AddUserInstrumentPrivilege(66, 1, 0);
+                string strKey = "66|1|5001|FUTCOM|GOLD|" + (int)(new DateTime(2030, 12, 31) - new DateTime(1980, 1, 1)).TotalSeconds + "|0|XX";
+                object objMonitor = FormFields.Get<object>(objTerminal.App, "m_objControlBCastMonitor");
+                FormFields.Call(objMonitor, "CheckAndAddScripInstances", strKey, (short)1, 0, (short)0);
+                FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashTimeNSalesKeyInfo").Add(strKey, null);
+                Assert.Equal(0, objTerminal.App.ProcessTimeNSellsBCastDeleteKey(strKey));
+                Assert.Equal((short)0, FormFields.Call(objMonitor, "IsBCastKeyExist", strKey));
+            }
+        }
+
         // the request numbers (big-endian) of the records of a packed request, as many as its count (big-endian, before the records)
         private static short[] RequestNumbers(byte[] f_btMessage, Type f_objRequestType, string f_strRecordsField)
         {
