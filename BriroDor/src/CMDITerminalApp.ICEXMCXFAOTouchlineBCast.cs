@@ -296,9 +296,7 @@ namespace BriroDor
             {
                 mcxTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = mcxScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 mcxTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = mcxScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                // The message code here comes from the ticker exchange family enum, not from an
-                // MCX message-code enum as in the ICEX method.
-                mcxTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ENUM_TICKER_EXCHANGE_FAMILY.LORVADEX_DERIVATIVE_EXCHANGE;
+                mcxTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_TOUCHLINE_MSG_CODE;
                 mcxTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = mcxScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 mcxTouchline.m_nFTCode = mcxScripInfo.m_objScripDetail.m_nFTCode;
                 mcxTouchline.m_nIdentifierOfTheUnderlying = mcxScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying;

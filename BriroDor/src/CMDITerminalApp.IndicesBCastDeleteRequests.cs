@@ -291,7 +291,7 @@ namespace BriroDor
                     objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords = nRecordcount;
                     // The length is computed as the full struct size minus all per-feed slots plus
                     // the used slots, so that only filled records are sent.
-                    objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOCntrlBCastReqMsg)) - ((int)TickerPlant_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOProfileReq))) + (objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOProfileReq))));
+                    objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg)) - ((int)TickerPlant_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOIndicesProfileReq))) + (objBFXFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOIndicesProfileReq))));
 					byte[] abyMsg = new byte[objBFXFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];						
                     if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBFXFAOIndexCntrlBCastReqMsg, ref abyMsg))
 					{
@@ -391,7 +391,7 @@ namespace BriroDor
                     objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords = nRecordcount;
                     // Only the used records count in the message length. Empty slots of the fixed
                     // array are excluded.
-                    objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOCntrlBCastReqMsg)) - ((int)TickerPlant_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOProfileReq))) + (objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOProfileReq))));
+                    objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg)) - ((int)TickerPlant_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq))) + (objGBOTFAOIndexCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq))));
 					byte[] abyMsg = new byte[objGBOTFAOIndexCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];						
                     if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objGBOTFAOIndexCntrlBCastReqMsg, ref abyMsg))
 					{

@@ -798,9 +798,8 @@ namespace BriroDor
             var l_nVASType = 0;
             var l_nMsgCode = 0;
 
-            // The type mapping mirrors the add path, with delete codes 10073 and 10095. Cases 42
-            // to 49 send 10072. There is no default, so unlisted types leave both the VAS type and
-            // the message code at 0.
+            // The type mapping mirrors the add path, with delete codes 10073 and 10095. There is
+            // no default, so unlisted types leave both the VAS type and the message code at 0.
             switch (f_nVASMessageType)
             {
                 case 2:
@@ -901,35 +900,35 @@ namespace BriroDor
                     break;
                 case 42:
                     l_nVASType = 80044;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 43:
                     l_nVASType = 80045;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 46:
                     l_nVASType = 80048;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 47:
                     l_nVASType = 80049;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 48:
                     l_nVASType = 80050;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 49:
                     l_nVASType = 80051;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 44:
                     l_nVASType = 80046;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 45:
                     l_nVASType = 80047;
-                    l_nMsgCode = 10072;
+                    l_nMsgCode = 10073;
                     break;
                 case 50:
                     l_nVASType = 80052;

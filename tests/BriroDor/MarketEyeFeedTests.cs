@@ -60,6 +60,27 @@ namespace Tests.BriroDor
             }
         }
 
+        // Market EYE > Indices > Equity: a near 52 weeks' high asked of BSE is cancelled at the feed when the window closes.
+        [Fact]
+        public void IndicesCancelTheirNear52WeeksHighOnClose()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                Func<string, bool> objLogged = f_strWhat => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(f_strWhat + " BULKDEAL|3|1|80046|1")); };
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                ShowMenu(objTerminal, "m_MenuItemEquities");
+                FormFields.Call(objTerminal.App, "m_MenuitemEventTrackerEquityIndex_Click", null, null);
+                CFrmEventTrackerEquityIndex objWindow = objTerminal.App.MdiChildren.OfType<CFrmEventTrackerEquityIndex>().Single();
+                FormFields.Get<CEventTrackerConfig>(objWindow, "m_objEventTrackerConfig").m_bNear52WeekHigh = true;   // as the Configuration dialog sets it
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = "BSE";
+                FeedTests.WaitFor(() => objLogged(" subscribed"), 20000);
+                objWindow.Close();
+                FeedTests.WaitFor(() => objLogged(" unsubscribed"), 20000);
+            }
+        }
+
         // Market EYE > F&O: with Day High configured and NSE ticked, Apply shows RELIANCE's future's day's high of the example feed.
         [Fact]
         public void FAOShowsTheFeedsEvent()
