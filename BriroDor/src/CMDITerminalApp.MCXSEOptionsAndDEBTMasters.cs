@@ -312,7 +312,7 @@ namespace BriroDor
 				WriteSuccessLog(l_strFileName,"ProcessMCXSEDEBTScripMasters()",m_stTerminalMastersTimeInfo.TerminalMCXSEDEBTScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 			
 				// The swap of the full file into place is done under this scrip lock.
-				lock(CECOINDDataInfo.m_objMREECOINDINDIAScrip)
+				lock(CMCXSE_DataInfo.m_objMREMCXSEDEBTScrip)
 				{
 					// A return of -1 from ReplaceFile falls back to copying the downloaded file
 					// over the main one.
@@ -478,7 +478,7 @@ namespace BriroDor
 
 				// The debt master is packed once, after every day has been applied and checked.
 				// Any earlier return leaves it unpacked.
-				lock(CECOINDDataInfo.m_objMREECOINDINDIAScrip)
+				lock(CMCXSE_DataInfo.m_objMREMCXSEDEBTScrip)
 				{
 					l_strFileName = "MCXSEDEBTScripMaster";
 					CDataLayer.DataLayer.PackFile(l_strFileName);	

@@ -40,8 +40,8 @@ namespace BriroDor
                 // These three fixed leading pairs open the string. The other pairs join to them
                 // through the '|' prefix.
                 l_sbDataString.Append(10 + "=0");
-                l_sbDataString.Append('|' + 11 + "=0");
-                l_sbDataString.Append('|' + 12 + "=0");
+                l_sbDataString.Append("|" + 11 + "=0");
+                l_sbDataString.Append("|" + 12 + "=0");
 
                 l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
                 l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
@@ -135,8 +135,8 @@ namespace BriroDor
             if ((f_objTickerDataInfo.m_nLastTradeRate != 0) || (f_objTickerDataInfo.m_nNetChange != 0) || (f_objTickerDataInfo.m_nTradedVolume != 0))
             {
                 l_sbDataString.Append(10 + "=0");
-                l_sbDataString.Append('|' + 11 + "=0");
-                l_sbDataString.Append('|' + 12 + "=0");
+                l_sbDataString.Append("|" + 11 + "=0");
+                l_sbDataString.Append("|" + 12 + "=0");
 
                 l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
                 l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);

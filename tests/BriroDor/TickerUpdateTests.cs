@@ -165,6 +165,24 @@ namespace Tests.BriroDor
             }
         }
 
+        // An LME plastics update with a last trade rate, handed to its ticker builder: its ticker text opens with the three
+        // fixed pairs, each after its '|'.
+        [Fact]
+        public void LMEPlasticsTickerTextOpensWithItsThreeFixedPairs()
+        {
+            using (new MessageBoxCatcher())
+            using (FeedTerminal objTerminal = new FeedTerminal())
+            {
+                objTerminal.LogOn();
+                TickerPlant_UI.CCommonFeedDataInfo objUpdate = new TickerPlant_UI.CCommonFeedDataInfo();
+                objUpdate.m_nLastTradeRate = 150025;
+                objUpdate.m_nPriceMultiplier = 100;
+                FormFields.Call(objTerminal.App, "ShowTickerLMEPLASTICDataInfo", objUpdate);
+                HtmlDocument objPage = FormFields.Get<WebBrowser>(objTerminal.App, "m_WebBrowserTicker").Document;
+                Assert.StartsWith("10=0|11=0|12=0|100=", objPage.GetElementById("m_HdnProfileString").GetAttribute("value"));
+            }
+        }
+
         // A zip of one entry, as the download service serves its files.
         private static void ServeZip(string f_strFolder, string f_strZipName, string f_strEntryName, string f_strContent)
         {
