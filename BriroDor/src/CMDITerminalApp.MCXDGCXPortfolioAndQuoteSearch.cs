@@ -721,6 +721,11 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "GetQuoteSymbolSearch()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed.", (short)1);
                                     return -1;
                                 }
+                                if (-1 == ProcessGetQuoteInfo(objLoginInfo, l_strKey, l_objTemp))
+                                {
+                                    CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "GetQuoteSymbolSearch()", "ProcessGetQuoteInfo() Failed.", (short)1);
+                                    return -1;
+                                }
                             }
                         }
                     }

@@ -1881,8 +1881,7 @@ namespace BriroDor
                         #endregion TULLETT
                         #region DGCX
                         case "DGCX":
-                            // The text compared here is "OPTION." with a trailing period.
-                            if (m_ComboBoxInstrument.Text == "OPTION.")
+                            if (m_ComboBoxInstrument.Text == "OPTION")
                             {
                                 m_TextBoxStrikePrice.Visible = false;
                                 m_ComboBoxStrikePrice.Visible = true;

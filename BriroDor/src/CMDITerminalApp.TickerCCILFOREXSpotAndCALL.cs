@@ -39,7 +39,7 @@ namespace BriroDor
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_ERROR_MSG + "=0");
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.SEGMENT_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_MSG_CATEGORY_MSG +
+                l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_MSG_CATEGORY_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_INSTRUMENT_TYPE_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
@@ -132,7 +132,7 @@ namespace BriroDor
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_ERROR_MSG + "=0");
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.SEGMENT_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_MSG_CATEGORY_MSG +
+                l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_MSG_CATEGORY_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_StringBuilderprofile.Append(((char)TickerPlant_UI.CApplication.PROFILE_DELIMITER).ToString() + TickerPlant_UI.CTickerDataPages.STOCK_INSTRUMENT_TYPE_MSG + "=" +
                                               f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);

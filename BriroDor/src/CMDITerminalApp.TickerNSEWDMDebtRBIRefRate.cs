@@ -262,7 +262,7 @@ namespace BriroDor
             l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.GENERAL_FEED_WEIGHTED_AVG_YIELD_RATE_INDICATOR + "=" + f_objTickerDataInfo.m_nWeightedAvgYieldRate);
             l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.NDDS_YEARLY_HIGH_INDICATOR + "=" + f_objTickerDataInfo.m_nYearlyHighRate);
             l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.NDDS_YEARLY_LOW_INDICATOR + "=" + f_objTickerDataInfo.m_nYearlyLowRate);
-            l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.NDDS_TOTAL_BUY_QTY_INDICATOR + "=" + f_objTickerDataInfo.m_nYearlyLowRate);
+            l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.NDDS_TOTAL_BUY_QTY_INDICATOR + "=" + f_objTickerDataInfo.m_nTotalBuyQty);
             l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.OPEN_INTEREST + "=" + f_objTickerDataInfo.m_nOpenInterest);
             l_csTickerProfileStr.Append(CUI_Constants.PROFILE_STRING_SEPERATOR + Global_Contants.LAST_UPDATE_TIME_INDICATOR + "=" + f_objTickerDataInfo.m_nLastUpdateTime);
 

@@ -89,6 +89,32 @@ namespace Tests.BriroDor
             }
         }
 
+        // Get Quote's symbol search (GetQuoteSymbolSearch) for NYMEX's CRUDEOIL future of January 2027, the one scrip of the
+        // served master that fits: its quote is loaded for the window (ProcessGetQuoteInfo), which asks the feed for its
+        // touchlines.
+        [Fact]
+        public void GetQuoteSymbolSearchOfOneNYMEXFutureSubscribesItsQuote()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (ServedMasters objServed = new ServedMasters("NYMEXScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemGetQuote").PerformClick();
+                CFrmGetQuotes objQuote = objTerminal.App.MdiChildren.OfType<CFrmGetQuotes>().Single();
+                TickerPlant_Common.CTickerPlantPortFolioInfo objSearch = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                objSearch.m_objTickerPlantMsgHeader.m_nSegmentId = 8;
+                System.Text.Encoding.ASCII.GetBytes("CRUDEOIL").CopyTo(objSearch.m_btCodeSymbol, 0);
+                System.Text.Encoding.ASCII.GetBytes("FUTURE").CopyTo(objSearch.m_btInstrument, 0);
+                objSearch.m_nExpiryDate = 1484870400;
+                objSearch.m_nSessionIndicator = 2;
+                objSearch.m_nContractType = -1;
+                Assert.Equal((short)0, FormFields.Call(objTerminal.App, "GetQuoteSymbolSearch", objSearch, objQuote));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" subscribed NYMEX|8001|")); }, 20000);
+            }
+        }
+
         // RELIANCE.BSE added to a market watch: its row shows the feed's BSE market picture, with the scrip's details, and the
         // next one.
         [Fact]

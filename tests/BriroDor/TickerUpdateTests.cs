@@ -108,6 +108,25 @@ namespace Tests.BriroDor
             }
         }
 
+        // A CCIL forex spot touchline made into the ticker text (fields split by the profile delimiter, char 1): its message
+        // category goes to the page as key=value, as every other field does.
+        [Fact]
+        public void CCILForexSpotTickerTextCarriesTheMessageCategoryAsKeyAndValue()
+        {
+            using (new MessageBoxCatcher())
+            using (FeedTerminal objTerminal = new FeedTerminal())
+            {
+                TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline objTouchline = new TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline();
+                objTouchline.m_objTickerPlantMsgHeader.m_nMsgCategory = 3;
+                objTouchline.m_nLastTradePrice = 832450;
+                TickerPlant_UI.CCommonFeedDataInfo objRecord = new TickerPlant_UI.CCommonFeedDataInfo();
+                objRecord.CopyFrom(objTouchline);
+                objTerminal.App.ShowTickerCCILFOREXSPOTDataInfo(objRecord);
+                string strText = FormFields.Get<WebBrowser>(objTerminal.App, "m_WebBrowserTicker").Document.GetElementById("m_HdnProfileString").GetAttribute("value");
+                Assert.Contains("\u00011=3\u0001", strText);
+            }
+        }
+
         // A BSE scrip in the ticker (RELIANCE, logged on as full): its ticker text carries the time of its market picture
         // (the feed's clock), on the 24-hour clock.
         [Fact]
