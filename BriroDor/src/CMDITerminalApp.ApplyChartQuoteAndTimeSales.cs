@@ -118,7 +118,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
                 l_nSegCode == 34 || l_nSegCode == 35 || l_nSegCode == 5 || l_nSegCode == 8 ||
                 l_nSegCode == 17 || l_nSegCode == 12 || l_nSegCode == 36)
             {
-                if (-1 == CheckKeyIntegrity(f_strSelectedKey))
+                if (-1 == CheckKeyIntegrity(l_strArraySelectedKeys[l_nCount]))
                     return;
             }
         }

@@ -146,6 +146,28 @@ namespace Tests.BriroDor
             });
         }
 
+        // A performance chart of NIFTY 50 and NIFTY BANK applied from a window with the market watch subscriptions at their
+        // limit, both indices already held by a fixed broadcast: each index passes the limit check, and the chart opens.
+        [Fact]
+        public void PerformanceChartOfHeldIndicesOpensAtTheLimit()
+        {
+            WithTerminal(objTerminal =>
+            {
+                object objMonitor = FormFields.Get<object>(objTerminal.App, "m_objControlBCastMonitor");
+                foreach (string strKey in new[] { "4|1|3556", "4|1|458" })
+                {
+                    FormFields.Call(objMonitor, "CheckAndAddScripInstances", strKey, (short)TickerPlant_Common.CConstants.CONTROL_BCAST_ADD, 2, (short)0);
+                }
+                typeof(global::BriroDor.CMDITerminalApp).GetField("m_nMaxBCastLimitFoMarketwatch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(objTerminal.App, FormFields.Get<int>(objTerminal.App, "m_nBCastSentForMarketWatch"));
+                using (new Tests.VelviNor.DialogAnswerer(Tests.VelviNor.DialogAnswerer.Choose("LTP"), Tests.VelviNor.DialogAnswerer.Choose("LTP")))
+                {
+                    FormFields.Call(objTerminal.App, "ApplyPerformanceChart", 1, "4|1|3556-4|1|458", "NIFTY 50|NIFTY BANK", (short)2);
+                }
+                Assert.Single(objTerminal.App.MdiChildren.OfType<global::VelviNor.CFrmPerformanceChart>());
+            });
+        }
+
         // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Volume Profile active: the window shows the
         // scrip's volume by price range, its quote in the header (ReportData/Data_265_1.xml) and the update time in its title.
         [Fact]
